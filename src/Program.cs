@@ -1,10 +1,10 @@
-using Allador.Data.Common;
-using Allador.Diagnostics;
-using Allador.Windows;
-using Allador.Windows.Controls;
-using Allador.Windows.Controls.Db;
-using Allador.Windows.Forms.ApplicationWaitCursor;
-using Allador.Windows.Forms.Diagnostics;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Windows;
+using Concevis.Windows.Controls;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Forms.ApplicationWaitCursor;
+using Concevis.Windows.Forms.Diagnostics;
 using EVSARA.Forms;
 using EVSARA.Forms.Interfaces;
 using EVSARA.Properties;

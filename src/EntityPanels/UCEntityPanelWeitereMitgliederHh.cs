@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Allador.Data.Common;
-using Allador.Windows.Forms.Db;
-using Allador.Windows.Forms.WinFrame;
+using Concevis.Data.Common;
+using Concevis.Windows.Forms.Db;
+using Concevis.Windows.Forms.WinFrame;
 
 namespace EVSARA.EntityPanels
 {
@@ -374,7 +374,7 @@ namespace EVSARA.EntityPanels
         /// </summary>
         /// <param name="hhPerson"></param>
         /// <param name="e"></param>
-        private void OnHhPersonUpdated(EVSARA.Entities.Model.HhPerson hhPerson, EVSARA.Services.HhPersonChangedEventArgs e, Allador.Windows.Controls.Db.IDbControl control)
+        private void OnHhPersonUpdated(EVSARA.Entities.Model.HhPerson hhPerson, EVSARA.Services.HhPersonChangedEventArgs e, Concevis.Windows.Controls.Db.IDbControl control)
         {
             // Changes are forwarded only when they come from the user. They are skipped while
             // controls are being filled from the entity, while the panel is initialising, or when

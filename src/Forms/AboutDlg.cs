@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
 using EVSARA;
-using Allador.Diagnostics;
+using Concevis.Diagnostics;
 using System.Diagnostics;
 using EVSARA.Services.Repository;
 using System.Net;
 using EVSARA.Services.PlausexCentral;
 using EVSARA.Services.Infrastructure.Helpers;
-using Allador.Data.Common;
+using Concevis.Data.Common;
 
 namespace EVSARA.Forms
 {		
@@ -16,7 +16,7 @@ namespace EVSARA.Forms
     /// Shows the program version, database name, server, database version and sedex adapter
     /// version.
     /// </summary>
-    public class AboutDlg : Allador.Windows.Forms.WinFrame.CFadingForm
+    public class AboutDlg : Concevis.Windows.Forms.WinFrame.CFadingForm
 	{
 		#region controls
 		private System.ComponentModel.IContainer components = null;
@@ -26,7 +26,7 @@ namespace EVSARA.Forms
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Panel panel2;
 		private System.Windows.Forms.Button buttonOk;
-		private Allador.Windows.Controls.CPanel cPanel1;
+		private Concevis.Windows.Controls.CPanel cPanel1;
 		private System.Windows.Forms.Button buttonSystemInfo;
 		private System.Windows.Forms.Label labelDb;
 		private System.Windows.Forms.Label labelServer;
@@ -77,7 +77,7 @@ namespace EVSARA.Forms
             this.panel2 = new System.Windows.Forms.Panel();
             this.buttonSystemInfo = new System.Windows.Forms.Button();
             this.buttonOk = new System.Windows.Forms.Button();
-            this.cPanel1 = new Allador.Windows.Controls.CPanel();
+            this.cPanel1 = new Concevis.Windows.Controls.CPanel();
             this.labelSedexAdapterVersion = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
@@ -302,7 +302,7 @@ namespace EVSARA.Forms
             this.labelProgramVersion.Text = Program.s_sProgramVersion;
             this.labelDb.Text = Program.s_dbObjectFactory.InitialCatalog;
             this.labelServer.Text = Program.s_dbObjectFactory.Datasource;          
-            Allador.Data.Common.CDbHelper.ExecuteScalar(Program.s_dbObjectFactory, SqlStatements.GetDbVersion(), ref sVersionId);
+            Concevis.Data.Common.CDbHelper.ExecuteScalar(Program.s_dbObjectFactory, SqlStatements.GetDbVersion(), ref sVersionId);
             this.labelDBVersion.Text = sVersionId;            
             
             IWebProxy proxyInformation = null;

@@ -1,8 +1,8 @@
-using Allador.Data.Common;
-using Allador.Diagnostics;
-using Allador.Windows.Controls.Db;
-using Allador.Windows.Forms;
-using Allador.Windows.Forms.Db;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Forms;
+using Concevis.Windows.Forms.Db;
 using EVSARA.CTLs;
 using EVSARA.FormHelpers.PlausiSprung;
 using EVSARA.Forms;

@@ -1,5 +1,5 @@
-using Allador.Data.Common;
-using Allador.Diagnostics;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
 using EVSARA.Properties;
 using EVSARA.Services;
 using EVSARA.UIHelpers;

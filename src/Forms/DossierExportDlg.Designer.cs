@@ -32,7 +32,7 @@ namespace EVSARA.Forms
             this.label3 = new System.Windows.Forms.Label();
             this.comboBoxInstitution = new EVSARA.DbControls.CDbEvsaraComboBox();
             this.checkBoxInstitution = new System.Windows.Forms.CheckBox();
-            this.textBoxEmail = new Allador.Windows.Controls.Db.CDbTextBox();
+            this.textBoxEmail = new Concevis.Windows.Controls.Db.CDbTextBox();
             this.checkBoxEmail = new System.Windows.Forms.CheckBox();
             this.textBoxExportjahr = new EVSARA.DbControls.CDbNumericTextBox();
             this.label2 = new System.Windows.Forms.Label();
@@ -236,7 +236,7 @@ namespace EVSARA.Forms
         private System.Windows.Forms.TextBox textBoxPfad;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.CheckBox checkBoxInstitution;
-        private Allador.Windows.Controls.Db.CDbTextBox textBoxEmail;
+        private Concevis.Windows.Controls.Db.CDbTextBox textBoxEmail;
         private System.Windows.Forms.CheckBox checkBoxEmail;
         private EVSARA.DbControls.CDbNumericTextBox textBoxExportjahr;
         private System.Windows.Forms.Label label2;

@@ -12,11 +12,11 @@ using EVSARA.Services.Repository;
 using EVSARA.Services.Infrastructure;
 using EVSARA.Services.Utils;
 
-using Allador.Windows.Forms;
-using Allador.Windows.Controls.Db;
-using Allador.Data.Common;
-using Allador.Diagnostics;
-using Allador.Office;
+using Concevis.Windows.Forms;
+using Concevis.Windows.Controls.Db;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Office;
 using EVSARA.Properties;
 
 namespace EVSARA.Forms

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 using System.Data.Common;
 using System.IO;
 
-using Allador.Diagnostics;
-using Allador.Data.Common;
-using Allador.Windows;
-using Allador.Windows.Common;
-using Allador.Windows.Controls;
-using Allador.Windows.Forms;
+using Concevis.Diagnostics;
+using Concevis.Data.Common;
+using Concevis.Windows;
+using Concevis.Windows.Common;
+using Concevis.Windows.Controls;
+using Concevis.Windows.Forms;
 
 using UPIQuery;
 

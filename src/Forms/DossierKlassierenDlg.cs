@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Allador.Data.Common;
+using Concevis.Data.Common;
 using EVSARA.DbControls;
 using EVSARA.Services.Repository;
 using EVSARA.Properties;

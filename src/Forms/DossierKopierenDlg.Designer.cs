@@ -25,7 +25,7 @@ namespace EVSARA.Forms
             this.rbAlleVersionen = new System.Windows.Forms.RadioButton();
             this.rbAktuelleDossiers = new System.Windows.Forms.RadioButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.comboBoxLeistungsart = new Allador.Windows.Controls.Db.CDbComboBox();
+            this.comboBoxLeistungsart = new Concevis.Windows.Controls.Db.CDbComboBox();
             this.checkBoxNeuerLeistungstyp = new System.Windows.Forms.CheckBox();
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
@@ -157,7 +157,7 @@ namespace EVSARA.Forms
         private System.Windows.Forms.RadioButton rbAktuelleDossiers;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.CheckBox checkBoxNeuerLeistungstyp;
-        private Allador.Windows.Controls.Db.CDbComboBox comboBoxLeistungsart;
+        private Concevis.Windows.Controls.Db.CDbComboBox comboBoxLeistungsart;
         private System.Windows.Forms.Button buttonOK;
         private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.RadioButton rbAlleVersionGleicheEP;

@@ -1,9 +1,9 @@
-using Allador.Data.Common;
-using Allador.Diagnostics;
-using Allador.Windows.Controls;
-using Allador.Windows.Controls.Db;
-using Allador.Windows.Forms;
-using Allador.Windows.Forms.Db;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Windows.Controls;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Forms;
+using Concevis.Windows.Forms.Db;
 using EVSARA.Entities.Model;
 using EVSARA.Properties;
 using EVSARA.Services;

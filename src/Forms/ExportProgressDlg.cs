@@ -9,10 +9,10 @@ using System.IO;
 using System.Globalization;
 using System.Threading;
 
-using Allador.Windows.Common;
-using Allador.Data.Common;
-using Allador.Diagnostics;
-using Allador.Windows;
+using Concevis.Windows.Common;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Windows;
 
 using EVSARA.Properties;
 using EVSARA.Services.Impex;

@@ -18,9 +18,9 @@ namespace EVSARA.Forms
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			Allador.Windows.Controls.ListViewColumnSorter listViewColumnSorter1 = new Allador.Windows.Controls.ListViewColumnSorter();
+			Concevis.Windows.Controls.ListViewColumnSorter listViewColumnSorter1 = new Concevis.Windows.Controls.ListViewColumnSorter();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GemeindeInstitutionscodeEinrichtenDlg));
-			this.dbListView = new Allador.Windows.Controls.Db.CDbListView();
+			this.dbListView = new Concevis.Windows.Controls.Db.CDbListView();
 			this.btnNeu = new System.Windows.Forms.Button();
 			this.btnLoeschen = new System.Windows.Forms.Button();
 			this.buttonAusnahme = new System.Windows.Forms.Button();
@@ -115,7 +115,7 @@ namespace EVSARA.Forms
 
 		#endregion
 
-		private Allador.Windows.Controls.Db.CDbListView dbListView;
+		private Concevis.Windows.Controls.Db.CDbListView dbListView;
 		private System.Windows.Forms.Button btnNeu;
 		private System.Windows.Forms.Button btnLoeschen;
 		private System.Windows.Forms.Button buttonAusnahme;

@@ -1,5 +1,5 @@
-using Allador.Windows.Controls;
-using Allador.Windows.Controls.Db;
+using Concevis.Windows.Controls;
+using Concevis.Windows.Controls.Db;
 using EVSARA.Entities.Model;
 using EVSARA.Forms.Administration;
 using EVSARA.Services.Repository;

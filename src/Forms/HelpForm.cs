@@ -1,4 +1,4 @@
-using Allador.Windows;
+using Concevis.Windows;
 using EVSARA.UIHelpers;
 using System;
 using System.Drawing;

@@ -1,4 +1,4 @@
-using Allador.Windows.Controls.Db;
+using Concevis.Windows.Controls.Db;
 using EVSARA.DbControls;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -25,7 +25,7 @@ partial class IntegrationsbemühungenDlg
             this.labelAntragstellendePerson = new System.Windows.Forms.Label();
             this.comboBoxInAbklaerung = new EVSARA.DbControls.CDbEvsaraComboBox();
             this.comboBoxGrundMassnahme = new EVSARA.DbControls.CDbEvsaraComboBox();
-            this.textBoxGeburtsjahr = new Allador.Windows.Controls.Db.CDbTextBox();
+            this.textBoxGeburtsjahr = new Concevis.Windows.Controls.Db.CDbTextBox();
             this.flowLayoutUePersonIntegrationszulage = new System.Windows.Forms.FlowLayoutPanel();
             this.panelOkCancel.SuspendLayout();
             this.SuspendLayout();

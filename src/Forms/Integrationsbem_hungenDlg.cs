@@ -1,6 +1,6 @@
 using System.Windows.Forms;
-using Allador.Data.Common;
-using Allador.Windows.Forms.Db;
+using Concevis.Data.Common;
+using Concevis.Windows.Forms.Db;
 using EVSARA.EntityPanels;
 using EVSARA.Entities.Model;
 using EVSARA.Sections;

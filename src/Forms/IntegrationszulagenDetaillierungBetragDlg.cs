@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Allador.Data.Common;
-using Allador.Data.Common.Entities;
-using Allador.Windows.Controls.Db;
-using Allador.Windows.Forms.Db;
+using Concevis.Data.Common;
+using Concevis.Data.Common.Entities;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Forms.Db;
 using UPIQuery.Config;
 
 using EVSARA.Sections;

@@ -6,9 +6,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Globalization;
 
-using Allador.Windows.Common;
-using Allador.Data.Common;
-using Allador.Diagnostics;
+using Concevis.Windows.Common;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
 
 using EVSARA.Properties;
 using EVSARA.Entities.Model;

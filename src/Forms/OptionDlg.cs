@@ -2,10 +2,10 @@
 
 using AutoupdateClient;
 using AutoupdateLib;
-using Allador.Data.Common;
-using Allador.Diagnostics;
-using Allador.Windows;
-using Allador.Windows.Controls;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Windows;
+using Concevis.Windows.Controls;
 using EVSARA.DbControls;
 using EVSARA.Properties;
 using EVSARA.Services;
@@ -30,7 +30,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static Allador.Windows.CConfigurationManager.Scope;
+using static Concevis.Windows.CConfigurationManager.Scope;
 using Application = System.Windows.Forms.Application;
 using Assembly = System.Reflection.Assembly;
 
@@ -79,44 +79,44 @@ namespace EVSARA.Forms
 
             // All option values are read once here and held in m_dicOptionValues. The pages load
             // from this dictionary, and the Save methods write it back to the registry.
-            m_dicOptionValues.Add("PGM", Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyAllgemein, "PGM"));
-            m_dicOptionValues.Add("Data", Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "Data"));
+            m_dicOptionValues.Add("PGM", Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyAllgemein, "PGM"));
+            m_dicOptionValues.Add("Data", Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "Data"));
             m_dicOptionValues.Add("Action", 0);
             m_dicOptionValues.Add("ExpPubKey", string.Empty);
             m_dicOptionValues.Add("ExpFilePath", string.Empty);
-            m_dicOptionValues["Action"] = Allador.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyAllgemein, "Action", 0);
-            m_dicOptionValues["ExpPubKey"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyAllgemein, "ExpPubKey");
-            m_dicOptionValues["ExpFilePath"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ExpFilePath");
+            m_dicOptionValues["Action"] = Concevis.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyAllgemein, "Action", 0);
+            m_dicOptionValues["ExpPubKey"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyAllgemein, "ExpPubKey");
+            m_dicOptionValues["ExpFilePath"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ExpFilePath");
 
             m_dicOptionValues.Add("BkUpPubKey", string.Empty);
             m_dicOptionValues.Add("BkUpPriKey", string.Empty);
             m_dicOptionValues.Add("BkUpFilePath", string.Empty);
-            m_dicOptionValues["BkUpPubKey"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPubKey");
-            m_dicOptionValues["BkUpPriKey"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPriKey");
-            m_dicOptionValues["BkUpFilePath"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BkUpFilePath");
+            m_dicOptionValues["BkUpPubKey"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPubKey");
+            m_dicOptionValues["BkUpPriKey"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPriKey");
+            m_dicOptionValues["BkUpFilePath"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BkUpFilePath");
 
             m_dicOptionValues.Add("Formulare", string.Empty);
 
             m_dicOptionValues.Add("Language", string.Empty);
-            m_dicOptionValues["Language"] = Allador.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "Language", (int)SpracheIdValue.__Enum.Deutsch);
+            m_dicOptionValues["Language"] = Concevis.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "Language", (int)SpracheIdValue.__Enum.Deutsch);
 
             m_dicOptionValues.Add("KantonaleAuswahl", string.Empty);
-            m_dicOptionValues["KantonaleAuswahl"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "KantonaleAuswahl", "Standard");
+            m_dicOptionValues["KantonaleAuswahl"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "KantonaleAuswahl", "Standard");
 
             m_dicOptionValues.Add("BackUpReminder", string.Empty);
-            m_dicOptionValues["BackupReminder"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BackupReminder", m_sDefaultBackupReminder);
+            m_dicOptionValues["BackupReminder"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "BackupReminder", m_sDefaultBackupReminder);
 
             m_dicOptionValues.Add("UpiBenutzer", string.Empty);
             m_dicOptionValues.Add("UpiPasswort", string.Empty);
 
-            m_dicOptionValues["UpiBenutzer"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "UpiBenutzer");
-            m_dicOptionValues["UpiPasswort"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "UpiPasswort");
+            m_dicOptionValues["UpiBenutzer"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "UpiBenutzer");
+            m_dicOptionValues["UpiPasswort"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "UpiPasswort");
 
             m_dicOptionValues.Add("DossierSpeichernNachfrage", 1);
-            m_dicOptionValues["DossierSpeichernNachfrage"] = Allador.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyAllgemein, "DossierSpeichernNachfrage", 1);
+            m_dicOptionValues["DossierSpeichernNachfrage"] = Concevis.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyAllgemein, "DossierSpeichernNachfrage", 1);
 
             m_dicOptionValues.Add("BoardAktiv", 0);
-            m_dicOptionValues["BoardAktiv"] = Allador.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "BoardAktiv", 1);
+            m_dicOptionValues["BoardAktiv"] = Concevis.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "BoardAktiv", 1);
 
             // Disabling the tab keeps autoupdate controls unusable when the feature is not
             // switched on. LoadAutoupdatePage checks again when the tab is opened.
@@ -129,12 +129,12 @@ namespace EVSARA.Forms
             InitSedexTab();
 
             // Proxy
-            m_dicOptionValues["ProxyBenutzer"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ProxyBenutzer");
-            m_dicOptionValues["ProxyPasswort"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ProxyPasswort");
+            m_dicOptionValues["ProxyBenutzer"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ProxyBenutzer");
+            m_dicOptionValues["ProxyPasswort"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ProxyPasswort");
             // The smart card flag is stored as an int, and only 1 counts as true.
-            m_dicOptionValues["ProxySmartCard"] = Allador.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "ProxySmartCard", 0) == 1;
-            m_dicOptionValues["ProxyUrl"] = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ProxyUrl");
-            m_dicOptionValues["ProxyPort"] = Allador.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "ProxyPort", 8080);
+            m_dicOptionValues["ProxySmartCard"] = Concevis.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "ProxySmartCard", 0) == 1;
+            m_dicOptionValues["ProxyUrl"] = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "ProxyUrl");
+            m_dicOptionValues["ProxyPort"] = Concevis.Windows.CConfigurationManager.ReadConfigInt(ConfigProgram, m_sRegKeyUser, "ProxyPort", 8080);
         }
 
         #region Seiten laden und speichern 
@@ -169,7 +169,7 @@ namespace EVSARA.Forms
             // "Formulare\deutsch", "Formulare\français"
 
             string sFormularPath = string.Empty;
-            sFormularPath = Allador.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "Formulare");
+            sFormularPath = Concevis.Windows.CConfigurationManager.ReadConfigString(ConfigProgram, m_sRegKeyUser, "Formulare");
             if (sFormularPath == string.Empty)
             {
                 sFormularPath = m_dicOptionValues["PGM"] + @"\Formular\";
@@ -426,9 +426,9 @@ namespace EVSARA.Forms
             m_dicOptionValues["ExpPubKey"] = textBoxPublicKeyExport.Text;
             m_dicOptionValues["ExpFilePath"] = textBoxSpeichernUnterExport.Text;
 
-            Allador.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyAllgemein, "Action", (int)m_dicOptionValues["Action"]);
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyAllgemein, "ExpPubKey", (string)m_dicOptionValues["ExpPubKey"]);
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ExpFilePath", (string)m_dicOptionValues["ExpFilePath"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyAllgemein, "Action", (int)m_dicOptionValues["Action"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyAllgemein, "ExpPubKey", (string)m_dicOptionValues["ExpPubKey"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ExpFilePath", (string)m_dicOptionValues["ExpFilePath"]);
         }
 
         private void SaveBackupPage()
@@ -437,15 +437,15 @@ namespace EVSARA.Forms
             m_dicOptionValues["BkUpPriKey"] = textBoxPrivateKeyBackup.Text;
             m_dicOptionValues["BkUpFilePath"] = textBoxSpeichernUnterBackup.Text;
 
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPubKey", (string)m_dicOptionValues["BkUpPubKey"]);
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPriKey", (string)m_dicOptionValues["BkUpPriKey"]);
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BkUpFilePath", (string)m_dicOptionValues["BkUpFilePath"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPubKey", (string)m_dicOptionValues["BkUpPubKey"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BkUpPriKey", (string)m_dicOptionValues["BkUpPriKey"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BkUpFilePath", (string)m_dicOptionValues["BkUpFilePath"]);
         }
 
         private void SaveFormularPage()
         {
             m_dicOptionValues["Formulare"] = textBoxFormularPfad.Text;
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "Formulare", (string)m_dicOptionValues["Formulare"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "Formulare", (string)m_dicOptionValues["Formulare"]);
         }
 
         private void SaveKantonaleAuswahlPage()
@@ -466,9 +466,9 @@ namespace EVSARA.Forms
             }
             m_dicOptionValues["KantonaleAuswahl"] = comboBoxKantonaleAuswahl.SelectedItem;
 
-            Allador.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "Language", (int)m_dicOptionValues["Language"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "Language", (int)m_dicOptionValues["Language"]);
             // A combo box without a selection yields null, which is stored as an empty string.
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "KantonaleAuswahl", (string)m_dicOptionValues["KantonaleAuswahl"] ?? "");
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "KantonaleAuswahl", (string)m_dicOptionValues["KantonaleAuswahl"] ?? "");
         }
 
         private void SaveBackupErinnerungPage()
@@ -488,7 +488,7 @@ namespace EVSARA.Forms
             sSave += ",";
             sSave += textBoxLetztesBackupDatum.Text;
             m_dicOptionValues["BackupReminder"] = sSave;
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BackupReminder", (string)m_dicOptionValues["BackupReminder"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "BackupReminder", (string)m_dicOptionValues["BackupReminder"]);
         }
 
         private void SaveUPIPage()
@@ -496,8 +496,8 @@ namespace EVSARA.Forms
             m_dicOptionValues["UpiBenutzer"] = textBoxUPIUser.Text;
             m_dicOptionValues["UpiPasswort"] = AESHelper.EncryptString(textBoxUPIPasswort.Text);
 
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "UpiBenutzer", (string)m_dicOptionValues["UpiBenutzer"]);
-            Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "UpiPasswort", (string)m_dicOptionValues["UpiPasswort"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "UpiBenutzer", (string)m_dicOptionValues["UpiBenutzer"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "UpiPasswort", (string)m_dicOptionValues["UpiPasswort"]);
         }
 
         private void SaveBenutzeroptionenPage()
@@ -511,7 +511,7 @@ namespace EVSARA.Forms
                 m_dicOptionValues["DossierSpeichernNachfrage"] = 0;
             }
 
-            Allador.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyAllgemein, "DossierSpeichernNachfrage", (int)m_dicOptionValues["DossierSpeichernNachfrage"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyAllgemein, "DossierSpeichernNachfrage", (int)m_dicOptionValues["DossierSpeichernNachfrage"]);
 
                       
             if (checkBoxBoardAnzeigen.Checked)
@@ -523,7 +523,7 @@ namespace EVSARA.Forms
                 m_dicOptionValues["BoardAktiv"] = 0;
             }
 
-            Allador.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "BoardAktiv", (int)m_dicOptionValues["BoardAktiv"]);
+            Concevis.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "BoardAktiv", (int)m_dicOptionValues["BoardAktiv"]);
         }
 
         #region Proxy Einstellungen
@@ -577,11 +577,11 @@ namespace EVSARA.Forms
                 m_dicOptionValues["ProxyPort"] = nPort;
 
                 // Schreiben in die Registry
-                Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ProxyBenutzer", (string)m_dicOptionValues["ProxyBenutzer"]);
-                Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ProxyPasswort", (string)m_dicOptionValues["ProxyPasswort"]);
-                Allador.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "ProxySmartCard", (bool)m_dicOptionValues["ProxySmartCard"] ? 1 : 0);
-                Allador.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ProxyUrl", (string)m_dicOptionValues["ProxyUrl"]);
-                Allador.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "ProxyPort", (int)m_dicOptionValues["ProxyPort"]);
+                Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ProxyBenutzer", (string)m_dicOptionValues["ProxyBenutzer"]);
+                Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ProxyPasswort", (string)m_dicOptionValues["ProxyPasswort"]);
+                Concevis.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "ProxySmartCard", (bool)m_dicOptionValues["ProxySmartCard"] ? 1 : 0);
+                Concevis.Windows.CConfigurationManager.WriteConfigString(ConfigProgram, m_sRegKeyUser, "ProxyUrl", (string)m_dicOptionValues["ProxyUrl"]);
+                Concevis.Windows.CConfigurationManager.WriteConfigInt(ConfigProgram, m_sRegKeyUser, "ProxyPort", (int)m_dicOptionValues["ProxyPort"]);
             }
             catch
             {

@@ -7,8 +7,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Xml;
 using combit.ListLabel25;
-using Allador.Diagnostics;
-using Allador.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Data.Common;
 using System.Collections.Generic;
 using System.Resources;
 

@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Allador.DataEntities.Common;
+using Concevis.DataEntities.Common;
 using EVSARA.DbControls;
 using EVSARA.Entities;
 using EVSARA.Properties;

@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Allador.Data.Common;
-using Allador.Windows.Controls.Db;
+using Concevis.Data.Common;
+using Concevis.Windows.Controls.Db;
 using EVSARA.DbControls;
 using EVSARA.Entities.Model;
 using EVSARA.Forms;

@@ -40,7 +40,7 @@ namespace EVSARA.Sections
             this.groupBox3 = new System.Windows.Forms.GroupBox();
             this.label7 = new System.Windows.Forms.Label();
             this.comboBoxAntragstellerBKkZusatzversicherung = new EVSARA.DbControls.CDbEvsaraComboBox();
-            this.textBoxAntragstellerKkName = new Allador.Windows.Controls.Db.CDbTextBox();
+            this.textBoxAntragstellerKkName = new Concevis.Windows.Controls.Db.CDbTextBox();
             this.label5 = new System.Windows.Forms.Label();
             this.comboBoxAntragstellerBKkGrundversicherung = new EVSARA.DbControls.CDbEvsaraComboBox();
             this.label6 = new System.Windows.Forms.Label();
@@ -396,7 +396,7 @@ namespace EVSARA.Sections
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Label label7;
         private DbControls.CDbEvsaraComboBox comboBoxAntragstellerBKkZusatzversicherung;
-        private Allador.Windows.Controls.Db.CDbTextBox textBoxAntragstellerKkName;
+        private Concevis.Windows.Controls.Db.CDbTextBox textBoxAntragstellerKkName;
         private System.Windows.Forms.Label label5;
         private DbControls.CDbEvsaraComboBox comboBoxAntragstellerBKkGrundversicherung;
         private System.Windows.Forms.Label label6;

@@ -1,5 +1,5 @@
-using Allador.Data.Common;
-using Allador.Windows.Forms.Db;
+using Concevis.Data.Common;
+using Concevis.Windows.Forms.Db;
 using EVSARA.DbControls;
 using EVSARA.Entities.Model;
 using EVSARA.Services.Interfaces;

@@ -337,9 +337,9 @@ namespace EVSARA.Sections
       private System.Windows.Forms.ColumnHeader columnHeader1;
       private System.Windows.Forms.Label labelAndereUndZwar;
       private System.Windows.Forms.Label label1;
-      private Allador.Windows.Controls.Db.CDbTextBox textBoxMassnahmeV1427;
-      private Allador.Windows.Controls.Db.CDbTextBox textBoxMassnahmeV1428;
-      private Allador.Windows.Controls.Db.CDbTextBox textBoxKommentar;
+      private Concevis.Windows.Controls.Db.CDbTextBox textBoxMassnahmeV1427;
+      private Concevis.Windows.Controls.Db.CDbTextBox textBoxMassnahmeV1428;
+      private Concevis.Windows.Controls.Db.CDbTextBox textBoxKommentar;
       private System.Windows.Forms.ImageList imageList1;
 
       /// <summary>
@@ -370,9 +370,9 @@ namespace EVSARA.Sections
          this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
          this.labelAndereUndZwar = new System.Windows.Forms.Label();
          this.label1 = new System.Windows.Forms.Label();
-         this.textBoxMassnahmeV1427 = new Allador.Windows.Controls.Db.CDbTextBox();
-         this.textBoxMassnahmeV1428 = new Allador.Windows.Controls.Db.CDbTextBox();
-         this.textBoxKommentar = new Allador.Windows.Controls.Db.CDbTextBox();
+         this.textBoxMassnahmeV1427 = new Concevis.Windows.Controls.Db.CDbTextBox();
+         this.textBoxMassnahmeV1428 = new Concevis.Windows.Controls.Db.CDbTextBox();
+         this.textBoxKommentar = new Concevis.Windows.Controls.Db.CDbTextBox();
          this.tabControl1.SuspendLayout();
          this.tabPageSozialerBereich.SuspendLayout();
          this.tabPageVermittlung.SuspendLayout();

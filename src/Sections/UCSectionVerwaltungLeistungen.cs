@@ -1,8 +1,8 @@
-using Allador.Data.Common;
-using Allador.Diagnostics;
-using Allador.Windows.Controls.Db;
-using Allador.Windows.Controls.DbSupport;
-using Allador.Windows.Forms.Db;
+using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Controls.DbSupport;
+using Concevis.Windows.Forms.Db;
 using EVSARA.DbControls;
 using EVSARA.Entities.Model;
 using EVSARA.Forms;

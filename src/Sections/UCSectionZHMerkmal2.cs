@@ -1,8 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Allador.Windows;
-using Allador.Windows.Controls;
-using Allador.Windows.Controls.Db;
+using Concevis.Windows;
+using Concevis.Windows.Controls;
+using Concevis.Windows.Controls.Db;
 using EVSARA.DbControls;
 using EVSARA.DbDefinitions;
 using EVSARA.Entities;
@@ -119,7 +119,7 @@ namespace EVSARA.Sections
 			cbMerkmal15 = new EVSARA.DbControls.CDbMerkmalCheckBox();
 			cbMerkmal14 = new EVSARA.DbControls.CDbMerkmalCheckBox();
 			cbMerkmal13 = new EVSARA.DbControls.CDbMerkmalCheckBox();
-			textBoxZusatzfeld = new Allador.Windows.Controls.Db.CDbTextBox();
+			textBoxZusatzfeld = new Concevis.Windows.Controls.Db.CDbTextBox();
 			cbMerkmal20 = new EVSARA.DbControls.CDbMerkmalCheckBox();
 			cbMerkmal19 = new EVSARA.DbControls.CDbMerkmalCheckBox();
 			cbMerkmal18 = new EVSARA.DbControls.CDbMerkmalCheckBox();

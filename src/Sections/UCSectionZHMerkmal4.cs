@@ -2,8 +2,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Allador.Diagnostics;
-using Allador.Windows.Controls.Db;
+using Concevis.Diagnostics;
+using Concevis.Windows.Controls.Db;
 
 using EVSARA.DbControls;
 using EVSARA.Entities.DbAdapter;

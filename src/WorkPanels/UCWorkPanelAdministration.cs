@@ -1,8 +1,8 @@
 using EVSARA.Forms;
 using EVSARA.Services.Administration;
 using EVSARA.Properties;
-using Allador.Diagnostics;
-using Allador.Windows.Forms.WinFrame;
+using Concevis.Diagnostics;
+using Concevis.Windows.Forms.WinFrame;
 using EVSARA.Print;
 using EVSARA.UIHelpers;
 using System;

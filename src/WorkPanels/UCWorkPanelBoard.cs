@@ -1,5 +1,5 @@
-using Allador.Windows.Controls;
-using Allador.Windows.Forms.WinFrame;
+using Concevis.Windows.Controls;
+using Concevis.Windows.Forms.WinFrame;
 using EVSARA.SubTopics;
 using EVSARA.UIHelpers;
 using System.Drawing;
@@ -14,10 +14,10 @@ using System.Data;
 using System;
 using EVSARA.Forms;
 using EVSARA.Entities;
-using Allador.Windows.Controls.Db;
+using Concevis.Windows.Controls.Db;
 using EVSARA.Properties;
-using Allador.Windows.Forms.Db;
-using Allador.Diagnostics;
+using Concevis.Windows.Forms.Db;
+using Concevis.Diagnostics;
 
 namespace EVSARA.WorkPanels
 {

@@ -1,4 +1,4 @@
-using Allador.Windows.Controls;
+using Concevis.Windows.Controls;
 
 using EVSARA.Entities;
 using EVSARA.Services;

@@ -5,7 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Allador.Data.Common;
+using Concevis.Data.Common;
 using System.IO;
 using System.Data;
 using EVSARA.Services;
