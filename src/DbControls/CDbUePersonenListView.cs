@@ -5,7 +5,6 @@ using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms;
 
 using EVSARA.Services.Repository;
-using EVSARA.Services.Dialog;
 using EVSARA.Entities.Model;
 using EVSARA.Services;
 

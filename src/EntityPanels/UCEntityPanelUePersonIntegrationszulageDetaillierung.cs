@@ -4,7 +4,6 @@ using Concevis.Data.Common;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms.Db;
 using EVSARA.DbControls;
-using EVSARA.Entities.DatabaseQueries.Table;
 using EVSARA.Entities.Model;
 using EVSARA.Forms;
 using EVSARA.Properties;

@@ -12,6 +12,8 @@ namespace EVSARA.EntityPanels
 {
     public partial class UCEntityPanelWeitereMitgliederHh : UCEntityPanelBase
     {
+        private bool m_bModified;
+        private bool m_bInit;
         public UCEntityPanelWeitereMitgliederHh()
         {
             InitializeComponent();

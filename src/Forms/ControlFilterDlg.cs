@@ -3,7 +3,6 @@ using Concevis.Diagnostics;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms;
 using Concevis.Windows.Forms.Db;
-using EVSARA.CTLs;
 using EVSARA.FormHelpers.PlausiSprung;
 using EVSARA.Forms;
 using EVSARA.Properties;
@@ -186,7 +185,7 @@ namespace EVSARA.Forms
         /// und die Tags der untergeordneten Controls
         /// </summary>
         /// <param name="Controls"></param>
-        private void SetLabels(ControlCollection Controls)
+        private void SetLabels(Control.ControlCollection Controls)
         {
             foreach (Control control in Controls)
             {

@@ -8,7 +8,6 @@ using System.IO;
 using Concevis.Diagnostics;
 using Concevis.Data.Common;
 using Concevis.Windows;
-using Concevis.Windows.Common;
 using Concevis.Windows.Controls;
 using Concevis.Windows.Forms;
 

@@ -9,7 +9,6 @@ using System.IO;
 using System.Globalization;
 using System.Threading;
 
-using Concevis.Windows.Common;
 using Concevis.Data.Common;
 using Concevis.Diagnostics;
 using Concevis.Windows;

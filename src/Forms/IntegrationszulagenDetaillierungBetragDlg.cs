@@ -4,13 +4,11 @@ using Concevis.Data.Common;
 using Concevis.Data.Common.Entities;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms.Db;
-using UPIQuery.Config;
 
 using EVSARA.Sections;
 using EVSARA.Services;
 using EVSARA.Entities.Model;
 using EVSARA.Services.Extensions;
-using EVSARA.Entities.DB.Access;
 using EVSARA.Services.Interfaces;
 
 namespace EVSARA.Forms

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Globalization;
 
-using Concevis.Windows.Common;
 using Concevis.Data.Common;
 using Concevis.Diagnostics;
 

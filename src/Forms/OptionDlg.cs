@@ -10,7 +10,6 @@ using EVSARA.DbControls;
 using EVSARA.Properties;
 using EVSARA.Services;
 using EVSARA.Services.Administration;
-using EVSARA.Services.DependencyInjectionConfig.Extensions;
 using EVSARA.Services.Export;
 using EVSARA.Services.Infrastructure;
 using EVSARA.Services.Infrastructure.Helpers;

@@ -74,7 +74,7 @@ namespace EVSARA.Forms
             // a message is shown.
             IWebProxy oProxy = default;
             string sStatusText = default;
-            bool bShouldProceed = ProxyHelper.GetProxySettings(out oProxy, out sStatusText);
+            bool bShouldProceed = ProxyHelper.GetProxySettings(ref oProxy, ref sStatusText);
             if (bShouldProceed)
             {
                 m_backgroundWorker = new BackgroundWorker();

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Concevis.Data.Common;
-using Concevis.Data.ORMapper;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms.Db;
 using EVSARA.DbControls;
@@ -16,8 +15,6 @@ using EVSARA.Services;
 using EVSARA.Services.Interfaces;
 using EVSARA.Services.Repository;
 using EVSARA.Services.Utils;
-using EVSARA.Services.Validation.Xml;
-using EVSARA.Services.Xml;
 
 namespace EVSARA.Sections
 {

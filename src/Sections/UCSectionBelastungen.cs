@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Concevis.DataEntities.Common;
 using EVSARA.DbControls;
 using EVSARA.Entities;
 using EVSARA.Properties;

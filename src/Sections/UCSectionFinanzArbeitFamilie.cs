@@ -1,12 +1,9 @@
-using Concevis.Common.Core;
 using Concevis.Data.Common;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms;
-using EVSARA.Components;
 using EVSARA.Entities.Model;
 using EVSARA.Properties;
 using EVSARA.Services.Interfaces;
-using EVSARA.Services.Interfaces.Db;
 using EVSARA.UIHelpers;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using Concevis.Data.Common;
 using Concevis.Diagnostics;
 using Concevis.Windows.Controls.Db;
-using Concevis.Windows.Controls.DbSupport;
 using Concevis.Windows.Forms.Db;
 using EVSARA.DbControls;
 using EVSARA.Entities.Model;

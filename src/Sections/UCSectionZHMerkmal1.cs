@@ -1,7 +1,5 @@
 using Concevis.Diagnostics;
 using Concevis.Windows.Controls.Db;
-using Concevis.Windows.Forms.Addins;
-using Concevis.Windows.Rsp;
 using EVSARA.DbControls;
 using EVSARA.Entities;
 using EVSARA.Services.Interfaces;

@@ -4,7 +4,6 @@ using Concevis.Windows;
 using Concevis.Windows.Controls;
 using Concevis.Windows.Controls.Db;
 using EVSARA.DbControls;
-using EVSARA.DbDefinitions;
 using EVSARA.Entities;
 using EVSARA.Properties;
 using EVSARA.Services.Interfaces;

@@ -6,11 +6,9 @@ using Concevis.Diagnostics;
 using Concevis.Windows.Controls.Db;
 
 using EVSARA.DbControls;
-using EVSARA.Entities.DbAdapter;
 using EVSARA.Services;
 using EVSARA.Services.Interfaces;
 using EVSARA.Properties;
-using EVSARA.Services.Helper.Dossier;
 
 namespace EVSARA.Sections {
     /// <summary>

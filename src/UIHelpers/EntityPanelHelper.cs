@@ -21,7 +21,7 @@ namespace EVSARA.UIHelpers
             return s;
         }
 
-        internal static void ChangeControlTag(Control control, int nPersonenIndex)
+        internal static void ChangeControlTag(this Control control, int nPersonenIndex)
         {
             // A non-string or null Tag throws here.
             String[] sa = (control.Tag as String).Split('.');

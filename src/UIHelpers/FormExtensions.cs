@@ -10,12 +10,12 @@ namespace EVSARA.UIHelpers
         [DllImport("user32.dll")]
         public static extern int SendMessage(System.IntPtr hWnd, int wMsg, bool wParam, int lParam);
         private const int WM_SETREDRAW = 11;
-        public static void SuspendDrawing(Control parent)
+        public static void SuspendDrawing(this Control parent)
         {
             SendMessage(parent.Handle, WM_SETREDRAW, false, 0);
         }
 
-        public static void ResumeDrawing(Control parent)
+        public static void ResumeDrawing(this Control parent)
         {
             SendMessage(parent.Handle, WM_SETREDRAW, true, 0);
             parent.Refresh();

@@ -1,4 +1,3 @@
-using Concevis.Office.WordDocument;
 
 namespace EVSARA.UIHelpers
 {

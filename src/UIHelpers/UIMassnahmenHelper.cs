@@ -7,19 +7,11 @@ using Concevis.Windows.Controls;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms;
 using Concevis.Windows.Forms.Db;
-using EVSARA.Communication;
-using EVSARA.Domain.Repositories;
 using EVSARA.Entities.Model;
-using EVSARA.PlausexMessages;
 using EVSARA.Sections;
-using Concevis.Data.Common.Query;
 using Concevis.Data.Common.Entities;
-using combit.ListLabel25.Preview;
 using Concevis.Windows;
 using EVSARA.Services;
-using EmailSimfach;
-using EVSARA.Zuweisung;
-using EVSARA.SLDinject;
 using EVSARA.Entities;
 
 namespace EVSARA.UIHelpers

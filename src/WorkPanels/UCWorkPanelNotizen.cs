@@ -9,8 +9,6 @@ using Concevis.Windows.Forms.WinFrame;
 using EVSARA.Forms;
 using EVSARA.SubTopics;
 using EVSARA.Services.Administration;
-using EVSARA.Entities.Kontakte;
-using EVSARA.Entities.Notizen;
 using Concevis.Windows.Controls.Db;
 using System.Data.Common;
 using EVSARA.Properties;

@@ -14,6 +14,7 @@ using EVSARA.Properties;
 using EVSARA.Services.Administration;
 using EVSARA.Tests;
 using EVSARA.Tests.Utils;
+using Testfaelle = EVSARA.Tests.Testfaelle;
 
 namespace EVSARA.WorkPanels
 {

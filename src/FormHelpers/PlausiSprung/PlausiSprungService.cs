@@ -1,4 +1,3 @@
-using EVSARA.Infrastructure.Interfaces;
 using EVSARA.Services.Extensions;
 using System.Collections;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Controls;
 using UPIQuery;
 
-using EVSARA.Data;
 using EVSARA.Services.Utils;
 using EVSARA.Properties;
 using EVSARA.Entities.Model;

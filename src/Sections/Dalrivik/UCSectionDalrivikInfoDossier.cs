@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Concevis.Data.Common;
 using Concevis.Windows.Controls.Db;
-using Concevis.Windows.Forms.Config;
 using EVSARA.Controls;
 using EVSARA.DbControls;
 using EVSARA.Entities.Model;
@@ -19,7 +18,6 @@ using EVSARA.Services.Infrastructure;
 using EVSARA.Services.Interfaces;
 using EVSARA.Services.Repository;
 using EVSARA.Services.Utils;
-using EVSARA.UcSidebar;
 using EVSARA.UIHelpers;
 
 namespace EVSARA.Sections.Dalrivik

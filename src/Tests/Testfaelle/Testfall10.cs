@@ -7,12 +7,10 @@ using System;
 using System.IO;
 using System.Linq;
 
-using EVSARA.Controller;
 using System.Windows.Forms;
 using UPIQuery;
 using System.Drawing;
 using OfficeOpenXml;
-using EVSARA.LocalDataBase;
 using OfficeOpenXml.Style;
 
 namespace EVSARA.Tests.Testfaelle

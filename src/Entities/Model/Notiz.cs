@@ -1,0 +1,7 @@
+namespace EVSARA.Entities.Model
+{
+    public class Notiz : RowBase
+    {
+        public int? MutUsr { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EVSARA.Entities.Model
+{
+    public class UePersonBedarf : RowBase
+    {
+        public static string StaticTableName = "ue_person_bedarf";
+    }
+}

@@ -1,0 +1,7 @@
+namespace EVSARA.FormHelpers.PlausiSprung
+{
+    public interface IPlausiSprung
+    {
+        bool GotoControl(string sVarno);
+    }
+}

@@ -1,0 +1,10 @@
+namespace EVSARA.Forms
+{
+    public enum ErrorContinueAction
+    {
+        NoError,
+        ChangeValues,
+        IgnoreValues,
+        InitialValues
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace EVSARA.Forms
+{
+    public class ExportMailHinweisDlg : Form
+    {
+        public ExportMailHinweisDlg()
+        {
+        }
+    }
+}

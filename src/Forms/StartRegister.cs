@@ -1,0 +1,7 @@
+namespace EVSARA.Forms
+{
+    public enum StartRegister
+    {
+        Autoupdate = 5
+    }
+}

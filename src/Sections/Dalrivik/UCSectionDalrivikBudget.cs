@@ -1,0 +1,9 @@
+namespace EVSARA.Sections.Dalrivik
+{
+    public class UCSectionDalrivikBudget : UCSectionPanelBase
+    {
+        public UCSectionDalrivikBudget()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVSARA.Sections.Dalrivik
+{
+    public class UCSectionDalrivikMesuresInsertion : UCSectionPanelBase
+    {
+        public UCSectionDalrivikMesuresInsertion()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVSARA.Sections.Dalrivik
+{
+    public class UCSectionDalrivikModalites : UCSectionPanelBase
+    {
+        public UCSectionDalrivikModalites()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVSARA.Sections
+{
+    public class UCSectionEinnahmenAntragsteller : UCSectionPanelBase
+    {
+        public UCSectionEinnahmenAntragsteller()
+        {
+        }
+    }
+}

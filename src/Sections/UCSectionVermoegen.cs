@@ -1,0 +1,9 @@
+namespace EVSARA.Sections
+{
+    public class UCSectionVermoegen : UCSectionPanelBase
+    {
+        public UCSectionVermoegen()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVSARA.Services.Interfaces
+{
+    public interface ICleanUpDatabaseService
+    {
+        bool CleanUpData(bool bImport, string sDbVersion);
+
+        bool CleanUpDossiernummern(bool bImport);
+    }
+}

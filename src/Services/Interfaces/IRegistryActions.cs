@@ -1,0 +1,9 @@
+using System;
+
+namespace EVSARA.Services.Interfaces
+{
+    public interface IRegistryActions
+    {
+        DateTime? GetLastUpdateDate(string sUserConfigKeyName);
+    }
+}

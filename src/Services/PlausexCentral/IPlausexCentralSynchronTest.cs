@@ -1,0 +1,7 @@
+namespace EVSARA.Services.PlausexCentral
+{
+    public interface IPlausexCentralSynchronTest
+    {
+        string ErrorMessage { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace EVSARA.Services.PlausexCentral
+{
+    public enum SedexStepTyp
+    {
+        AsynchronModus = 1
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVSARA.UIHelpers
+{
+    public enum Bearbeitungstyp
+    {
+        eNeu,
+        eEdit,
+        eAusnahme
+    }
+}

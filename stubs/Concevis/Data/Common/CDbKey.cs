@@ -1,0 +1,54 @@
+// Stand-in for the vendor framework Concevis (data layer): CDbKey, the key values of a row; QueryNewKey draws a
+// new key for a table from the database's key generator.
+using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Linq;
+
+namespace Concevis.Data.Common
+{
+    public class CDbKey
+    {
+        public List<CDbValueBase> DbValues { get; set; } = new List<CDbValueBase>();
+
+        public void AddKeyElement(CDbValueBase dbValue)
+        {
+            DbValues.Add(dbValue);
+        }
+
+        public void AddKeyElement(string sAttributeName, Type type)
+        {
+            DbValues.Add(CDbValueFactory.CreateDbValue(sAttributeName, type, false));
+        }
+
+        public CDbValueBase GetDbValue(int nIndex)
+        {
+            return DbValues[nIndex];
+        }
+
+        public CDbValueBase GetDbValue(string sAttributeName)
+        {
+            return DbValues.FirstOrDefault(v => CDbRow.ColumnName(v.AttributeName) == CDbRow.ColumnName(sAttributeName));
+        }
+
+        // the first key element gets the table's next key
+        public bool QueryNewKey(string sTableName, CDbObjectFactory dbObjectFactory)
+        {
+            using (DbCommand command = dbObjectFactory.CreateCommand("SELECT next_key(@table_name)"))
+            using (command.Connection)
+            {
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "table_name";
+                parameter.Value = sTableName;
+                command.Parameters.Add(parameter);
+                DbValues[0].Value = command.ExecuteScalar();
+                return !DbValues[0].IsNull;
+            }
+        }
+
+        public override string ToString()
+        {
+            return string.Join(",", DbValues.Select(v => v.ToString()));
+        }
+    }
+}

@@ -1,0 +1,26 @@
+// Stand-in for the vendor framework Concevis (data layer): CEntityBase, an entity that holds one row (DbRow) and its key.
+using System;
+using System.ComponentModel;
+
+namespace Concevis.Data.Common.Entities
+{
+    public class CEntityBase
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        public CDbRow DbRow { get; set; }
+
+        public CDbKey DbKey { get; set; }
+
+        public bool IsNew { get; set; }
+
+        public bool Modified { get; set; }
+
+        public bool Deleted { get; set; }
+
+        public CDbValueBase GetDbValue(string sAttributeName)
+        {
+            return DbRow.GetDbValue(sAttributeName);
+        }
+    }
+}
