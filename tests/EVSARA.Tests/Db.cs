@@ -1,0 +1,50 @@
+using System;
+using System.Data.Common;
+using Concevis.Data.Common;
+using Xunit;
+
+namespace EVSARA.Tests
+{
+    // The tests' database: the one src/Database/create-db.sh creates on the local PostgreSQL.
+    public static class Db
+    {
+        public const string ConnectionString = "Data Source=localhost;Initial Catalog=evsara;User ID=evsara;Password=evsara";
+
+        public static CDbObjectFactory Factory()
+        {
+            CDbObjectFactory factory = new CDbObjectFactory();
+            Assert.True(factory.Initialize(CDbObjectFactory.GetProviderNameFromClass(CDbObjectFactory.DataProviderClass.MicrosoftSQLServer), ConnectionString), factory.LastErrorMessage);
+            return factory;
+        }
+
+        public static void Execute(string sSql, params object[] values)
+        {
+            using (DbCommand command = Factory().CreateCommand(sSql))
+            using (command.Connection)
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    DbParameter parameter = command.CreateParameter();
+                    parameter.ParameterName = "p" + i;
+                    parameter.Value = values[i] ?? DBNull.Value;
+                    command.Parameters.Add(parameter);
+                }
+                command.ExecuteNonQuery();
+            }
+        }
+
+        public static object Scalar(string sSql)
+        {
+            using (DbCommand command = Factory().CreateCommand(sSql))
+            using (command.Connection)
+            {
+                return command.ExecuteScalar();
+            }
+        }
+    }
+
+    [CollectionDefinition("db", DisableParallelization = true)]
+    public class DbCollection
+    {
+    }
+}
