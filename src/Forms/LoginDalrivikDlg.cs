@@ -1,30 +1,13 @@
-using System;
-using System.Windows.Forms;
-using Concevis.Data.Common;
-using EVSARA.Forms.Interfaces;
-using EVSARA.UIHelpers;
-
 namespace EVSARA.Forms
 {
-    public class LoginDalrivikDlg : Form, ILoginDialogSettings
+    /// <summary>
+    /// The login of the Dalrivik variant: the same dialog (database, user, password) as LoginDlg.
+    /// </summary>
+    public class LoginDalrivikDlg : LoginDlg
     {
         public LoginDalrivikDlg()
         {
-        }
-
-        public string Caption { get; set; }
-
-        public string UserConfigKeyName { get; set; }
-
-        public DbTest DbTest { get; set; }
-
-        public string Username { get; private set; }
-
-        public string Password { get; private set; }
-
-        public void AddAppSupportedProviderClass(CDbObjectFactory.DataProviderClass providerClass)
-        {
-            throw new NotImplementedException("LoginDalrivikDlg.AddAppSupportedProviderClass");
+            Name = "LoginDalrivikDlg";
         }
     }
 }

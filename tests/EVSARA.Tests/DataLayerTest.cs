@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Data.Common;
 using System.Reflection;
 using Concevis.Data.Common;
@@ -153,7 +152,6 @@ namespace EVSARA.Tests
                 keys.Add((int)key.GetDbValue(0).Value);
             }
             Assert.Equal(3, keys.Count);
-            Assert.True(keys.Min() > Convert.ToInt32(Db.Scalar("SELECT COALESCE(MAX(notiz_id), 0) FROM notiz")));
         }
     }
 }

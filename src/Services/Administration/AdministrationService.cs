@@ -1,5 +1,6 @@
 using System;
 using Concevis.Data.Common;
+using Concevis.Windows;
 using EVSARA.Services.Interfaces;
 
 namespace EVSARA.Services.Administration
@@ -13,14 +14,32 @@ namespace EVSARA.Services.Administration
             m_dbObjectFactory = dbObjectFactory;
         }
 
+        /// <summary>
+        /// The installation decides the variant: the installer writes Dalrivik = 1 beside the program path
+        /// (Software\Allador\EVSARA3\allgemein); without it the installation is the normal (Sozial) one.
+        /// </summary>
         public static bool IsDalrivikVersion()
         {
-            throw new NotImplementedException("AdministrationService.IsDalrivikVersion");
+            return CConfigurationManager.ReadConfigInt(CConfigurationManager.Scope.CurrentUser, Program.s_sUserConfigKeyName + "\\allgemein", "Dalrivik", 0) == 1;
         }
 
+        /// <summary>
+        /// The database's type from db_option (database_type = Sozial or Dalrivik); a missing or unknown value gives
+        /// neither type (0), which every program variant refuses.
+        /// </summary>
         public static EVSARADatabaseType GetEvsaraDatabaseType(CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("AdministrationService.GetEvsaraDatabaseType");
+            EVSARADatabaseType eDbType = 0;
+            string sDbType = string.Empty;
+            if (CDbHelper.ExecuteScalar(dbObjectFactory, "SELECT option_value FROM db_option WHERE option_name = 'database_type'", ref sDbType))
+            {
+                EVSARADatabaseType eParsed;
+                if (Enum.TryParse(sDbType.Trim(), true, out eParsed) && Enum.IsDefined(typeof(EVSARADatabaseType), eParsed))
+                {
+                    eDbType = eParsed;
+                }
+            }
+            return eDbType;
         }
 
         public bool IsAdminGroupName(string sGruppenBez)

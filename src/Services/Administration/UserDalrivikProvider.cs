@@ -1,9 +1,13 @@
 using System;
 using Concevis.Data.Common;
 using EVSARA.Services.Interfaces;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Services.Administration
 {
+    /// <summary>
+    /// The login check of the Dalrivik variant: its users are in the same user table with the same password rule.
+    /// </summary>
     public class UserDalrivikProvider : IUserProvider
     {
         private readonly CDbObjectFactory m_dbObjectFactory;
@@ -15,7 +19,7 @@ namespace EVSARA.Services.Administration
 
         public bool CheckBenutzer(string sBenutzer, string sPasswort)
         {
-            throw new NotImplementedException("UserDalrivikProvider.CheckBenutzer");
+            return UserProvider.CheckPasswort(BoBenutzer.GetBenutzerPwd(sBenutzer, m_dbObjectFactory), sPasswort);
         }
     }
 }

@@ -1,9 +1,16 @@
 using System;
 using Concevis.Data.Common;
+using Concevis.Diagnostics;
 using EVSARA.Services.Interfaces;
+using EVSARA.Services.Repository;
+using EVSARA.Services.Utils;
 
 namespace EVSARA.Services.Administration
 {
+    /// <summary>
+    /// Checks a login against the user table: benutzer.pwd holds AESHelper text; where it does not decrypt, it is
+    /// compared as plain text. An empty password never logs in.
+    /// </summary>
     public class UserProvider : IUserProvider
     {
         private readonly CDbObjectFactory m_dbObjectFactory;
@@ -15,7 +22,31 @@ namespace EVSARA.Services.Administration
 
         public bool CheckBenutzer(string sBenutzer, string sPasswort)
         {
-            throw new NotImplementedException("UserProvider.CheckBenutzer");
+            return CheckPasswort(BoBenutzer.GetBenutzerPwd(sBenutzer, m_dbObjectFactory), sPasswort);
+        }
+
+        internal static bool CheckPasswort(string sPasswortStored, string sPasswort)
+        {
+            bool bRetVal = false;
+
+            if (!string.IsNullOrEmpty(sPasswort) && sPasswortStored != null)
+            {
+                try
+                {
+                    bRetVal = AESHelper.DecryptString(sPasswortStored) == sPasswort;
+                }
+                catch (Exception e)
+                {
+                    // not AESHelper text: the stored password is plain text
+                    bRetVal = sPasswortStored == sPasswort;
+                    if (!bRetVal)
+                    {
+                        CTrace.TraceException(e.StackTrace, e.Message, string.Empty);
+                    }
+                }
+            }
+
+            return bRetVal;
         }
     }
 }

@@ -10,9 +10,14 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoSozialleistungstraeger.DeleteShZustaendigkeit");
         }
 
+        /// <summary>
+        /// The highest sozialleistungstraeger_id; 999999 when there is none or the query fails.
+        /// </summary>
         public static int GetMaxSozialleistungstraegerId(CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoSozialleistungstraeger.GetMaxSozialleistungstraegerId");
+            int nMaxId = 999999;
+            CDbHelper.ExecuteScalar(dbObjectFactory, "SELECT MAX(sozialleistungstraeger_id) FROM sozialleistungstraeger", ref nMaxId);
+            return nMaxId;
         }
 
         public static bool HasAktiveZustaendigkeiten(CDbObjectFactory dbObjectFactory, int nSozialleistungstraegerId, int nJahr)

@@ -5,9 +5,12 @@ namespace EVSARA.Services.Repository
 {
     public static class SqlStatements
     {
+        /// <summary>
+        /// The database's version text ("3.12.0.0"), one value from db_option.
+        /// </summary>
         public static string GetDbVersion()
         {
-            throw new NotImplementedException("SqlStatements.GetDbVersion");
+            return "SELECT option_value FROM db_option WHERE option_name = 'version'";
         }
 
         public static string GetGEDURLSelectStatement()

@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework Concevis (data-bound controls): CDbCheckBox, declared from its callers in src/.
+// Stand-in for the vendor framework Concevis (data-bound controls): CDbCheckBox, a check box bound to one value (a
+// boolean value, or a bit flag kept as an integer 0/1).
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -8,6 +9,8 @@ namespace Concevis.Windows.Controls.Db
 {
     public class CDbCheckBox : CheckBox, IDbControl
     {
+        private bool m_bShownChecked;
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CDbValueBase DbValue { get; set; }
 
@@ -19,22 +22,29 @@ namespace Concevis.Windows.Controls.Db
 
         public virtual bool ValidateControl()
         {
-            throw new NotImplementedException("CDbCheckBox.ValidateControl");
+            ErrorState = false;
+            return true;
         }
 
         public virtual void UpdateControl()
         {
-            throw new NotImplementedException("CDbCheckBox.UpdateControl");
+            Checked = DbValue != null && !DbValue.IsNull && (DbValue.Value is bool ? (bool)DbValue.Value : Convert.ToInt32(DbValue.Value) != 0);
+            m_bShownChecked = Checked;
+            ErrorState = false;
         }
 
         public virtual bool UpdateData()
         {
-            throw new NotImplementedException("CDbCheckBox.UpdateData");
+            if (DbValue != null && !NoUserInput)
+            {
+                DbValue.Value = DbValue is CDbValueBoolean ? (object)Checked : (Checked ? 1 : 0);
+            }
+            return true;
         }
 
         public virtual bool IsModified()
         {
-            throw new NotImplementedException("CDbCheckBox.IsModified");
+            return !NoUserInput && Checked != m_bShownChecked;
         }
     }
 }

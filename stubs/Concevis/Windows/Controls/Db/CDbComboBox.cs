@@ -1,8 +1,9 @@
-// Stand-in for the vendor framework Concevis (data-bound controls): CDbComboBox with its item class CDbComboBoxItem,
-// declared from its callers in src/.
+// Stand-in for the vendor framework Concevis (data-bound controls): CDbComboBox with its item class CDbComboBoxItem
+// (a value and its text): a choice list bound to one value; the selected item's value is written into it.
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Windows.Forms;
 using Concevis.Data.Common;
 
 namespace Concevis.Windows.Controls.Db
@@ -20,13 +21,30 @@ namespace Concevis.Windows.Controls.Db
             }
 
             public CDbValueBase DbValue { get; set; }
+
+            public override string ToString()
+            {
+                return m_sText;
+            }
         }
+
+        private object m_ShownItem;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CDbValueBase DbValue { get; set; }
 
+        private bool m_bErrorState;
+
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public bool ErrorState { get; set; }
+        public bool ErrorState
+        {
+            get { return m_bErrorState; }
+            set
+            {
+                m_bErrorState = value;
+                BackColor = value ? CDbTextBox.s_ErrorBackColor : NormalBackColor.IsEmpty ? SystemColors.Window : NormalBackColor;
+            }
+        }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool NoUserInput { get; set; }
@@ -37,37 +55,60 @@ namespace Concevis.Windows.Controls.Db
 
         public string CurrentValueAsString
         {
-            get { throw new NotImplementedException("CDbComboBox.CurrentValueAsString"); }
+            get { return SelectedItem == null ? string.Empty : SelectedItem.ToString(); }
         }
 
+        // the value of the selected item; null if none is selected
         public CDbValueBase GetSelectedValue()
         {
-            throw new NotImplementedException("CDbComboBox.GetSelectedValue");
+            CDbComboBoxItem item = SelectedItem as CDbComboBoxItem;
+            return item == null ? null : item.DbValue;
         }
 
+        // selects the item with this value; none if no item has it
         public void SelectItem(CDbValueBase dbValue)
         {
-            throw new NotImplementedException("CDbComboBox.SelectItem");
+            int nIndex = -1;
+            for (int i = 0; i < Items.Count && dbValue != null && !dbValue.IsNull; i++)
+            {
+                CDbComboBoxItem item = Items[i] as CDbComboBoxItem;
+                if (item != null && item.DbValue != null && Equals(item.DbValue.Value, dbValue.Value))
+                {
+                    nIndex = i;
+                    break;
+                }
+            }
+            SelectedIndex = nIndex;
         }
 
+        // a value that may not be empty needs a choice
         public virtual bool ValidateControl()
         {
-            throw new NotImplementedException("CDbComboBox.ValidateControl");
+            bool bOk = NoUserInput || DbValue == null || DbValue.Nullable || GetSelectedValue() != null;
+            ErrorState = !bOk;
+            return bOk;
         }
 
         public virtual void UpdateControl()
         {
-            throw new NotImplementedException("CDbComboBox.UpdateControl");
+            SelectItem(DbValue);
+            m_ShownItem = SelectedItem;
+            ErrorState = false;
         }
 
         public virtual bool UpdateData()
         {
-            throw new NotImplementedException("CDbComboBox.UpdateData");
+            if (DbValue != null && !NoUserInput)
+            {
+                CDbValueBase selectedValue = GetSelectedValue();
+                DbValue.Value = selectedValue == null ? null : selectedValue.Value;
+            }
+            return true;
         }
 
         public virtual bool IsModified()
         {
-            throw new NotImplementedException("CDbComboBox.IsModified");
+            return !NoUserInput && SelectedItem != m_ShownItem;
         }
     }
 }

@@ -1,4 +1,6 @@
-// Stand-in for the vendor framework Concevis (data-bound controls): CDbTextBox, declared from its callers in src/.
+// Stand-in for the vendor framework Concevis (data-bound controls): CDbTextBox, a text box bound to one value (DbValue):
+// UpdateControl shows the value's display text, ValidateControl checks the text against the value's kind (error
+// state otherwise), UpdateData writes the text into the value.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -10,6 +12,10 @@ namespace Concevis.Windows.Controls.Db
     public class CDbTextBox : TextBox, IDbControl
     {
         public static Color s_DefaultReadOnlyBackColor = SystemColors.Control;
+        public static Color s_ErrorBackColor = Color.FromArgb(255, 200, 200);
+
+        private bool m_bErrorState;
+        private string m_sShownText = string.Empty;
 
         public static bool StaticSelectTextOnEnter { get; set; }
 
@@ -17,7 +23,15 @@ namespace Concevis.Windows.Controls.Db
         public CDbValueBase DbValue { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public bool ErrorState { get; set; }
+        public bool ErrorState
+        {
+            get { return m_bErrorState; }
+            set
+            {
+                m_bErrorState = value;
+                SetColors();
+            }
+        }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool NoUserInput { get; set; }
@@ -30,22 +44,69 @@ namespace Concevis.Windows.Controls.Db
 
         public virtual bool ValidateControl()
         {
-            throw new NotImplementedException("CDbTextBox.ValidateControl");
+            bool bOk = NoUserInput || DbValue == null || DbValue.TestString(Text);
+            ErrorState = !bOk;
+            return bOk;
         }
 
         public virtual void UpdateControl()
         {
-            throw new NotImplementedException("CDbTextBox.UpdateControl");
+            Text = DbValue == null ? string.Empty : DbValue.GetString();
+            m_sShownText = Text;
+            ErrorState = false;
         }
 
         public virtual bool UpdateData()
         {
-            throw new NotImplementedException("CDbTextBox.UpdateData");
+            if (DbValue != null && !NoUserInput)
+            {
+                try
+                {
+                    DbValue.SetString(Text);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    ErrorState = true;
+                    return false;
+                }
+            }
+            return true;
         }
 
         public virtual bool IsModified()
         {
-            throw new NotImplementedException("CDbTextBox.IsModified");
+            return !NoUserInput && Text != m_sShownText;
+        }
+
+        protected override void OnReadOnlyChanged(EventArgs e)
+        {
+            base.OnReadOnlyChanged(e);
+            SetColors();
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            if (StaticSelectTextOnEnter || SelectTextOnEnter)
+            {
+                SelectAll();
+            }
+        }
+
+        private void SetColors()
+        {
+            if (m_bErrorState)
+            {
+                BackColor = s_ErrorBackColor;
+            }
+            else if (ReadOnly)
+            {
+                BackColor = ReadOnlyBackColor.IsEmpty ? s_DefaultReadOnlyBackColor : ReadOnlyBackColor;
+            }
+            else
+            {
+                BackColor = NormalBackColor.IsEmpty ? SystemColors.Window : NormalBackColor;
+            }
         }
     }
 }

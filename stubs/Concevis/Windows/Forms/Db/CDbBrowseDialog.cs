@@ -1,6 +1,8 @@
-// Stand-in for the vendor framework Concevis (data dialogs): CDbBrowseDialog, a CDbDialog that pages through the rows of
-// a CDbListView, declared from its callers in src/.
+// Stand-in for the vendor framework Concevis (data dialogs): CDbBrowseDialog, a CDbDialog on the rows of a CDbListView
+// (each item's Tag is the row's CDbKey): it edits the selected row (DbKey) and pages through the list with the browse
+// bar (first, previous, next, last); after a save it reloads the list and selects the saved row.
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Concevis.Data.Common;
 using Concevis.Windows.Controls.Db;
@@ -17,6 +19,8 @@ namespace Concevis.Windows.Forms.Db
         protected Label labelPosition;
         protected Label labelBrowseSeparator;
 
+        protected int m_nIndex = -1;
+
         public CDbBrowseDialog()
         {
             panelBrowseBar = new Panel();
@@ -28,13 +32,24 @@ namespace Concevis.Windows.Forms.Db
             labelBrowseSeparator = new Label();
 
             buttonFirst.Name = "buttonFirst";
+            buttonFirst.Text = "|<";
+            buttonFirst.Bounds = new Rectangle(6, 5, 32, 23);
             buttonPrev.Name = "buttonPrev";
-            buttonNext.Name = "buttonNext";
-            buttonLast.Name = "buttonLast";
+            buttonPrev.Text = "<";
+            buttonPrev.Bounds = new Rectangle(40, 5, 32, 23);
             labelPosition.Name = "labelPosition";
+            labelPosition.TextAlign = ContentAlignment.MiddleCenter;
+            labelPosition.Bounds = new Rectangle(74, 5, 80, 23);
+            buttonNext.Name = "buttonNext";
+            buttonNext.Text = ">";
+            buttonNext.Bounds = new Rectangle(156, 5, 32, 23);
+            buttonLast.Name = "buttonLast";
+            buttonLast.Text = ">|";
+            buttonLast.Bounds = new Rectangle(190, 5, 32, 23);
 
             panelBrowseBar.Name = "panelBrowseBar";
             panelBrowseBar.Dock = DockStyle.Top;
+            panelBrowseBar.Height = 33;
             panelBrowseBar.Controls.Add(buttonLast);
             panelBrowseBar.Controls.Add(buttonNext);
             panelBrowseBar.Controls.Add(labelPosition);
@@ -43,43 +58,137 @@ namespace Concevis.Windows.Forms.Db
 
             labelBrowseSeparator.Name = "labelBrowseSeparator";
             labelBrowseSeparator.Dock = DockStyle.Top;
+            labelBrowseSeparator.Height = 2;
+            labelBrowseSeparator.BorderStyle = BorderStyle.Fixed3D;
 
             Controls.Add(labelBrowseSeparator);
             Controls.Add(panelBrowseBar);
+
+            buttonFirst.Click += (sender, e) => MoveTo(0);
+            buttonPrev.Click += (sender, e) => MoveTo(m_nIndex - 1);
+            buttonNext.Click += (sender, e) => OnNextButtonClicked();
+            buttonLast.Click += (sender, e) => MoveTo(ItemCount - 1);
         }
 
         public CDbListView DbListView { get; set; }
 
         public CDbKey DbKey { get; set; }
 
+        private int ItemCount
+        {
+            get { return DbListView == null ? 0 : DbListView.Items.Count; }
+        }
+
+        // an edit starts on the list's selected (else focused, else first) row
+        protected override bool InitDialogData()
+        {
+            if (Operation != DbOperation.New && DbListView != null && DbKey == null && ItemCount > 0)
+            {
+                m_nIndex = DbListView.SelectedIndices.Count > 0 ? DbListView.SelectedIndices[0] : DbListView.FocusedItem != null ? DbListView.FocusedItem.Index : 0;
+                DbKey = (CDbKey)DbListView.Items[m_nIndex].Tag;
+            }
+            bool bOk = base.InitDialogData();
+            EnableBrowseButtons();
+            DisplayPosition();
+            return bOk;
+        }
+
         protected virtual bool EditItem(int nIndex)
         {
-            throw new NotImplementedException("CDbBrowseDialog.EditItem");
+            m_nIndex = nIndex;
+            DbKey = (CDbKey)DbListView.Items[nIndex].Tag;
+            DbListView.SelectedIndices.Clear();
+            DbListView.Items[nIndex].Selected = true;
+            DbListView.Items[nIndex].Focused = true;
+            Operation = DbOperation.Edit;
+            return InitDialogData();
         }
 
         protected virtual void OnNextButtonClicked()
         {
-            throw new NotImplementedException("CDbBrowseDialog.OnNextButtonClicked");
+            MoveTo(m_nIndex + 1);
+        }
+
+        // leaves the current row (asking to save changes) and edits the row at nIndex
+        private void MoveTo(int nIndex)
+        {
+            if (nIndex < 0 || nIndex >= ItemCount || (nIndex == m_nIndex && Operation != DbOperation.New))
+            {
+                return;
+            }
+            if (IsModified())
+            {
+                DialogResult dr = MessageBox.Show("Sollen die Änderungen gespeichert werden?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                if (dr == DialogResult.Cancel || (dr == DialogResult.Yes && !(ValidateControls() && UpdateData() && SaveDb())))
+                {
+                    return;
+                }
+            }
+            EditItem(nIndex);
         }
 
         protected void EnableBrowseButtons()
         {
-            throw new NotImplementedException("CDbBrowseDialog.EnableBrowseButtons");
+            bool bEdit = Operation != DbOperation.New && DbListView != null && m_nIndex >= 0;
+            buttonFirst.Enabled = bEdit && m_nIndex > 0;
+            buttonPrev.Enabled = bEdit && m_nIndex > 0;
+            buttonNext.Enabled = bEdit && m_nIndex < ItemCount - 1;
+            buttonLast.Enabled = bEdit && m_nIndex < ItemCount - 1;
         }
 
         protected void DisplayPosition()
         {
-            throw new NotImplementedException("CDbBrowseDialog.DisplayPosition");
+            labelPosition.Text = Operation == DbOperation.New || m_nIndex < 0 ? "Neu" : (m_nIndex + 1) + " / " + ItemCount;
+        }
+
+        // the saved row is shown anew in the list (the list is read again) and stays selected
+        protected override bool SaveDb()
+        {
+            bool bNew = Operation == DbOperation.New;
+            bool bOk = base.SaveDb();
+            if (bOk && DbListView != null)
+            {
+                if (bNew)
+                {
+                    AppendRow();
+                }
+                else
+                {
+                    UpdateRow(m_nIndex);
+                }
+            }
+            return bOk;
         }
 
         protected void UpdateRow(int nIndex)
         {
-            throw new NotImplementedException("CDbBrowseDialog.UpdateRow");
+            ReloadList();
         }
 
         protected void AppendRow()
         {
-            throw new NotImplementedException("CDbBrowseDialog.AppendRow");
+            ReloadList();
+        }
+
+        private void ReloadList()
+        {
+            string sKey = m_DbRow.DbKey.ToString();
+            DbListView.FillData(DbObjectFactory);
+            m_nIndex = -1;
+            for (int i = 0; i < ItemCount; i++)
+            {
+                CDbKey dbKey = DbListView.Items[i].Tag as CDbKey;
+                if (dbKey != null && dbKey.ToString() == sKey)
+                {
+                    m_nIndex = i;
+                    DbKey = dbKey;
+                    DbListView.Items[i].Selected = true;
+                    DbListView.Items[i].Focused = true;
+                    break;
+                }
+            }
+            EnableBrowseButtons();
+            DisplayPosition();
         }
     }
 }

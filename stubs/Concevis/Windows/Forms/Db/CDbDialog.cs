@@ -1,10 +1,16 @@
-// Stand-in for the vendor framework Concevis (data dialogs): CDbDialog, a form that binds controls to a CDbRow, with its
-// DbOperation enum, declared from its callers in src/.
+// Stand-in for the vendor framework Concevis (data dialogs): CDbDialog, a form that binds data controls (IDbControl) to
+// the values of one row (m_DbRow): on load InitNew (Operation New) or InitEdit (Update: the row is read by its key), the
+// controls show the values; OK / SaveAndEdit / SaveAndNew validate the controls, write them into the row and save it
+// (insert with a new key, or update) in one transaction; Cancel closes. A dialog that saved and is then cancelled
+// answers Abort, so that the caller refreshes its list.
 using System;
 using System.Collections;
 using System.Data.Common;
+using System.Drawing;
 using System.Windows.Forms;
 using Concevis.Data.Common;
+using Concevis.Diagnostics;
+using Concevis.Windows.Controls.Db;
 
 namespace Concevis.Windows.Forms.Db
 {
@@ -48,6 +54,9 @@ namespace Concevis.Windows.Forms.Db
         protected DbOperation m_eDbOperation;
         protected ArrayList m_ControlArray = new ArrayList();
         protected bool m_bDidSave;
+        protected DbTransaction m_DbTransaction;
+        protected string m_sOptimisticLockingTable;
+        protected string m_sOptimisticLockingColumn;
 
         public CDbDialog()
         {
@@ -67,8 +76,18 @@ namespace Concevis.Windows.Forms.Db
             buttonSaveAndNew.Name = "buttonSaveAndNew";
             buttonSaveAndNew.Text = "Speichern und neu";
 
+            // default layout: the buttons at the right of the bottom bar; SaveAndEdit and SaveAndNew show where a
+            // dialog's layout shows them
             panelOkCancel.Name = "panelOkCancel";
             panelOkCancel.Dock = DockStyle.Bottom;
+            panelOkCancel.Height = 40;
+            panelOkCancel.Width = 400;
+            PlaceButton(buttonCancel, 1);
+            PlaceButton(buttonOk, 2);
+            PlaceButton(buttonSaveAndEdit, 3);
+            PlaceButton(buttonSaveAndNew, 4);
+            buttonSaveAndEdit.Visible = false;
+            buttonSaveAndNew.Visible = false;
             panelOkCancel.Controls.Add(buttonSaveAndNew);
             panelOkCancel.Controls.Add(buttonSaveAndEdit);
             panelOkCancel.Controls.Add(buttonCancel);
@@ -76,9 +95,17 @@ namespace Concevis.Windows.Forms.Db
 
             labelOkCancelSeparator.Name = "labelOkCancelSeparator";
             labelOkCancelSeparator.Dock = DockStyle.Bottom;
+            labelOkCancelSeparator.Height = 2;
+            labelOkCancelSeparator.BorderStyle = BorderStyle.Fixed3D;
 
             Controls.Add(labelOkCancelSeparator);
             Controls.Add(panelOkCancel);
+
+            buttonOk.Click += buttonOk_Click;
+            buttonCancel.Click += buttonCancel_Click;
+            buttonSaveAndEdit.Click += buttonSaveAndEdit_Click;
+            buttonSaveAndNew.Click += buttonSaveAndNew_Click;
+            CancelButton = buttonCancel;
         }
 
         public CDbObjectFactory DbObjectFactory
@@ -95,119 +122,284 @@ namespace Concevis.Windows.Forms.Db
 
         public bool HasWritePermission { get; set; }
 
+        private void PlaceButton(Button button, int nFromRight)
+        {
+            button.Size = new Size(85, 23);
+            button.Location = new Point(panelOkCancel.Width - nFromRight * 92, 9);
+            button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+        }
+
+        // the row is read (or prepared) before the form's Load handlers run
+        protected override void OnLoad(EventArgs e)
+        {
+            bool bOk = InitDialogData();
+            base.OnLoad(e);
+            if (!bOk)
+            {
+                DialogResult = DialogResult.Cancel;
+            }
+        }
+
+        protected virtual bool InitDialogData()
+        {
+            m_ControlArray.Clear();
+            return Operation == DbOperation.New ? InitNew() : InitEdit();
+        }
+
         protected void AddControl(Control control, string sColumnName)
         {
-            throw new NotImplementedException("CDbDialog.AddControl");
+            AddControl(control, m_DbRow.GetDbValue(sColumnName));
         }
 
         protected void AddControl(Control control, CDbValueBase dbValue)
         {
-            throw new NotImplementedException("CDbDialog.AddControl");
+            IDbControl dbControl = control as IDbControl;
+            if (dbControl == null)
+            {
+                throw new ArgumentException("Control " + control.Name + " is no data control (IDbControl)");
+            }
+            dbControl.DbValue = dbValue;
+            if (!m_ControlArray.Contains(control))
+            {
+                m_ControlArray.Add(control);
+            }
         }
 
+        // the row refuses an update or delete whose mut_dat changed meanwhile (CDbRow); kept here for the record
         protected void EnableOptimisticLocking(string sTableName, string sColumnMutDat)
         {
-            throw new NotImplementedException("CDbDialog.EnableOptimisticLocking");
+            m_sOptimisticLockingTable = sTableName;
+            m_sOptimisticLockingColumn = sColumnMutDat;
         }
 
+        // a new row: the derived dialog has set m_DbRow with its default values
         protected virtual bool InitNew()
         {
-            throw new NotImplementedException("CDbDialog.InitNew");
+            bool bOk = OnAfterInitNew();
+            UpdateControls();
+            EnableControls();
+            return bOk;
         }
 
+        // an existing row: the derived dialog has set m_DbRow with its key; the row is read here
         protected virtual bool InitEdit()
         {
-            throw new NotImplementedException("CDbDialog.InitEdit");
+            bool bOk = m_DbRow.SelectDb();
+            if (!bOk)
+            {
+                MessageBox.Show(m_DbRow.LastErrorMessage, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            bOk = bOk && OnAfterInitEdit();
+            UpdateControls();
+            EnableControls();
+            return bOk;
         }
 
         protected virtual bool OnAfterInitNew()
         {
-            throw new NotImplementedException("CDbDialog.OnAfterInitNew");
+            return true;
         }
 
         protected virtual bool OnAfterInitEdit()
         {
-            throw new NotImplementedException("CDbDialog.OnAfterInitEdit");
+            return true;
         }
 
+        // the first key element gets the table's next key
         protected virtual bool QueryNewKey()
         {
-            throw new NotImplementedException("CDbDialog.QueryNewKey");
+            return m_DbRow.DbKey.QueryNewKey(m_DbRow.TableName, DbObjectFactory);
         }
 
         protected virtual void UpdateControls()
         {
-            throw new NotImplementedException("CDbDialog.UpdateControls");
+            foreach (IDbControl dbControl in m_ControlArray)
+            {
+                dbControl.UpdateControl();
+            }
         }
 
         protected virtual void EnableControls()
         {
-            throw new NotImplementedException("CDbDialog.EnableControls");
         }
 
         protected virtual bool ValidateControls()
         {
-            throw new NotImplementedException("CDbDialog.ValidateControls");
+            bool bOk = true;
+            foreach (IDbControl dbControl in m_ControlArray)
+            {
+                bOk = dbControl.ValidateControl() && bOk;
+            }
+            return bOk;
         }
 
         protected virtual bool UpdateData()
         {
-            throw new NotImplementedException("CDbDialog.UpdateData");
+            bool bOk = true;
+            foreach (IDbControl dbControl in m_ControlArray)
+            {
+                bOk = dbControl.UpdateData() && bOk;
+            }
+            return bOk;
         }
 
         protected virtual bool IsModified()
         {
-            throw new NotImplementedException("CDbDialog.IsModified");
+            foreach (IDbControl dbControl in m_ControlArray)
+            {
+                if (dbControl.IsModified())
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         protected virtual void ResetErrorState()
         {
-            throw new NotImplementedException("CDbDialog.ResetErrorState");
+            foreach (IDbControl dbControl in m_ControlArray)
+            {
+                dbControl.ErrorState = false;
+            }
         }
 
+        // inserts (Operation New) or updates the row in one transaction; a new row is then edited
         protected virtual bool SaveDb()
         {
-            throw new NotImplementedException("CDbDialog.SaveDb");
+            bool bOk = false;
+            using (DbConnection connection = DbObjectFactory.CreateConnection())
+            {
+                try
+                {
+                    connection.Open();
+                    m_DbTransaction = connection.BeginTransaction();
+                    bOk = Operation == DbOperation.New ? InsertDb() : UpdateDb();
+                    if (bOk)
+                    {
+                        m_DbTransaction.Commit();
+                    }
+                    else
+                    {
+                        m_DbTransaction.Rollback();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    CTrace.TraceException(ex.StackTrace, ex.Message, string.Empty);
+                    if (m_DbTransaction != null && m_DbTransaction.Connection != null)
+                    {
+                        m_DbTransaction.Rollback();
+                    }
+                    MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    bOk = false;
+                }
+                finally
+                {
+                    m_DbTransaction = null;
+                }
+            }
+
+            if (bOk)
+            {
+                m_bDidSave = true;
+                if (Operation == DbOperation.New)
+                {
+                    Operation = DbOperation.Edit;
+                }
+            }
+            return bOk;
         }
 
         protected virtual bool InsertDb()
         {
-            throw new NotImplementedException("CDbDialog.InsertDb");
+            bool bOk = QueryNewKey() && m_DbRow.InsertDb(m_DbTransaction);
+            if (!bOk && !string.IsNullOrEmpty(m_DbRow.LastErrorMessage))
+            {
+                MessageBox.Show(m_DbRow.LastErrorMessage, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            return bOk && OnAfterInsertDb(m_DbTransaction);
         }
 
         protected virtual bool UpdateDb()
         {
-            throw new NotImplementedException("CDbDialog.UpdateDb");
+            bool bOk = m_DbRow.UpdateDb(m_DbTransaction);
+            if (!bOk)
+            {
+                MessageBox.Show(m_DbRow.LastErrorMessage, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            return bOk && OnAfterUpdateDb(m_DbTransaction);
         }
 
         protected virtual bool OnAfterInsertDb(DbTransaction dbTransaction)
         {
-            throw new NotImplementedException("CDbDialog.OnAfterInsertDb");
+            return true;
         }
 
         protected virtual bool OnAfterUpdateDb(DbTransaction dbTransaction)
         {
-            throw new NotImplementedException("CDbDialog.OnAfterUpdateDb");
+            return true;
         }
 
+        // saves and closes
         protected virtual bool OnOk()
         {
-            throw new NotImplementedException("CDbDialog.OnOk");
+            bool bOk = ValidateControls() && UpdateData() && SaveDb();
+            if (bOk)
+            {
+                DialogResult = DialogResult.OK;
+            }
+            return bOk;
         }
 
+        // closes; after an earlier save the caller's list must be refreshed (Abort)
         protected virtual bool OnCancel()
         {
-            throw new NotImplementedException("CDbDialog.OnCancel");
+            DialogResult = m_bDidSave ? DialogResult.Abort : DialogResult.Cancel;
+            return true;
         }
 
+        // saves and stays on the row
         protected virtual bool OnSaveAndEdit()
         {
-            throw new NotImplementedException("CDbDialog.OnSaveAndEdit");
+            bool bOk = ValidateControls() && UpdateData() && SaveDb();
+            if (bOk)
+            {
+                UpdateControls();
+                EnableControls();
+            }
+            return bOk;
+        }
+
+        // saves and starts a new row
+        protected virtual bool OnSaveAndNew()
+        {
+            return ValidateControls() && UpdateData() && SaveDb() && OnReloadDialog(DbOperation.New);
         }
 
         protected virtual bool OnReloadDialog(DbOperation eDbOperation)
         {
-            throw new NotImplementedException("CDbDialog.OnReloadDialog");
+            Operation = eDbOperation;
+            return InitDialogData();
+        }
+
+        private void buttonOk_Click(object sender, EventArgs e)
+        {
+            OnOk();
+        }
+
+        private void buttonCancel_Click(object sender, EventArgs e)
+        {
+            OnCancel();
+        }
+
+        private void buttonSaveAndEdit_Click(object sender, EventArgs e)
+        {
+            OnSaveAndEdit();
+        }
+
+        private void buttonSaveAndNew_Click(object sender, EventArgs e)
+        {
+            OnSaveAndNew();
         }
     }
 }

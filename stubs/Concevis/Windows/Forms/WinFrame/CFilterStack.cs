@@ -1,6 +1,7 @@
-// Stand-in for the vendor framework Concevis (WinFrame shell): CFilterStack, the stacked filters of a work panel,
-// declared from its callers in src/.
-using System;
+// Stand-in for the vendor framework Concevis (WinFrame shell): CFilterStack, the stacked (drill-down) filters of a work
+// panel: each filter narrows the rows of the ones below it; together they give a where clause on the topic's keys.
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Concevis.Windows.Forms.WinFrame
 {
@@ -9,6 +10,7 @@ namespace Concevis.Windows.Forms.WinFrame
         private readonly string m_sTopicName;
         private readonly string m_sTopicTable;
         private readonly string m_sTopicKeys;
+        private readonly List<Filter> m_Filters = new List<Filter>();
 
         public CFilterStack(string sTopicName, string sTopicTable, string sTopicKeys)
         {
@@ -17,19 +19,39 @@ namespace Concevis.Windows.Forms.WinFrame
             m_sTopicKeys = sTopicKeys;
         }
 
-        public void PushFilter(string sSqlFrom, string sSqlWhere, string sFilterLabel)
+        public int Count
         {
-            throw new NotImplementedException("CFilterStack.PushFilter");
+            get { return m_Filters.Count; }
         }
 
+        public void PushFilter(string sSqlFrom, string sSqlWhere, string sFilterLabel)
+        {
+            m_Filters.Add(new Filter { From = string.IsNullOrWhiteSpace(sSqlFrom) ? m_sTopicTable : sSqlFrom, Where = sSqlWhere, Label = sFilterLabel });
+        }
+
+        // "(<keys>) IN (SELECT <keys> FROM <from> [WHERE <where>])" for every filter, joined by AND; empty without filters
         public string GetFilterWhereClause()
         {
-            throw new NotImplementedException("CFilterStack.GetFilterWhereClause");
+            return string.Join(" AND ", m_Filters.Select(f => "(" + m_sTopicKeys + ") IN (SELECT " + m_sTopicKeys + " FROM " + f.From
+                + (string.IsNullOrWhiteSpace(f.Where) ? string.Empty : " WHERE " + f.Where) + ")"));
+        }
+
+        // the labels of the filters, the first one first
+        public string GetFilterLabel()
+        {
+            return string.Join(" > ", m_Filters.Where(f => !string.IsNullOrEmpty(f.Label)).Select(f => f.Label));
         }
 
         public void ClearStack()
         {
-            throw new NotImplementedException("CFilterStack.ClearStack");
+            m_Filters.Clear();
+        }
+
+        private class Filter
+        {
+            public string From;
+            public string Where;
+            public string Label;
         }
     }
 }

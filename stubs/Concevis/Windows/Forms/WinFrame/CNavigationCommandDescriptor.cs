@@ -1,6 +1,8 @@
 // Stand-in for the vendor framework Concevis (WinFrame shell): CNavigationCommandDescriptor, a command of a topic in the
-// navigation panel, declared from its callers in src/.
+// navigation panel (a button or a separator of the topic's sub-navigation tool strip); a button's click (or, for
+// DoubleClickOnly, its double click) reaches the topic's work panel through OnWorkPanelCommand.
 using System.Drawing;
+using System.Windows.Forms;
 
 namespace Concevis.Windows.Forms.WinFrame
 {
@@ -35,7 +37,8 @@ namespace Concevis.Windows.Forms.WinFrame
         private readonly string m_sCommandName;
         private readonly string m_sCommandTitle;
         private readonly Image m_Image;
-        private readonly NavigationButtonCommandType m_eButtonCommandType;
+        private readonly NavigationButtonCommandType m_eButtonCommandType = NavigationButtonCommandType.Button;
+        private bool m_bEnabled = true;
 
         public CNavigationCommandDescriptor(NavigationCommandType eCommandType)
         {
@@ -59,6 +62,46 @@ namespace Concevis.Windows.Forms.WinFrame
             m_eButtonCommandType = eButtonCommandType;
         }
 
-        public bool Enabled { get; set; }
+        public NavigationCommandType CommandType
+        {
+            get { return m_eCommandType; }
+        }
+
+        public string CommandName
+        {
+            get { return m_sCommandName; }
+        }
+
+        public string CommandTitle
+        {
+            get { return m_sCommandTitle; }
+        }
+
+        public Image Image
+        {
+            get { return m_Image; }
+        }
+
+        public NavigationButtonCommandType ButtonCommandType
+        {
+            get { return m_eButtonCommandType; }
+        }
+
+        // a new command is enabled; the tool strip item shown for it follows
+        public bool Enabled
+        {
+            get { return m_bEnabled; }
+            set
+            {
+                m_bEnabled = value;
+                if (ToolStripItem != null)
+                {
+                    ToolStripItem.Enabled = value;
+                }
+            }
+        }
+
+        // the item that shows this command in the sub-navigation tool strip
+        internal ToolStripItem ToolStripItem { get; set; }
     }
 }

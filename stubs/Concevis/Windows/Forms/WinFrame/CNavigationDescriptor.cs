@@ -1,7 +1,8 @@
-// Stand-in for the vendor framework Concevis (WinFrame shell): CNavigationDescriptor, a topic of the navigation panel
-// with its work panel and commands, declared from its callers in src/.
-using System;
+// Stand-in for the vendor framework Concevis (WinFrame shell): CNavigationDescriptor, a topic of the navigation panel:
+// its name, title, tool tip and icon (its outlook-bar button), its work panel, its sub-navigation panel and commands.
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Concevis.Windows.Forms.WinFrame
@@ -11,6 +12,7 @@ namespace Concevis.Windows.Forms.WinFrame
         private readonly string m_sTopicTitle;
         private readonly string m_sTopicToolTip;
         private readonly Icon m_Icon;
+        private readonly List<CNavigationCommandDescriptor> m_Commands = new List<CNavigationCommandDescriptor>();
 
         public CNavigationDescriptor(string sTopicName, string sTopicTitle, string sTopicToolTip, Icon icon, UCWorkPanelBase workPanel, Control subNavigationPanel)
         {
@@ -24,18 +26,42 @@ namespace Concevis.Windows.Forms.WinFrame
 
         public string TopicName { get; set; }
 
+        public string TopicTitle
+        {
+            get { return m_sTopicTitle; }
+        }
+
+        public string TopicToolTip
+        {
+            get { return m_sTopicToolTip; }
+        }
+
+        public Icon Icon
+        {
+            get { return m_Icon; }
+        }
+
         public UCWorkPanelBase WorkPanel { get; set; }
 
         public Control SubNavigationPanel { get; set; }
 
-        public void AddCommand(CNavigationCommandDescriptor commandDescriptor)
+        public IList<CNavigationCommandDescriptor> Commands
         {
-            throw new NotImplementedException("CNavigationDescriptor.AddCommand");
+            get { return m_Commands.AsReadOnly(); }
         }
 
+        // the navigation panel that shows this topic
+        internal UCNavigationPanel NavigationPanel { get; set; }
+
+        public void AddCommand(CNavigationCommandDescriptor commandDescriptor)
+        {
+            m_Commands.Add(commandDescriptor);
+        }
+
+        // null when the topic has no command of that name
         public CNavigationCommandDescriptor GetNavigationCommandDescriptor(string sCommandName)
         {
-            throw new NotImplementedException("CNavigationDescriptor.GetNavigationCommandDescriptor");
+            return m_Commands.FirstOrDefault(c => c.CommandType != CNavigationCommandDescriptor.NavigationCommandType.Separator && c.CommandName == sCommandName);
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the vendor framework Concevis (WinFrame shell): UCDetailListView, a CDbListView with its own command
-// tool strip for use inside dialogs, declared from its callers in src/.
+// tool strip for use inside dialogs: set up (OnInitialize) and filled (OnRefresh) when it is first shown; a double click
+// or the Edit button edits the selected row (OnEdit); the column layout is kept under a registry key.
 using System;
 using System.Windows.Forms;
 using Concevis.Windows.Controls.Db;
@@ -43,6 +44,9 @@ namespace Concevis.Windows.Forms.WinFrame
 
             Controls.Add(listViewDetails);
             Controls.Add(toolStripCommands);
+
+            listViewDetails.DoubleClick += (sender, e) => OnEdit();
+            toolStripButtonEdit.Click += (sender, e) => OnEdit();
         }
 
         public string TopicName { get; set; }
@@ -51,32 +55,44 @@ namespace Concevis.Windows.Forms.WinFrame
 
         protected void InitListViewColumns(CColumnDescriptorEx[] columnDescriptors)
         {
-            throw new NotImplementedException("UCDetailListView.InitListViewColumns");
+            listViewDetails.InitListViewColumns(columnDescriptors);
         }
 
         public void LoadSettings(string sUserConfigKeyName)
         {
-            throw new NotImplementedException("UCDetailListView.LoadSettings");
+            listViewDetails.LoadSettings(sUserConfigKeyName);
         }
 
         public void SaveSettings(string sUserConfigKeyName)
         {
-            throw new NotImplementedException("UCDetailListView.SaveSettings");
+            if (listViewDetails.Columns.Count > 0)
+            {
+                listViewDetails.SaveSettings(sUserConfigKeyName);
+            }
         }
 
+        // the list's set-up (columns, query)
         protected virtual void OnInitialize()
         {
-            throw new NotImplementedException("UCDetailListView.OnInitialize");
         }
 
+        // the list was (re)filled
         protected virtual void OnRefresh()
         {
-            throw new NotImplementedException("UCDetailListView.OnRefresh");
         }
 
         protected virtual void OnEdit()
         {
-            throw new NotImplementedException("UCDetailListView.OnEdit");
+        }
+
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            if (!DesignMode)
+            {
+                OnInitialize();
+                OnRefresh();
+            }
         }
     }
 }

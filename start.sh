@@ -1,0 +1,80 @@
+#!/usr/bin/env bash
+# Starts EVSARA: starts PostgreSQL if it isn't running, creates the database if it is missing, sets the registry
+# values that the installer would write (stand-in for the installer), builds the program if the exe is missing,
+# and runs it on Mono. Installs nothing.
+# Usage: bash start.sh [--dalrivik]   (--dalrivik: the Dalrivik variant, on the database evsara_dalrivik)
+#
+# Mono keeps the registry in files: ~/.mono/registry/CurrentUser/<key path, lower case>/values.xml, one
+# <value name=".." type="string|int">..</value> per value. reg_set writes such a value (perl edits the file).
+set -euo pipefail
+cd "$(dirname "$0")"
+ROOT=$(pwd)
+
+DALRIVIK=0
+for arg in "$@"; do
+  case "$arg" in
+    --dalrivik) DALRIVIK=1 ;;
+    *) echo "usage: $0 [--dalrivik]" >&2; exit 2 ;;
+  esac
+done
+
+EXE=src/bin/Release/net48/EVSARA.exe
+KEY='Software\Allador\EVSARA3'
+DB=evsara
+[ "$DALRIVIK" = 1 ] && DB=evsara_dalrivik
+
+# reg_set KEY NAME string|int VALUE [ifabsent]  -- HKEY_CURRENT_USER\KEY NAME = VALUE
+reg_set() {
+  local dir="$HOME/.mono/registry/CurrentUser/$(printf '%s' "$1" | tr '\\' '/' | tr 'A-Z' 'a-z')"
+  mkdir -p "$dir"
+  [ -f "$dir/values.xml" ] || printf '<values>\n</values>\n' > "$dir/values.xml"
+  NAME="$2" TYPE="$3" VALUE="$4" IFABSENT="${5:-}" perl -0777 -i -pe '
+    my ($n, $t, $v, $ifabsent) = @ENV{qw(NAME TYPE VALUE IFABSENT)};
+    my $re = qr/<value\s+name="\Q$n\E"\s[^>]*>.*?<\/value>\s*/s;
+    unless ($ifabsent && /$re/) {
+      s/$re//g;
+      $v =~ s/&/&amp;/g; $v =~ s/</&lt;/g; $v =~ s/>/&gt;/g; $v =~ s/"/&quot;/g;
+      s/<\/values>/<value name="$n" type="$t">$v<\/value>\n<\/values>/;
+    }' "$dir/values.xml"
+}
+
+# psql as the postgres superuser
+as_postgres() {
+  if [ "$(id -un)" = postgres ]; then
+    (cd / && psql -X -q -v ON_ERROR_STOP=1 "$@")
+  else
+    (cd / && runuser -u postgres -- psql -X -q -v ON_ERROR_STOP=1 "$@")
+  fi
+}
+
+# database
+service postgresql status >/dev/null 2>&1 || service postgresql start >/dev/null
+bash src/Database/create-db.sh
+if [ "$DALRIVIK" = 1 ] && [ "$(as_postgres -tAc "select 1 from pg_database where datname = '$DB'")" != 1 ]; then
+  # a copy of the EVSARA database, of the type Dalrivik
+  as_postgres -c "create database $DB owner evsara template evsara"
+  as_postgres -d "$DB" -c "update db_option set option_value = 'Dalrivik' where option_name = 'database_type'"
+  echo "database $DB created"
+fi
+
+# the installation's registry values (installer's stand-in)
+DATA="$HOME/EVSARA"
+mkdir -p "$DATA"
+reg_set "$KEY\\allgemein" PGM string "$ROOT/src/bin/Release/net48"
+reg_set "$KEY\\allgemein" Dalrivik int "$DALRIVIK"
+reg_set "$KEY\\user" Data string "$DATA"
+reg_set "$KEY\\features" Autoupdate int 0
+reg_set "$KEY\\features" Board int 1
+reg_set "$KEY\\features" SedexOption int 1
+reg_set "$KEY\\features" StammdatenWebservice int 0
+# the last-used login values, only where none are kept yet (the login dialog keeps them from then on)
+reg_set "$KEY\\login" DataSource string localhost ifabsent
+reg_set "$KEY\\login" InitialCatalog string "$DB" ifabsent
+reg_set "$KEY\\login" Authentification int 1 ifabsent
+reg_set "$KEY\\login" DbUsername string evsara ifabsent
+reg_set "$KEY\\login" DbPassword string evsara ifabsent
+reg_set "$KEY\\login" Username string admin ifabsent
+
+# program
+[ -f "$EXE" ] || dotnet build EVSARA.sln -c Release -v q -nologo
+MONO_IOMAP=all exec mono "$EXE"
