@@ -75,6 +75,10 @@ reg_set "$KEY\\login" DbUsername string evsara ifabsent
 reg_set "$KEY\\login" DbPassword string evsara ifabsent
 reg_set "$KEY\\login" Username string admin ifabsent
 
-# program
+# program, and the stand-in for the autoupdate web service (AutoUpdateWebServiceUri in EVSARA.exe.config)
 [ -f "$EXE" ] || dotnet build EVSARA.sln -c Release -v q -nologo
+AUTOUPDATE=stubs/AutoupdateService/bin/Release/net48/AutoupdateService.exe
+if [ -f "$AUTOUPDATE" ] && ! pgrep -f "$AUTOUPDATE" >/dev/null; then
+  (cd "$DATA" && nohup mono "$ROOT/$AUTOUPDATE" >/dev/null 2>&1 &)
+fi
 MONO_IOMAP=all exec mono "$EXE"

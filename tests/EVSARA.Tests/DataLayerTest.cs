@@ -1,11 +1,18 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Concevis.Data.Common;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Forms.WinFrame;
+using EVSARA.Properties;
+using EVSARA.Services.Administration;
 using EVSARA.SubTopics;
 using EVSARA.Tests.Testfaelle;
 using EVSARA.Tests.Utils;
+using EVSARA.WorkPanels;
 using Xunit;
 
 namespace EVSARA.Tests
@@ -93,6 +100,66 @@ namespace EVSARA.Tests
                 Db.Execute("DELETE FROM board WHERE board_id IN (9901, 9902)");
                 Db.Execute("DELETE FROM sh_dossier WHERE sh_dossier_id = 9901");
             }
+        }
+
+        // the dossier list's filters "Fehlender Abschluss" (DATEPART, DATEDIFF, GETDATE, datetime + days, YEAR, UNION)
+        // and "Fehlende Anfangszustände" (CONVERT(datetime, '1.1.2004', 104)) run as the Dossiers topic applies them
+        [Fact]
+        public void DossierListFiltersWithDateIdioms()
+        {
+            CDbObjectFactory factory = Program.s_dbObjectFactory;
+            Program.s_dbConnectedBenutzerNr.Value = 1;
+            Program.s_UserPermissions = new UserPermissionService(1, false, factory);
+            CDbListView.SpracheId = 1;
+            // 9901: last payment 10.08.2020 + 184 days falls in its year 2021; first payment 15.03.2020 without a version 2020
+            // 9902: year 2020, first payment in 2003
+            InsertDossier(9901, 2021, "2020-03-15", "2020-08-10");
+            InsertDossier(9902, 2020, "2003-05-01", "2020-08-10");
+            try
+            {
+                using (CWinFrameSplitContainer splitContainer = new CWinFrameSplitContainer())
+                {
+                    UCNavigationPanel navigationPanel = new UCNavigationPanel();
+                    splitContainer.NavigationPanel = navigationPanel;
+                    UCWorkPanelDossiers workPanel = new UCWorkPanelDossiers();
+                    navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, Resources.IDS_TOPIC_TITLE_DOSSIERS, Resources.IDS_TOPIC_TITLE_DOSSIERS, null, workPanel, new UCSubNavigationPanelToolStrip()));
+                    workPanel.DbObjectFactory = factory;
+                    workPanel.SpracheId = Program.s_SpracheId;
+                    navigationPanel.SelectTopic(workPanel.TopicName);
+                    splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
+                    CDbListView listView = (CDbListView)workPanel.Controls.Find("listViewMainTopic", true).Single();
+                    Assert.Equal(new[] { 9901, 9902 }, Listed(listView));
+
+                    splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_DOSSIER_ABSCHLUSS);
+                    Assert.Equal(new[] { 9901 }, Listed(listView));
+
+                    splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
+                    splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_DOSSIER_ANFANGSZUSTAENDE);
+                    Assert.Equal(new[] { 9901 }, Listed(listView));
+                }
+            }
+            finally
+            {
+                foreach (string sTable in new[] { "sh_dossier_adresse", "antragsteller", "sh_dossier" })
+                {
+                    Db.Execute("DELETE FROM " + sTable + " WHERE sh_dossier_id IN (9901, 9902)");
+                }
+                Db.Execute("DELETE FROM adresse WHERE adresse_id IN (9901, 9902)");
+            }
+        }
+
+        private static void InsertDossier(int nId, int nJahr, string sErsteAuszahlung, string sLetzteZahlung)
+        {
+            Db.Execute("INSERT INTO adresse (adresse_id, nachname) VALUES (@p0, 'Test')", nId);
+            Db.Execute("INSERT INTO sh_dossier (sh_dossier_id, version, jahr, sh_leistungsart_id, dat_erste_auszahlung, dat_letzte_zahlung) VALUES (@p0, 0, @p1, 1, @p2, @p3)",
+                nId, nJahr, DateTime.Parse(sErsteAuszahlung), DateTime.Parse(sLetzteZahlung));
+            Db.Execute("INSERT INTO sh_dossier_adresse (sh_dossier_id, version, adresse_id) VALUES (@p0, 0, @p0)", nId);
+            Db.Execute("INSERT INTO antragsteller (sh_dossier_id, version) VALUES (@p0, 0)", nId);
+        }
+
+        private static int[] Listed(CDbListView listView)
+        {
+            return listView.Items.Cast<ListViewItem>().Select(i => (int)((CDbKey)i.Tag).GetDbValue(0).Value).Where(n => n >= 9901 && n <= 9902).OrderBy(n => n).ToArray();
         }
 
         [Fact]

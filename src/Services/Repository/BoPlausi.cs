@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using Concevis.Data.Common;
 
 namespace EVSARA.Services.Repository
@@ -23,7 +24,28 @@ namespace EVSARA.Services.Repository
 
         public static ePlausiSource GetLatestPlausiSource(CDbObjectFactory dbObjectFactory, int nShDossierId, int nVersion)
         {
-            throw new NotImplementedException("BoPlausi.GetLatestPlausiSource");
+            // the later of the last local run (sh_dossier_plausi) and the last central run (board export with messages)
+            string sSql = "SELECT CASE WHEN central.dat IS NOT NULL AND (local.dat IS NULL OR central.dat > local.dat) THEN @plausex ELSE @evsara END " +
+                "FROM (SELECT MAX(ins_dat) AS dat FROM sh_dossier_plausi WHERE sh_dossier_id = @id AND version = @version) local, " +
+                "(SELECT MAX(board.export_date_time) AS dat FROM sh_dossier_plausi_plausex JOIN board ON board.board_id = sh_dossier_plausi_plausex.board_id " +
+                "WHERE sh_dossier_plausi_plausex.sh_dossier_id = @id AND sh_dossier_plausi_plausex.version = @version) central";
+            using (DbCommand command = dbObjectFactory.CreateCommand(sSql))
+            using (command.Connection)
+            {
+                AddParameter(command, "plausex", (int)ePlausiSource.PLAUSEX);
+                AddParameter(command, "evsara", (int)ePlausiSource.EVSARA);
+                AddParameter(command, "id", nShDossierId);
+                AddParameter(command, "version", nVersion);
+                return (ePlausiSource)Convert.ToInt32(command.ExecuteScalar());
+            }
+        }
+
+        private static void AddParameter(DbCommand command, string sName, object value)
+        {
+            DbParameter parameter = command.CreateParameter();
+            parameter.ParameterName = sName;
+            parameter.Value = value;
+            command.Parameters.Add(parameter);
         }
 
         public static List<CDbKey> GetPlausiDossiersKeys(CDbObjectFactory dbObjectFactory, int nJahr, int nInstitutionId)
