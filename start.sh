@@ -67,9 +67,9 @@ reg_set "$KEY\\features" Autoupdate int 0
 reg_set "$KEY\\features" Board int 1
 reg_set "$KEY\\features" SedexOption int 1
 reg_set "$KEY\\features" StammdatenWebservice int 0
-# the last-used login values, only where none are kept yet (the login dialog keeps them from then on)
+# the variant's database, and the last-used login values where none are kept yet (the login dialog keeps them)
+reg_set "$KEY\\login" InitialCatalog string "$DB"
 reg_set "$KEY\\login" DataSource string localhost ifabsent
-reg_set "$KEY\\login" InitialCatalog string "$DB" ifabsent
 reg_set "$KEY\\login" Authentification int 1 ifabsent
 reg_set "$KEY\\login" DbUsername string evsara ifabsent
 reg_set "$KEY\\login" DbPassword string evsara ifabsent

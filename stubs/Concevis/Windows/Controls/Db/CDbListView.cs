@@ -64,12 +64,6 @@ namespace Concevis.Windows.Controls.Db
             get { return Items.Cast<ListViewItem>().Select(i => (CDbKey)i.Tag).ToArray(); }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public CColumnDescriptorEx[] ColumnDescriptors
-        {
-            get { return m_ColumnDescriptors; }
-        }
-
         public void InitListViewColumns(CColumnDescriptorEx[] columnDescriptors)
         {
             m_ColumnDescriptors = columnDescriptors ?? new CColumnDescriptorEx[0];

@@ -24,11 +24,6 @@ namespace Concevis.Windows.Forms.Diagnostics
 
         public string EmailSmtp { get; set; }
 
-        public string LogFileName
-        {
-            get { return m_sLogFileName; }
-        }
-
         public override void Write(string sMessage)
         {
             Append(sMessage, false);
