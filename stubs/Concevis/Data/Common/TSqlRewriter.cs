@@ -249,27 +249,12 @@ namespace Concevis.Data.Common
 
         private static int MatchingParen(string sql, int open)
         {
-            int depth = 0;
-            int i = open;
-            while (i < sql.Length)
+            int close = ScopeEnd(sql, open + 1);
+            if (close >= sql.Length || sql[close] != ')')
             {
-                int skip = SkipQuoted(sql, i);
-                if (skip > i)
-                {
-                    i = skip;
-                    continue;
-                }
-                if (sql[i] == '(')
-                {
-                    depth++;
-                }
-                else if (sql[i] == ')' && --depth == 0)
-                {
-                    return i;
-                }
-                i++;
+                throw new ArgumentException("Unbalanced parenthesis in SQL: " + sql);
             }
-            throw new ArgumentException("Unbalanced parenthesis in SQL: " + sql);
+            return close;
         }
 
         private static List<string> SplitArgs(string text)
