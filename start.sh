@@ -3,6 +3,7 @@
 # values that the installer would write (stand-in for the installer), builds the program if the exe is missing,
 # and runs it on Mono. Installs nothing.
 # Usage: bash start.sh [--dalrivik]   (--dalrivik: the Dalrivik variant, on the database evsara_dalrivik)
+# EVSARA_DB names another database than evsara (create-db.sh and the tests read it too).
 #
 # Mono keeps the registry in files: ~/.mono/registry/CurrentUser/<key path, lower case>/values.xml, one
 # <value name=".." type="string|int">..</value> per value. reg_set writes such a value (perl edits the file).
@@ -20,8 +21,8 @@ done
 
 EXE=src/bin/Release/net48/EVSARA.exe
 KEY='Software\Allador\EVSARA3'
-DB=evsara
-[ "$DALRIVIK" = 1 ] && DB=evsara_dalrivik
+DB=${EVSARA_DB:-evsara}
+[ "$DALRIVIK" = 1 ] && DB=${DB}_dalrivik
 
 # reg_set KEY NAME string|int VALUE [ifabsent]  -- HKEY_CURRENT_USER\KEY NAME = VALUE
 reg_set() {
@@ -52,7 +53,7 @@ service postgresql status >/dev/null 2>&1 || service postgresql start >/dev/null
 bash src/Database/create-db.sh
 if [ "$DALRIVIK" = 1 ] && [ "$(as_postgres -tAc "select 1 from pg_database where datname = '$DB'")" != 1 ]; then
   # a copy of the EVSARA database, of the type Dalrivik
-  as_postgres -c "create database $DB owner evsara template evsara"
+  as_postgres -c "create database $DB owner evsara template ${EVSARA_DB:-evsara}"
   as_postgres -d "$DB" -c "update db_option set option_value = 'Dalrivik' where option_name = 'database_type'"
   echo "database $DB created"
 fi

@@ -1,12 +1,12 @@
 #!/bin/sh
 # Creates the EVSARA database on the local PostgreSQL if it is missing: role evsara (password evsara),
-# database evsara owned by it, then schema.sql and data.sql run as that role over localhost.
+# database evsara (or $EVSARA_DB) owned by it, then schema.sql and data.sql run as that role over localhost.
 # Usage: create-db.sh [--recreate]   (--recreate drops and rebuilds the database). Run as root or postgres.
 set -eu
 export PGOPTIONS="-c client_min_messages=warning"
 
 DIR=$(cd "$(dirname "$0")" && pwd)
-DB=evsara
+DB=${EVSARA_DB:-evsara}
 ROLE=evsara
 PASSWORD=evsara
 RECREATE=0

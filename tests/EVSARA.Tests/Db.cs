@@ -5,10 +5,10 @@ using Xunit;
 
 namespace EVSARA.Tests
 {
-    // The tests' database: the one src/Database/create-db.sh creates on the local PostgreSQL.
+    // The tests' database: the one src/Database/create-db.sh creates on the local PostgreSQL (evsara, or $EVSARA_DB).
     public static class Db
     {
-        public const string ConnectionString = "Data Source=localhost;Initial Catalog=evsara;User ID=evsara;Password=evsara";
+        public static readonly string ConnectionString = "Data Source=localhost;Initial Catalog=" + (Environment.GetEnvironmentVariable("EVSARA_DB") ?? "evsara") + ";User ID=evsara;Password=evsara";
 
         public static CDbObjectFactory Factory()
         {
