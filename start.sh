@@ -64,10 +64,31 @@ mkdir -p "$DATA"
 reg_set "$KEY\\allgemein" PGM string "$ROOT/src/bin/Release/net48"
 reg_set "$KEY\\allgemein" Dalrivik int "$DALRIVIK"
 reg_set "$KEY\\user" Data string "$DATA"
-reg_set "$KEY\\features" Autoupdate int 0
+reg_set "$KEY\\features" Autoupdate int 1
 reg_set "$KEY\\features" Board int 1
 reg_set "$KEY\\features" SedexOption int 1
-reg_set "$KEY\\features" StammdatenWebservice int 0
+reg_set "$KEY\\features" StammdatenWebservice int 1
+# the master-data web service (its stand-in below) and the days between two updates
+reg_set "$KEY\\stammdaten" WebserviceUrl string "http://localhost:8734/EVSARAStammdaten/"
+reg_set "$KEY\\stammdaten" WaitDays int 7 ifabsent
+# the sedex adapter's addresses where none are kept yet (the options need valid ones to save)
+reg_set "$KEY\\sedex\\common" MonitoringUrl string "http://localhost:8736/sedex/monitoring" ifabsent
+reg_set "$KEY\\sedex\\sync" UrlBase string "http://localhost:8736/sedex/webproxy/" ifabsent
+# the autoupdate client's installation: active, its parameters per update kind, the service account's key
+# (HKEY_USERS, which Mono keeps in its machine store), the working folder
+AU='Software\Allador\Autoupdate\EVSARA'
+reg_set "$AU" AutoupdateAktiv int 1
+for kind in Programmupdate Datenbankupdate; do
+  reg_set "$AU\\$kind" InstallationAktiv int 0 ifabsent
+  reg_set "$AU\\$kind" AutomatischerUpdate int 1 ifabsent
+  reg_set "$AU\\$kind" AutomatischeInstallation int 1 ifabsent
+  reg_set "$AU\\$kind" Periodizitaet int 7 ifabsent
+  reg_set "$AU\\$kind" LetzterAutoupdate string "2000-01-01 00:00:00" ifabsent
+  reg_set "$AU\\$kind" InstallationAktivSeit string "2000-01-01 00:00:00" ifabsent
+  reg_set "$AU\\$kind" LetzterUpdate string "2000-01-01 00:00:00" ifabsent
+done
+mkdir -p /etc/mono/registry/Users/.default/software/allador/autoupdate/evsara 2>/dev/null || true
+mkdir -p "$DATA/Autoupdate"
 # the variant's database, and the last-used login values where none are kept yet (the login dialog keeps them)
 reg_set "$KEY\\login" InitialCatalog string "$DB"
 reg_set "$KEY\\login" DataSource string localhost ifabsent
@@ -76,10 +97,13 @@ reg_set "$KEY\\login" DbUsername string evsara ifabsent
 reg_set "$KEY\\login" DbPassword string evsara ifabsent
 reg_set "$KEY\\login" Username string admin ifabsent
 
-# program, and the stand-in for the autoupdate web service (AutoUpdateWebServiceUri in EVSARA.exe.config)
+# program, the stand-in for the autoupdate web service (AutoUpdateWebServiceUri in EVSARA.exe.config)
 [ -f "$EXE" ] || dotnet build EVSARA.sln -c Release -v q -nologo
-AUTOUPDATE=stubs/AutoupdateService/bin/Release/net48/AutoupdateService.exe
-if [ -f "$AUTOUPDATE" ] && ! pgrep -f "$AUTOUPDATE" >/dev/null; then
-  (cd "$DATA" && nohup mono "$ROOT/$AUTOUPDATE" >/dev/null 2>&1 &)
-fi
+# and the stand-ins for the master-data web service and the proxy (localhost:3128)
+for STANDIN in stubs/AutoupdateService/bin/Release/net48/AutoupdateService.exe \
+    stubs/StammdatenService/bin/Release/net48/StammdatenService.exe stubs/Proxy/bin/Release/net48/Proxy.exe; do
+  if [ -f "$STANDIN" ] && ! pgrep -f "$STANDIN" >/dev/null; then
+    (cd "$DATA" && nohup mono "$ROOT/$STANDIN" >/dev/null 2>&1 &)
+  fi
+done
 MONO_IOMAP=all exec mono "$EXE"

@@ -2761,6 +2761,12 @@ namespace EVSARA.Properties {
             }
         }
         
+        internal static string IDS_STAMMDATEN_UPDATE_DONE_FMT {
+            get {
+                return ResourceManager.GetString("IDS_STAMMDATEN_UPDATE_DONE_FMT", resourceCulture);
+            }
+        }
+        
         internal static string IDS_STAMMDATEN_UPDATE_RETRY_LIMIT_REACHED {
             get {
                 return ResourceManager.GetString("IDS_STAMMDATEN_UPDATE_RETRY_LIMIT_REACHED", resourceCulture);

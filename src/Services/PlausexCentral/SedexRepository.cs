@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using Concevis.Data.Common;
 
 namespace EVSARA.Services.PlausexCentral
@@ -13,9 +14,28 @@ namespace EVSARA.Services.PlausexCentral
             m_dbObjectFactory = dbObjectFactory;
         }
 
+        /// <summary>
+        /// The captions of the sedex options (sedex_option_bez) in the language, by option number.
+        /// </summary>
         public Dictionary<int, string> GetSedexOptionBez(int nSpracheId)
         {
-            throw new NotImplementedException("SedexRepository.GetSedexOptionBez");
+            Dictionary<int, string> dictBez = new Dictionary<int, string>();
+            using (DbCommand command = m_dbObjectFactory.CreateCommand("SELECT sedex_option_id, bezeichnung FROM sedex_option_bez WHERE sprache_id = @sprache_id"))
+            using (command.Connection)
+            {
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "sprache_id";
+                parameter.Value = nSpracheId;
+                command.Parameters.Add(parameter);
+                using (DbDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        dictBez[reader.GetInt32(0)] = Convert.ToString(reader.GetValue(1));
+                    }
+                }
+            }
+            return dictBez;
         }
 
         public Dictionary<int, string> GetSedexStepsLabels(int nSpracheId, SedexStepTyp stepTyp)

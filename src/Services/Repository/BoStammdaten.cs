@@ -1,10 +1,34 @@
 using System;
+using System.Collections.Generic;
+using System.Data.Common;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Concevis.Data.Common;
 
 namespace EVSARA.Services.Repository
 {
     public static class BoStammdaten
     {
+        /// <summary>
+        /// The tables that the master-data update writes, with their key columns.
+        /// </summary>
+        private static readonly Dictionary<string, string[]> s_dictStammdatenTabellen = new Dictionary<string, string[]>
+        {
+            { "gemeinde", new[] { "gemeinde_id" } },
+            { "plz", new[] { "plz_id" } },
+            { "kanton", new[] { "kanton_id" } },
+            { "kanton_bez", new[] { "kanton_id", "sprache_id" } },
+            { "land", new[] { "land_id" } },
+            { "land_bez", new[] { "land_id", "sprache_id" } },
+            { "beruf", new[] { "beruf_id" } },
+            { "beruf_bez", new[] { "beruf_id", "sprache_id" } },
+            { "sozialleistungstraeger", new[] { "sozialleistungstraeger_id" } }
+        };
+
+        private const string c_sOptionStand = "stammdaten_stand";
+
         public static string GetBerufBezeichnung(string sBerufId, int nSpracheId, int nGeschlechtId, CDbObjectFactory dbObjectFactory)
         {
             throw new NotImplementedException("BoStammdaten.GetBerufBezeichnung");
@@ -33,6 +57,172 @@ namespace EVSARA.Services.Repository
         public static string GetVerwandtschaftsgradBez(int? nVerwandtschaftsgradId, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
             throw new NotImplementedException("BoStammdaten.GetVerwandtschaftsgradBez");
+        }
+
+        /// <summary>
+        /// The stand (yyyy-MM-dd) of the master data in the database (db_option stammdaten_stand); empty before the
+        /// first update.
+        /// </summary>
+        public static string GetStammdatenStand(CDbObjectFactory dbObjectFactory)
+        {
+            using (DbConnection connection = dbObjectFactory.CreateConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                using (DbCommand command = CreateCommand(transaction, "SELECT option_value FROM db_option WHERE option_name = @p0", c_sOptionStand))
+                {
+                    return Convert.ToString(command.ExecuteScalar());
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the master data (root with Stand; one element Tabelle per table, Name = table, one element Zeile per
+        /// row with its columns as attributes, empty = NULL) in one transaction: a row whose key is missing is inserted,
+        /// a row that differs is updated (mut_usr, mut_dat where the table has them), then the stand is stored. Tables
+        /// other than the master-data tables and unknown columns are refused. reportProgress gets percent and the
+        /// table's Bezeichnung before each table. Returns the number of rows inserted or changed.
+        /// </summary>
+        public static int UpdateStammdaten(CDbObjectFactory dbObjectFactory, int nBenutzerNr, XElement stammdaten, Action<int, string> reportProgress)
+        {
+            List<XElement> tabellen = stammdaten.Elements("Tabelle").ToList();
+            int nChanged = 0;
+            using (DbConnection connection = dbObjectFactory.CreateConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                {
+                    for (int i = 0; i < tabellen.Count; i++)
+                    {
+                        string sTable = (string)tabellen[i].Attribute("Name");
+                        string[] saKeys;
+                        if (sTable == null || !s_dictStammdatenTabellen.TryGetValue(sTable, out saKeys))
+                        {
+                            throw new InvalidDataException("Keine Stammdatentabelle: " + sTable);
+                        }
+                        reportProgress(100 * i / tabellen.Count, (string)tabellen[i].Attribute("Bezeichnung") ?? sTable);
+
+                        Dictionary<string, Type> columns = GetColumns(transaction, sTable);
+                        foreach (XElement zeile in tabellen[i].Elements("Zeile"))
+                        {
+                            nChanged += WriteRow(transaction, sTable, saKeys, columns, zeile, nBenutzerNr);
+                        }
+                        if (saKeys.Length == 1 && columns[saKeys[0]] == typeof(int))
+                        {
+                            // new keys that the program makes must not meet the service's rows
+                            Execute(transaction, "UPDATE key_generator SET last_key = (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ") WHERE table_name = @p0 AND last_key < (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ")", sTable);
+                        }
+                    }
+                    if (Execute(transaction, "UPDATE db_option SET option_value = @p0 WHERE option_name = @p1", (string)stammdaten.Attribute("Stand"), c_sOptionStand) == 0)
+                    {
+                        Execute(transaction, "INSERT INTO db_option (option_name, option_value) VALUES (@p1, @p0)", (string)stammdaten.Attribute("Stand"), c_sOptionStand);
+                    }
+                    transaction.Commit();
+                }
+            }
+            return nChanged;
+        }
+
+        // the columns of the table and their types
+        private static Dictionary<string, Type> GetColumns(DbTransaction transaction, string sTable)
+        {
+            Dictionary<string, Type> columns = new Dictionary<string, Type>();
+            using (DbCommand command = CreateCommand(transaction, "SELECT * FROM " + sTable + " WHERE 1 = 0"))
+            using (DbDataReader reader = command.ExecuteReader())
+            {
+                for (int i = 0; i < reader.FieldCount; i++)
+                {
+                    columns[reader.GetName(i)] = reader.GetFieldType(i);
+                }
+            }
+            return columns;
+        }
+
+        // inserts or updates one row; 1 if it was written, 0 if it was as given
+        private static int WriteRow(DbTransaction transaction, string sTable, string[] saKeys, Dictionary<string, Type> columns, XElement zeile, int nBenutzerNr)
+        {
+            Dictionary<string, object> values = new Dictionary<string, object>();
+            foreach (XAttribute attribute in zeile.Attributes())
+            {
+                string sColumn = attribute.Name.LocalName;
+                if (!columns.ContainsKey(sColumn))
+                {
+                    throw new InvalidDataException(sTable + ": keine Spalte " + sColumn);
+                }
+                values[sColumn] = attribute.Value == string.Empty ? DBNull.Value : Convert.ChangeType(attribute.Value, columns[sColumn], CultureInfo.InvariantCulture);
+            }
+            object[] keyValues = saKeys.Select(sKey => values[sKey]).ToArray();
+            string sWhere = string.Join(" AND ", saKeys.Select((sKey, i) => sKey + " = @p" + i));
+            List<string> dataColumns = values.Keys.Except(saKeys).ToList();
+
+            bool bExists = false;
+            bool bEqual = true;
+            using (DbCommand command = CreateCommand(transaction, "SELECT " + string.Join(", ", saKeys.Concat(dataColumns)) + " FROM " + sTable + " WHERE " + sWhere, keyValues))
+            using (DbDataReader reader = command.ExecuteReader())
+            {
+                if (reader.Read())
+                {
+                    bExists = true;
+                    for (int i = 0; i < dataColumns.Count; i++)
+                    {
+                        bEqual &= Equals(reader.GetValue(saKeys.Length + i), values[dataColumns[i]]);
+                    }
+                }
+            }
+            if (bExists && bEqual)
+            {
+                return 0;
+            }
+
+            if (columns.ContainsKey("mut_usr"))
+            {
+                values["mut_usr"] = nBenutzerNr;
+            }
+            if (columns.ContainsKey("mut_dat"))
+            {
+                values["mut_dat"] = DateTime.Now;
+            }
+            if (bExists)
+            {
+                List<string> setColumns = values.Keys.Except(saKeys).ToList();
+                Execute(transaction, "UPDATE " + sTable + " SET " + string.Join(", ", setColumns.Select((sColumn, i) => sColumn + " = @p" + (saKeys.Length + i))) + " WHERE " + sWhere,
+                    keyValues.Concat(setColumns.Select(sColumn => values[sColumn])).ToArray());
+            }
+            else
+            {
+                if (columns.ContainsKey("ins_dat"))
+                {
+                    values["ins_dat"] = DateTime.Now;
+                }
+                List<string> insertColumns = values.Keys.ToList();
+                Execute(transaction, "INSERT INTO " + sTable + " (" + string.Join(", ", insertColumns) + ") VALUES (" + string.Join(", ", insertColumns.Select((sColumn, i) => "@p" + i)) + ")",
+                    insertColumns.Select(sColumn => values[sColumn]).ToArray());
+            }
+            return 1;
+        }
+
+        private static int Execute(DbTransaction transaction, string sSql, params object[] parameterValues)
+        {
+            using (DbCommand command = CreateCommand(transaction, sSql, parameterValues))
+            {
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        // a command in the transaction with the parameters @p0, @p1, ...
+        private static DbCommand CreateCommand(DbTransaction transaction, string sSql, params object[] parameterValues)
+        {
+            DbCommand command = transaction.Connection.CreateCommand();
+            command.Transaction = transaction;
+            command.CommandText = sSql;
+            for (int i = 0; i < parameterValues.Length; i++)
+            {
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "p" + i;
+                parameter.Value = parameterValues[i];
+                command.Parameters.Add(parameter);
+            }
+            return command;
         }
     }
 }
