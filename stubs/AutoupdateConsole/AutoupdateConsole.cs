@@ -24,10 +24,11 @@ namespace AutoupdateConsoleStandIn
 
             EVSARAAutoupdateLib autoupdateLib = new EVSARAAutoupdateLib();
             eUpdateart[] updatearten = { eUpdateart.eProgramupdate, eUpdateart.eDatenbankupdate };
+            string[] saUpdatearten = { "Programmupdate", "Datenbankupdate" };
             for (int i = 0; i < updatearten.Length; i++)
             {
                 autoupdateLib.Updateart = updatearten[i];
-                sLog += "  " + sApplication + " " + updatearten[i] + ": " + Decide(autoupdateLib, saVersions[i]) + Environment.NewLine;
+                sLog += "  " + sApplication + " " + saUpdatearten[i] + ": " + Decide(autoupdateLib, saVersions[i]) + Environment.NewLine;
             }
 
             File.AppendAllText("autoupdate.log", sLog);
