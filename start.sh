@@ -68,6 +68,9 @@ reg_set "$KEY\\features" Autoupdate int 0
 reg_set "$KEY\\features" Board int 1
 reg_set "$KEY\\features" SedexOption int 1
 reg_set "$KEY\\features" StammdatenWebservice int 0
+reg_set "$KEY\\Options" ReportFolder string "$ROOT/src/bin/Release/net48/Berichte"
+# the List & Label stand-in's printer: a folder under the data folder
+reg_set 'Software\ListLabel25' PrintFolder string "$DATA/Druck"
 # the variant's database, and the last-used login values where none are kept yet (the login dialog keeps them)
 reg_set "$KEY\\login" InitialCatalog string "$DB"
 reg_set "$KEY\\login" DataSource string localhost ifabsent

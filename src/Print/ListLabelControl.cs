@@ -256,8 +256,8 @@ namespace EVSARA.Print{
 
         }
         /// <summary>
-        /// Each query opens its own connection, which is disposed when the using block ends. After
-        /// any failure the error is traced and null is returned.
+        /// Each query opens its own connection, which is closed in finally. After any failure the
+        /// error is traced and null is returned.
         /// </summary>
         private DataTable CreateDataTable(String sSQL, String sTableName)
         {
@@ -266,15 +266,12 @@ namespace EVSARA.Print{
             Dictionary<string, string> elementsNameDictionary = new Dictionary<string, string>();
             try
             {
-                using (SqlConnection conn = new SqlConnection(Program.s_dbObjectFactory.ConnectionString))
+                dbCommand = Program.s_dbObjectFactory.CreateCommand(sSQL);
+                using (DbDataAdapter adapter = Program.s_dbObjectFactory.CreateDataAdapter(dbCommand))
                 {
-                    conn.Open();
-                    using (SqlDataAdapter adapter = new SqlDataAdapter(sSQL, conn))
-                    {
-                        dataTable = new DataTable();
-                        adapter.Fill(dataTable);
-                        return dataTable;
-                    }
+                    dataTable = new DataTable();
+                    adapter.Fill(dataTable);
+                    return dataTable;
                 }
             }
             catch (DbException exc)
