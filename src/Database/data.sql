@@ -733,3 +733,7 @@ insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1,
 -- key generator: current maximum of the seeded tables
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
   ('sh_zustaendigkeit', 2), ('fachstelle', 1), ('plz', 10), ('plausiversion', 1);
+
+-- dossier editor: social assistance (class 1) has no ALBV and no ZL ZH administration, ALBV (class 2) no budget,
+-- no social-assistance administration and no ZL ZH administration
+insert into sektion_inaktiv (sh_leistungsklasse_id, sektion_id) values (1, 115), (1, 116), (2, 113), (2, 114), (2, 116);

@@ -1469,3 +1469,34 @@ begin
   execute v_sql into v_rows using primarykeyvalue, version;
   result := '0x' || upper(md5(coalesce(v_rows, '')));
 end $$;
+
+-- dossier editor: the sections that a benefit class leaves out (greyed in the editor)
+create table sektion_inaktiv (
+  sh_leistungsklasse_id integer not null,
+  sektion_id integer not null,
+  primary key (sh_leistungsklasse_id, sektion_id)
+);
+-- dossier editor: columns that the dossier entities carry besides those above
+alter table sh_dossier
+  add column vermoegensfreibetrag numeric(12,2),
+  add column guthaben_pensionskasse numeric(12,2),
+  add column b_wohneigentum integer,
+  add column b_ergaenzung_bund integer,
+  add column betrag_zugesprochen_el_bund numeric(12,2),
+  add column betrag_ausbezahlt_el_bund numeric(12,2),
+  add column b_beihilfe_kanton integer,
+  add column betrag_zugespr_beihilfe_kanton numeric(12,2),
+  add column betrag_ausbez_beihilfe_kanton numeric(12,2),
+  add column b_zuschuss_gemeinde integer,
+  add column betrag_zugespr_zuschuss_gem numeric(12,2),
+  add column betrag_ausbez_zuschuss_gem numeric(12,2),
+  add column ue_monatssozialversleistungen numeric(12,2),
+  add column ue_monatsleistungen_bedarf numeric(12,2),
+  add column ue_monats_zusatzeinkommen numeric(12,2);
+alter table antragsteller
+  add column zuzug_kant_kanton_id integer,
+  add column hilflosigkeitsgrad_id integer,
+  add column invaliditaetsgrad_id integer;
+alter table ue_person
+  add column hilflosigkeitsgrad_id integer,
+  add column invaliditaetsgrad_id integer;

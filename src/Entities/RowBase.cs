@@ -1,23 +1,97 @@
 using System;
+using System.Collections.Generic;
+using System.Data.Common;
 using Concevis.Data.Common;
 using Concevis.Data.Common.Entities;
 
 namespace EVSARA.Entities
 {
+    /// <summary>
+    /// An entity that holds one row of its table: DbRow carries every column of the table (read once from the
+    /// database), DbKey the integer key columns. The properties of the entities read and write the row's values.
+    /// </summary>
     public class RowBase : CEntityBase
     {
         public const string DBC_MUT_DAT = "mut_dat";
 
-        public CDbKey DbKey { get; set; }
+        private static readonly Dictionary<string, List<KeyValuePair<string, Type>>> s_TableColumns = new Dictionary<string, List<KeyValuePair<string, Type>>>();
+
+        public RowBase()
+        {
+        }
+
+        protected RowBase(string sTableName, params string[] saKeyColumns)
+        {
+            DbKey = new CDbKey();
+            foreach (string sKeyColumn in saKeyColumns)
+            {
+                DbKey.AddKeyElement(sKeyColumn, typeof(int));
+            }
+            DbRow = CreateRow(sTableName, DbKey);
+            IsNew = true;
+        }
+
+        /// <summary>
+        /// A row of the table with all its non-key columns (empty values) and the given key.
+        /// </summary>
+        public static CDbRow CreateRow(string sTableName, CDbKey dbKey)
+        {
+            CDbRow dbRow = new CDbRow(sTableName, dbKey, Program.s_dbObjectFactory);
+            foreach (KeyValuePair<string, Type> column in GetColumns(sTableName))
+            {
+                if (dbKey.GetDbValue(column.Key) == null)
+                {
+                    dbRow.AddDbValue(CDbValueFactory.CreateDbValue(column.Key, column.Value, true));
+                }
+            }
+            return dbRow;
+        }
+
+        private static List<KeyValuePair<string, Type>> GetColumns(string sTableName)
+        {
+            lock (s_TableColumns)
+            {
+                List<KeyValuePair<string, Type>> columns;
+                if (!s_TableColumns.TryGetValue(sTableName, out columns))
+                {
+                    columns = new List<KeyValuePair<string, Type>>();
+                    using (DbCommand command = Program.s_dbObjectFactory.CreateCommand("SELECT * FROM " + sTableName + " WHERE 1 = 0"))
+                    using (command.Connection)
+                    {
+                        using (DbDataReader reader = command.ExecuteReader())
+                        {
+                            for (int i = 0; i < reader.FieldCount; i++)
+                            {
+                                columns.Add(new KeyValuePair<string, Type>(reader.GetName(i), reader.GetFieldType(i)));
+                            }
+                        }
+                    }
+                    s_TableColumns.Add(sTableName, columns);
+                }
+                return columns;
+            }
+        }
+
+        protected T Get<T>(string sColumn)
+        {
+            return (T)DbRow.GetDbValue(sColumn).Value;
+        }
+
+        protected void Set(string sColumn, object value)
+        {
+            DbRow.GetDbValue(sColumn).Value = value;
+        }
 
         public bool QueryNewKey()
         {
-            throw new NotImplementedException("RowBase.QueryNewKey");
+            return DbKey.QueryNewKey(DbRow.TableName, Program.s_dbObjectFactory);
         }
 
+        /// <summary>
+        /// CDbRow refuses an update of a row with a mut_dat column whose mut_dat changed meanwhile; nothing to switch on.
+        /// </summary>
         public void EnableOptimisticLocking(string sTableName, string sColumnName)
         {
-            throw new NotImplementedException("RowBase.EnableOptimisticLocking");
         }
     }
 }

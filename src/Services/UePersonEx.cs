@@ -1,10 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Concevis.Data.Common;
 using EVSARA.Entities.Model;
 
 namespace EVSARA.Services
 {
+    /// <summary>
+    /// A member of the support unit (ue_person) with the rows that belong to it: needs (21-23), work situations
+    /// (1-4), incomes and the ALBV row.
+    /// </summary>
     public class UePersonEx : UePerson
     {
         private bool m_bIsDalrivik;
@@ -13,6 +18,8 @@ namespace EVSARA.Services
         {
             m_bIsDalrivik = isDalrivik;
         }
+
+        public event EventHandler ErwerbsituationIdChanged;
 
         public UePersonAlbv UePersonAlbv { get; set; }
         public List<UePersonEinkommen> UePersonEinkommen { get; set; }
@@ -24,12 +31,18 @@ namespace EVSARA.Services
 
         public bool InitDependentEntities()
         {
-            throw new NotImplementedException("UePersonEx.InitDependentEntities");
+            UePersonAlbv = new UePersonAlbv();
+            UeBedarfDbRow = ShDossierEx.AddRows(new Dictionary<int, CDbRow>(), "ue_person_bedarf", "bedarfsart_id", 21, 22, 23);
+            UeBedarfDbRowDalrivik = UeBedarfDbRow;
+            UePersonErwerbsiteDbRow = ShDossierEx.AddRows(new Dictionary<int, CDbRow>(), "ue_person_erwerbsit", "indx", 1, 2, 3, 4);
+            UePersonEinkommen = ShDossierEx.s_EinkommensartIds.Select(n => new UePersonEinkommen { EinkommensartId = n }).ToList();
+            UeEinkommenDbRow = UePersonEinkommen.ToDictionary(e => e.EinkommensartId.Value, e => e.DbRow);
+            return true;
         }
 
         public void OnErwerbsituationIdChanged(EventArgs e)
         {
-            throw new NotImplementedException("UePersonEx.OnErwerbsituationIdChanged");
+            ErwerbsituationIdChanged?.Invoke(this, e);
         }
     }
 }

@@ -1,22 +1,30 @@
-using System;
+using System.Collections.Generic;
+using Concevis.Data.Common;
 
 namespace EVSARA.Entities.Model
 {
-    public class AntragstellerErwerbsitList
+    /// <summary>
+    /// The applicant's work situations (antragsteller_erwerbsit), by their place 1-4.
+    /// </summary>
+    public class AntragstellerErwerbsitList : Dictionary<int, CDbRow>
     {
+        // the first place gets the work situation
         public void ChangeErwerbsituation(int nErwerbsituationId)
         {
-            throw new NotImplementedException("AntragstellerErwerbsitList.ChangeErwerbsituation");
+            this[1].GetDbValue("erwerbsituation_id").Value = nErwerbsituationId;
         }
 
         public void ResetErwerbsituation()
         {
-            throw new NotImplementedException("AntragstellerErwerbsitList.ResetErwerbsituation");
+            foreach (int nIndex in Keys)
+            {
+                ResetErwerbsituation(nIndex);
+            }
         }
 
         public void ResetErwerbsituation(int nIndex)
         {
-            throw new NotImplementedException("AntragstellerErwerbsitList.ResetErwerbsituation");
+            this[nIndex].GetDbValue("erwerbsituation_id").Value = null;
         }
     }
 }

@@ -4,6 +4,11 @@ namespace EVSARA.Entities.Model
 {
     public class ShDossierZusatzfeld : RowBase
     {
+        public ShDossierZusatzfeld()
+            : base("sh_dossier_zusatzfeld", "sh_dossier_id", "version", "zusatzfeld_id")
+        {
+        }
+
         public enum ShDossierZusatzfeldID
         {
             BudgetSASPrestations = 211
@@ -24,7 +29,7 @@ namespace EVSARA.Entities.Model
 
         public event EventHandler<ZusatzFeldChangedEventArgs> ZusatzFeldWertChanged;
 
-        public int ZusatzfeldId { get; set; }
-        public string Wert { get; set; }
+        public int ZusatzfeldId { get { return Get<int?>("zusatzfeld_id") ?? 0; } set { Set("zusatzfeld_id", value); } }
+        public string Wert { get { return Get<string>("wert"); } set { Set("wert", value); } }
     }
 }

@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
+using Concevis.Data.Common;
 
 namespace EVSARA.Entities.Model
 {
-    public class ShMerkmalList
+    /// <summary>
+    /// The dossier's features (sh_merkmal) by their id 1-48.
+    /// </summary>
+    public class ShMerkmalList : Dictionary<int, CDbRow>
     {
         public void DeleteGesamtvermoegen()
         {

@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
+using Concevis.Data.Common;
 
 namespace EVSARA.Entities.Model
 {
-    public class ShWbslEinkommenList
+    /// <summary>
+    /// The dossier's incomes of the kinds of sh_wbsl_einkommen, by their kind (sh_einkommensart_id).
+    /// </summary>
+    public class ShWbslEinkommenList : Dictionary<int, CDbRow>
     {
         public void ResetEinkommen()
         {

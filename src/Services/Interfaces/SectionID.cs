@@ -38,6 +38,10 @@ namespace EVSARA.Services.Interfaces
         IntegrationszulagenDetaillierung = 124,
         EIN_PANEL_BEDARF = 125,
         EIN_MIZ_IZU_DETAILLIERUNG_BETRAG = 126,
-        AntragstellerIntegrationInteraktivBemühungenUePerson = 127
+        AntragstellerIntegrationInteraktivBemühungenUePerson = 127,
+
+        EinnahmenUe = 128,
+        EinnahmenAntragsteller = 129,
+        Vermoegen = 130
     }
 }

@@ -28,9 +28,12 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoDossier.GetDossiernummerByDossierId");
         }
 
+        /// <summary>
+        /// The next Dossiernummer from the database's number sequence.
+        /// </summary>
         public static long GetDossiernummerBySequence(CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.GetDossiernummerBySequence");
+            return Convert.ToInt64(DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT nextval('sh_dossier_dossiernummer_seq')"));
         }
 
         public static List<ShDossierEx> GetDossiersForTransfer(int nBenutzerNr, int nJahr, bool bIsDalrivikVersion, CDbObjectFactory dbObjectFactory)
@@ -43,9 +46,12 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoDossier.GetDossierVersions");
         }
 
+        /// <summary>
+        /// The value of a responsibility (municipality and institution) in the Zustaendigkeit list: "gemeinde.traeger".
+        /// </summary>
         public static string GetGemeindecodeInstitutionscode(int nGemeindeId, int nSozialleistungstraegerId)
         {
-            throw new NotImplementedException("BoDossier.GetGemeindecodeInstitutionscode");
+            return nGemeindeId + "." + nSozialleistungstraegerId;
         }
 
         public static int? GetMutUser(int nShDossierId, int nVersion, CDbObjectFactory dbObjectFactory)
@@ -58,14 +64,36 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoDossier.HasAnfangszustand");
         }
 
+        /// <summary>
+        /// True if the open dossier version of a benefit type 1-6, first paid more than six weeks ago (after 2003),
+        /// has no initial state (no version numbered with the year of its first payment); the rule of the Dossiers
+        /// filter "Fehlende Anfangszustaende".
+        /// </summary>
         public static bool IsAnfangszustandMissing(int nShDossierId, int nVersion, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.IsAnfangszustandMissing");
+            return DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT 1 FROM sh_dossier WHERE sh_dossier_id = @p0 AND version = @p1 " +
+                "AND (beendigungsgrund_id < 0 OR beendigungsgrund_id IS NULL OR DATEPART(yyyy, dat_abgeschlossen) >= 9998 OR dat_abgeschlossen IS NULL) " +
+                "AND sh_leistungsart_id >= 1 AND sh_leistungsart_id <= 6 AND dat_erste_auszahlung > CONVERT(datetime, '1.1.2004', 104) " +
+                "AND DATEDIFF(dy, dat_erste_auszahlung, GETDATE()) > 42 AND DATEPART(yyyy, dat_erste_auszahlung) < 9998 " +
+                "AND sh_dossier_id NOT IN (SELECT s.sh_dossier_id FROM sh_dossier s WHERE s.version = DATEPART(yyyy, s.dat_erste_auszahlung))",
+                nShDossierId, nVersion) != null;
         }
 
+        /// <summary>
+        /// True if the open dossier version was last paid more than 180 days ago, no later than half a year before
+        /// the end of its survey year, and has no closing date: benefit types of an active class, or of a class with
+        /// WBSL other than 25; the rule of the Dossiers filter "Fehlender Abschluss".
+        /// </summary>
         public static bool IsStichtagMissing(int nShDossierId, int nVersion, int? nShLeistungsartId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.IsStichtagMissing");
+            return DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT 1 FROM sh_dossier " +
+                "JOIN sh_leistungsart ON sh_leistungsart.sh_leistungsart_id = @p2 " +
+                "JOIN sh_leistungsklasse ON sh_leistungsklasse.sh_leistungsklasse_id = sh_leistungsart.sh_leistungsklasse_id " +
+                "WHERE sh_dossier_id = @p0 AND version = @p1 " +
+                "AND DATEDIFF(dy, dat_letzte_zahlung, GETDATE()) > 180 AND DATEPART(yyyy, dat_letzte_zahlung + 184) <= jahr " +
+                "AND ((sh_leistungsklasse.b_aktiv = 1 AND (beendigungsgrund_id < 0 OR beendigungsgrund_id IS NULL OR DATEPART(yyyy, dat_abgeschlossen) >= 9997 OR dat_abgeschlossen IS NULL)) " +
+                "OR (sh_leistungsklasse.b_aktiv_wbsl = 1 AND sh_leistungsart.sh_leistungsart_id <> 25 AND (DATEPART(yyyy, dat_abgeschlossen) >= 9997 OR dat_abgeschlossen IS NULL)))",
+                nShDossierId, nVersion, nShLeistungsartId) != null;
         }
 
         public static bool IsWbsl(int? nShLeistungsartId, CDbObjectFactory dbObjectFactory)

@@ -1,0 +1,141 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using System.Linq;
+using EVSARA.Entities.Locking;
+using EVSARA.Entities.Model;
+using EVSARA.Services;
+using EVSARA.Services.Infrastructure;
+using Xunit;
+
+namespace EVSARA.Tests
+{
+    // The dossier editor below its dialog: a dossier with its rows saved and read back (ShDossierEx), the optimistic
+    // lock on sh_dossier.mut_dat, the record lock of the first edit (LockingService).
+    [Collection("db")]
+    public class EditorTest
+    {
+        public EditorTest()
+        {
+            Program.s_dbObjectFactory = Db.Factory();
+        }
+
+        private static ShDossierEx NewDossier()
+        {
+            ShDossierEx dossier = new ShDossierEx(false) { Version = 0 };
+            Assert.True(dossier.QueryNewKey());
+            dossier.Jahr = 2024;
+            dossier.ShLeistungsartId = 1;
+            dossier.Adresse.Nachname = "Muster";
+            dossier.Adresse.Vorname = "Anna";
+            dossier.Antragsteller.GeschlechtId = 2;
+            dossier.Antragsteller.DatGeburt = new DateTime(1980, 5, 17);
+            dossier.ShAusgabenDbRow[2].GetDbValue("betrag").Value = 125.5;
+            UePersonEx uePerson = dossier.AddUePersonEx();
+            uePerson.Vorname = "Ben";
+            uePerson.Geburtsjahr = 2010;
+            uePerson.UePersonErwerbsiteDbRow[1].GetDbValue("erwerbsituation_id").Value = 3;
+            return dossier;
+        }
+
+        private static void Save(ShDossierEx dossier, bool bFirstVersion)
+        {
+            using (DbConnection connection = Program.s_dbObjectFactory.CreateConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                {
+                    Assert.True(dossier.SaveAll(Program.s_dbObjectFactory, transaction, false, bFirstVersion));
+                    transaction.Commit();
+                }
+            }
+        }
+
+        private static ShDossierEx Load(int nShDossierId)
+        {
+            ShDossierEx dossier = new ShDossierEx(false) { ShDossierId = nShDossierId, Version = 0 };
+            Assert.True(dossier.LoadAll(Program.s_dbObjectFactory, true));
+            return dossier;
+        }
+
+        // a new dossier gets a Dossiernummer; its address, applicant, amounts and UE member read back as saved; empty
+        // rows (the other amounts, unticked measures) are not written
+        [Fact]
+        public void NewDossierGetsDossiernummerAndReadsBackItsRows()
+        {
+            ShDossierEx dossier = NewDossier();
+            Save(dossier, true);
+
+            ShDossierEx read = Load(dossier.ShDossierId);
+            Assert.NotNull(read.Dossiernummer);
+            Assert.Equal(dossier.Dossiernummer, read.Dossiernummer);
+            Assert.Equal("Muster", read.Adresse.Nachname);
+            Assert.Equal("Anna", read.Adresse.Vorname);
+            Assert.Equal(2, read.Antragsteller.GeschlechtId);
+            Assert.Equal(new DateTime(1980, 5, 17), read.Antragsteller.DatGeburt);
+            Assert.Equal(125.5, read.ShAusgabenDbRow[2].GetDbValue("betrag").Value);
+            UePersonEx uePerson = Assert.Single(read.UePersonList);
+            Assert.Equal("Ben", uePerson.Vorname);
+            Assert.Equal(2010, uePerson.Geburtsjahr);
+            Assert.Equal(3, uePerson.UePersonErwerbsiteDbRow[1].GetDbValue("erwerbsituation_id").Value);
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_ausgabe WHERE sh_dossier_id = " + dossier.ShDossierId));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sh_massnahme WHERE sh_dossier_id = " + dossier.ShDossierId));
+
+            // a deleted member is gone after the next save; a ticked measure is written
+            read.UePersonList[0].Deleted = true;
+            read.ShMassnahmeList.First(m => m.MassnahmeId == 21).Deleted = false;
+            Save(read, false);
+            ShDossierEx again = Load(dossier.ShDossierId);
+            Assert.Empty(again.UePersonList);
+            Assert.False(again.ShMassnahmeList.First(m => m.MassnahmeId == 21).Deleted);
+        }
+
+        // a version changed by someone else since it was read is not overwritten
+        [Fact]
+        public void UpdateWithStaleMutDatIsRefused()
+        {
+            ShDossierEx dossier = NewDossier();
+            Save(dossier, true);
+            ShDossierEx first = Load(dossier.ShDossierId);
+            ShDossierEx second = Load(dossier.ShDossierId);
+
+            first.Adresse.Nachname = "Erste";
+            Save(first, false);
+            second.Jahr = 2023;
+            Assert.Throws<DBConcurrencyException>(() => Save(second, false));
+
+            ShDossierEx read = Load(dossier.ShDossierId);
+            Assert.Equal("Erste", read.Adresse.Nachname);
+            Assert.Equal(2024, read.Jahr);
+        }
+
+        // another session's lock is reported with its holder; the own session sees its own lock; taking it over
+        // removes the foreign lock
+        [Fact]
+        public void ForeignRecordLockIsReportedWithItsHolder()
+        {
+            LockingService lockingService = new LockingService(Program.s_dbObjectFactory);
+            Guid otherSession = Guid.NewGuid();
+            Guid ownSession = Guid.NewGuid();
+            lockingService.Unlock("PC7\\meier", ShDossier.StaticTableName, 9901, 0);
+            lockingService.Lock("PC7\\meier", "admin", ShDossier.StaticTableName, otherSession, 9901, 0);
+            try
+            {
+                RecordLocking recordLocking;
+                Assert.Equal(LockingState.Locked, lockingService.GetLockState(out recordLocking, "PC1\\huber", ShDossier.StaticTableName, ownSession, 9901, 0));
+                Assert.Equal("PC7\\meier", recordLocking.Username);
+                Assert.Equal("admin", recordLocking.DbUsername);
+                Assert.Equal(LockingState.Self, lockingService.GetLockState(out recordLocking, "PC7\\meier", ShDossier.StaticTableName, otherSession, 9901, 0));
+
+                lockingService.Unlock("PC1\\huber", ShDossier.StaticTableName, ownSession, 9901, 0);
+                Assert.Equal(LockingState.Locked, lockingService.GetLockState(out recordLocking, "PC1\\huber", ShDossier.StaticTableName, ownSession, 9901, 0));
+                lockingService.Unlock("PC1\\huber", ShDossier.StaticTableName, 9901, 0);
+                Assert.Equal(LockingState.NotLocked, lockingService.GetLockState(out recordLocking, "PC1\\huber", ShDossier.StaticTableName, ownSession, 9901, 0));
+            }
+            finally
+            {
+                lockingService.Unlock("PC7\\meier", ShDossier.StaticTableName, 9901, 0);
+            }
+        }
+    }
+}
