@@ -88,35 +88,35 @@ insert into verwandtschaftsgrad (verwandtschaftsgrad_id, code, sortierung) value
 insert into verwandtschaftsgrad_bez (verwandtschaftsgrad_id, sprache_id, bezeichnung) values (6, 1, 'nicht verwandt');
 insert into verwandtschaftsgrad_bez (verwandtschaftsgrad_id, sprache_id, bezeichnung) values (6, 2, 'sans lien de parenté');
 insert into verwandtschaftsgrad_bez (verwandtschaftsgrad_id, sprache_id, bezeichnung) values (6, 3, 'non imparentato/a');
-insert into land (land_id, code, sortierung) values (8100, 'CH', 1);
+insert into land (land_id, code, sortierung) values (8100, 'CHE', 1);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8100, 1, 'Schweiz');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8100, 2, 'Suisse');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8100, 3, 'Svizzera');
-insert into land (land_id, code, sortierung) values (8207, 'DE', 2);
+insert into land (land_id, code, sortierung) values (8207, 'DEU', 2);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8207, 1, 'Deutschland');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8207, 2, 'Allemagne');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8207, 3, 'Germania');
-insert into land (land_id, code, sortierung) values (8212, 'FR', 3);
+insert into land (land_id, code, sortierung) values (8212, 'FRA', 3);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8212, 1, 'Frankreich');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8212, 2, 'France');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8212, 3, 'Francia');
-insert into land (land_id, code, sortierung) values (8218, 'IT', 4);
+insert into land (land_id, code, sortierung) values (8218, 'ITA', 4);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8218, 1, 'Italien');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8218, 2, 'Italie');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8218, 3, 'Italia');
-insert into land (land_id, code, sortierung) values (8229, 'AT', 5);
+insert into land (land_id, code, sortierung) values (8229, 'AUT', 5);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8229, 1, 'Österreich');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8229, 2, 'Autriche');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8229, 3, 'Austria');
-insert into land (land_id, code, sortierung) values (8231, 'PT', 6);
+insert into land (land_id, code, sortierung) values (8231, 'PRT', 6);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8231, 1, 'Portugal');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8231, 2, 'Portugal');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8231, 3, 'Portogallo');
-insert into land (land_id, code, sortierung) values (8236, 'ES', 7);
+insert into land (land_id, code, sortierung) values (8236, 'ESP', 7);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8236, 1, 'Spanien');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8236, 2, 'Espagne');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8236, 3, 'Spagna');
-insert into land (land_id, code, sortierung) values (8239, 'TR', 8);
+insert into land (land_id, code, sortierung) values (8239, 'TUR', 8);
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8239, 1, 'Türkei');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8239, 2, 'Turquie');
 insert into land_bez (land_id, sprache_id, bezeichnung) values (8239, 3, 'Turchia');
@@ -733,3 +733,47 @@ insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1,
 -- key generator: current maximum of the seeded tables
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
   ('sh_zustaendigkeit', 2), ('fachstelle', 1), ('plz', 10), ('plausiversion', 1);
+
+-- dossier editor metadata (issue 8): search data (countries, cantons, municipalities, postcodes, occupations,
+-- institutions), kinds of benefit and their filters
+insert into land (land_id, code, sortierung) values (8999, '8999', 99);
+insert into land_bez (land_id, sprache_id, bezeichnung) values (8999, 1, 'weiss nicht'), (8999, 2, 'ne sait pas'), (8999, 3, 'non so');
+insert into land (land_id, code, sortierung) values (8248, 'SRB', 9), (8214, 'GBR', 10), (8572, 'ERI', 11);
+insert into land_bez (land_id, sprache_id, bezeichnung) values (8248, 1, 'Serbien'), (8248, 2, 'Serbie'), (8248, 3, 'Serbia'),
+  (8214, 1, 'Vereinigtes Königreich'), (8214, 2, 'Royaume-Uni'), (8214, 3, 'Regno Unito'),
+  (8572, 1, 'Eritrea'), (8572, 2, 'Erythrée'), (8572, 3, 'Eritrea');
+insert into kanton (kanton_id, code, sortierung) values (10, 'FR', 9), (18, 'GR', 10), (19, 'AG', 11), (20, 'TG', 12), (23, 'VS', 13);
+insert into kanton_bez (kanton_id, sprache_id, bezeichnung) values (10, 1, 'Freiburg'), (10, 2, 'Fribourg'), (10, 3, 'Friburgo'),
+  (18, 1, 'Graubünden'), (18, 2, 'Grisons'), (18, 3, 'Grigioni'), (19, 1, 'Aargau'), (19, 2, 'Argovie'), (19, 3, 'Argovia'),
+  (20, 1, 'Thurgau'), (20, 2, 'Thurgovie'), (20, 3, 'Turgovia'), (23, 1, 'Wallis'), (23, 2, 'Valais'), (23, 3, 'Vallese');
+insert into gemeinde (gemeinde_id, name, kanton_id, gmf_status_id, dat_von) values (355, 'Köniz', 2, 'A', '1960-01-01'),
+  (4001, 'Aarau', 19, 'A', '1960-01-01'), (2196, 'Fribourg', 10, 'A', '1960-01-01'), (4566, 'Frauenfeld', 20, 'A', '1960-01-01');
+insert into plz (plz_id, plz, ort, gemeinde_id, dat_von) values (11, '8004', 'Zürich', 261, '1960-01-01'), (12, '8404', 'Winterthur', 230, '1960-01-01'),
+  (13, '8408', 'Winterthur', 230, '1960-01-01'), (14, '3098', 'Köniz', 355, '1960-01-01'), (15, '3098', 'Schliern b. Köniz', 355, '1960-01-01'),
+  (16, '5000', 'Aarau', 4001, '1960-01-01'), (17, '1700', 'Fribourg', 2196, '1960-01-01'), (18, '8500', 'Frauenfeld', 4566, '1960-01-01');
+update key_generator set last_key = 18 where table_name = 'plz';
+update beruf_bez set bezeichnung_m = 'Kaufmann', bezeichnung_w = 'Kauffrau' where beruf_id = '1' and sprache_id = 1;
+update beruf_bez set bezeichnung_m = 'employé de commerce', bezeichnung_w = 'employée de commerce' where beruf_id = '1' and sprache_id = 2;
+update beruf_bez set bezeichnung_m = 'Koch', bezeichnung_w = 'Köchin' where beruf_id = '2' and sprache_id = 1;
+update beruf_bez set bezeichnung_m = 'cuisinier', bezeichnung_w = 'cuisinière' where beruf_id = '2' and sprache_id = 2;
+update beruf_bez set bezeichnung_m = 'Maurer', bezeichnung_w = 'Maurerin' where beruf_id = '3' and sprache_id = 1;
+insert into beruf (beruf_id, code, sortierung) values ('4', null, 5), ('5', null, 6), ('6', null, 7), ('7', null, 8);
+insert into beruf_bez (beruf_id, sprache_id, bezeichnung, bezeichnung_m, bezeichnung_w) values
+  ('4', 1, 'Verkäufer/in', 'Verkäufer', 'Verkäuferin'), ('4', 2, 'vendeur/vendeuse', 'vendeur', 'vendeuse'), ('4', 3, 'venditore/venditrice', 'venditore', 'venditrice'),
+  ('5', 1, 'Pflegefachmann/Pflegefachfrau', 'Pflegefachmann', 'Pflegefachfrau'), ('5', 2, 'infirmier/infirmière', 'infirmier', 'infirmière'), ('5', 3, 'infermiere/a', 'infermiere', 'infermiera'),
+  ('6', 1, 'Elektriker/in', 'Elektriker', 'Elektrikerin'), ('6', 2, 'électricien(ne)', 'électricien', 'électricienne'), ('6', 3, 'elettricista', null, null),
+  ('7', 1, 'Reinigungsfachmann/Reinigungsfachfrau', 'Reinigungsfachmann', 'Reinigungsfachfrau'), ('7', 2, 'agent(e) de propreté', 'agent de propreté', 'agente de propreté'), ('7', 3, 'addetto/a alle pulizie', 'addetto alle pulizie', 'addetta alle pulizie');
+insert into sozialleistungstraeger (sozialleistungstraeger_id, name1, adresse1, plz, ort, dat_von, ins_dat, mut_dat, mut_usr)
+  values (2, 'Sozialdepartement Zürich', 'Verwaltungszentrum Werd', '8004', 'Zürich', '2000-01-01', localtimestamp(0), localtimestamp(0), 1),
+  (3, 'Sozialdienst Köniz', 'Landorfstrasse 1', '3098', 'Köniz', '2000-01-01', localtimestamp(0), localtimestamp(0), 1);
+insert into sh_zustaendigkeit (sh_zustaendigkeit_id, sozialleistungstraeger_id, gemeinde_id, sh_leistungstyp_id, dat_von, ins_dat, mut_dat, mut_usr)
+  values (3, 2, 261, 1, '2000-01-01', localtimestamp(0), localtimestamp(0), 1), (4, 3, 355, 1, '2000-01-01', localtimestamp(0), localtimestamp(0), 1);
+update key_generator set last_key = 3 where table_name = 'sozialleistungstraeger';
+update key_generator set last_key = 4 where table_name = 'sh_zustaendigkeit';
+-- kinds of benefit: 40 refugees and 50 asylum of class 1 (Sozialhilfe); each kind its Leistungsfilter
+update sh_leistungsart set leistungsfilter_id = 4 where sh_leistungsart_id = 25;
+insert into sh_leistungsart (sh_leistungsart_id, code, sortierung, sh_leistungsklasse_id, leistungsfilter_id) values (40, null, 3, 1, 2), (50, null, 4, 1, 3);
+insert into sh_leistungsart_bez (sh_leistungsart_id, sprache_id, bezeichnung) values
+  (40, 1, 'Sozialhilfe im Flüchtlingsbereich'), (40, 2, 'Aide sociale dans le domaine des réfugiés'), (40, 3, 'Aiuto sociale nel settore dei rifugiati'),
+  (50, 1, 'Sozialhilfe im Asylbereich'), (50, 2, 'Aide sociale dans le domaine de l''asile'), (50, 3, 'Aiuto sociale nel settore dell''asilo');
+insert into ged_dokumenttyp (typ, subtyp) values ('Décisions', 'Décision SSR'), ('Décisions', 'Recours'), ('Correspondance', 'Courrier entrant'), ('Correspondance', 'Courrier sortant');

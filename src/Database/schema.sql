@@ -112,7 +112,8 @@ create table aufenthaltsstatus (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  b_aktiv_wbsl integer not null default 1
 );
 create table aufenthaltsstatus_bez (
   aufenthaltsstatus_id integer not null,
@@ -235,7 +236,8 @@ create table antragsart (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  sh_leistungsklasse_id integer
 );
 create table antragsart_bez (
   antragsart_id integer not null,
@@ -360,6 +362,8 @@ create table beruf_bez (
   beruf_id varchar(20) not null,
   sprache_id integer not null,
   bezeichnung varchar(255),
+  bezeichnung_m varchar(255),
+  bezeichnung_w varchar(255),
   primary key (beruf_id, sprache_id)
 );
 create view v_beruf as select * from beruf;
@@ -388,7 +392,8 @@ create table beschaeftigungsgrad (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  sh_leistungsklasse_id integer
 );
 create table beschaeftigungsgrad_bez (
   beschaeftigungsgrad_id integer not null,
@@ -439,7 +444,8 @@ create table erwerbsituation (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  sh_leistungsklasse_id integer
 );
 create table erwerbsituation_bez (
   erwerbsituation_id integer not null,
@@ -491,7 +497,8 @@ create table sh_wohnsituation (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  leistungsfilter_id integer
 );
 create table sh_wohnsituation_bez (
   sh_wohnsituation_id integer not null,
@@ -1371,10 +1378,16 @@ create table str_label (
 create table str_tabsprung (
   leistungsfilter_id integer not null,
   von_variable varchar(20) not null,
-  von_sektion_id integer not null,
+  von_sektion_id integer,
   nach_variable_nr varchar(20),
   nach_sektion_id integer,
-  primary key (leistungsfilter_id, von_variable, von_sektion_id)
+  unique (leistungsfilter_id, von_variable, von_sektion_id)
+);
+-- GED document groups and their sub-groups (Dalrivik dossier information)
+create table ged_dokumenttyp (
+  typ varchar(100) not null,
+  subtyp varchar(100) not null,
+  primary key (typ, subtyp)
 );
 create table sektion (
   sektion_id integer primary key,

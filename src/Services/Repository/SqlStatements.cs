@@ -18,14 +18,34 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("SqlStatements.GetGEDURLSelectStatement");
         }
 
+        /// <summary>
+        /// Postcode, place and postcode id of the places with this postcode valid in the year, and for "-1" the
+        /// place "weiss nicht" (named like the unknown country 8999 in the language). Lookup runs the text without
+        /// parameters, so the values stand in it as literals.
+        /// </summary>
         public static string GetPlz2SelectCommand(string sPlz, int? nErhebungsjahr, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("SqlStatements.GetPlz2SelectCommand");
+            return GetPlzSelectCommand(sPlz, nErhebungsjahr, dbObjectFactory).Replace(" ORDER BY", " UNION ALL SELECT '-1', bezeichnung, -1 FROM land_bez WHERE land_id = 8999 AND sprache_id = "
+                + Convert.ToInt32(spracheId.Value) + " AND " + PlzLiteral(sPlz) + " = '-1' ORDER BY");
         }
 
+        /// <summary>
+        /// Postcode, place and postcode id of the places with this postcode valid in the year (every year for null).
+        /// </summary>
         public static string GetPlzSelectCommand(string sPlz, int? nErhebungsjahr, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("SqlStatements.GetPlzSelectCommand");
+            string sSql = "SELECT plz, ort, plz_id FROM plz WHERE plz = " + PlzLiteral(sPlz);
+            if (nErhebungsjahr.HasValue)
+            {
+                sSql += " AND (dat_von IS NULL OR YEAR(dat_von) <= " + nErhebungsjahr.Value + ") AND (dat_bis IS NULL OR YEAR(dat_bis) >= " + nErhebungsjahr.Value + ")";
+            }
+            return sSql + " ORDER BY 1, 2";
+        }
+
+        // the postcode as a quoted SQL literal
+        private static string PlzLiteral(string sPlz)
+        {
+            return new CDbValueString { Value = sPlz }.ToString();
         }
 
         public static string GetVersicherungsnummerValidateCommand(CDbObjectFactory dbObjectFactory, string sVersicherungsnummer)

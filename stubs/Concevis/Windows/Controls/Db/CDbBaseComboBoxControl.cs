@@ -1,16 +1,67 @@
-// Stand-in for the vendor framework Concevis (data-bound controls): CDbBaseComboBoxControl, the base of CDbComboBox,
-// declared from its callers in src/.
+// Stand-in for the vendor framework Concevis (data-bound controls): CDbBaseComboBoxControl, the base of CDbComboBox:
+// fills its items from a CDbQueryObject.
 using System;
+using System.Collections.Generic;
+using System.Data.Common;
 using System.Windows.Forms;
 using Concevis.Data.Common;
+using Concevis.Diagnostics;
 
 namespace Concevis.Windows.Controls.Db
 {
     public class CDbBaseComboBoxControl : ComboBox
     {
+        // replaces the items by the query's rows (value, text); the item of the value selected before stays selected
         public void QueryItems(CDbObjectFactory dbObjectFactory, CDbQueryObject queryObject)
         {
-            throw new NotImplementedException("CDbBaseComboBoxControl.QueryItems");
+            CDbComboBox.CDbComboBoxItem selectedItem = SelectedItem as CDbComboBox.CDbComboBoxItem;
+            object selectedValue = selectedItem == null || selectedItem.DbValue == null ? null : selectedItem.DbValue.Value;
+            List<CDbComboBox.CDbComboBoxItem> items = new List<CDbComboBox.CDbComboBoxItem>();
+            try
+            {
+                using (DbCommand command = dbObjectFactory.CreateCommand(queryObject.SelectCommand))
+                using (command.Connection)
+                {
+                    foreach (KeyValuePair<string, object> parameter in queryObject.Parameters)
+                    {
+                        DbParameter dbParameter = command.CreateParameter();
+                        dbParameter.ParameterName = parameter.Key;
+                        dbParameter.Value = parameter.Value ?? DBNull.Value;
+                        command.Parameters.Add(dbParameter);
+                    }
+                    using (DbDataReader reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            CDbValueBase dbValue = CDbValueFactory.CreateDbValue(reader.GetFieldType(0));
+                            dbValue.Value = reader.GetValue(0);
+                            items.Add(new CDbComboBox.CDbComboBoxItem(dbValue, reader.IsDBNull(1) ? string.Empty : Convert.ToString(reader.GetValue(1))));
+                        }
+                    }
+                }
+            }
+            catch (DbException ex)
+            {
+                CTrace.TraceException(ex.StackTrace, ex.Message, queryObject.SelectCommand);
+            }
+
+            BeginUpdate();
+            Items.Clear();
+            if (queryObject.AddNullItem)
+            {
+                Items.Add(new CDbComboBox.CDbComboBoxItem(null, string.Empty));
+            }
+            int nSelectedIndex = -1;
+            foreach (CDbComboBox.CDbComboBoxItem item in items)
+            {
+                int nIndex = Items.Add(item);
+                if (selectedValue != null && Equals(item.DbValue.Value, selectedValue))
+                {
+                    nSelectedIndex = nIndex;
+                }
+            }
+            EndUpdate();
+            SelectedIndex = nSelectedIndex;
         }
     }
 }
