@@ -123,23 +123,23 @@ namespace EVSARA.Sections
 		{
 			m_bModified = false;
 			base.InitSection();
-			AddControl((CDbBaseControl)(object)comboBoxAntragstellerGeschlechtId, AntragstellerDbRow.GetDbValue("geschlecht_id"));
-			AddControl((CDbBaseControl)(object)comboBoxAntragstellerZivilstandId, AntragstellerDbRow.GetDbValue("zivilstand_id"));
-			AddControl((CDbBaseControl)(object)comboBoxAntragstellerAufenthaltsstatusId, AntragstellerDbRow.GetDbValue("aufenthaltsstatus_id"));
-			AddControl((CDbBaseControl)(object)comboBoxAntragstellerBAlleinImHh, AntragstellerDbRow.GetDbValue("b_allein_im_hh"));
-			AddControl((CDbBaseControl)(object)dateControlAntragstellerDatGeburt, AntragstellerDbRow.GetDbValue("dat_geburt"));
+			AddControl(comboBoxAntragstellerGeschlechtId, AntragstellerDbRow.GetDbValue("geschlecht_id"));
+			AddControl(comboBoxAntragstellerZivilstandId, AntragstellerDbRow.GetDbValue("zivilstand_id"));
+			AddControl(comboBoxAntragstellerAufenthaltsstatusId, AntragstellerDbRow.GetDbValue("aufenthaltsstatus_id"));
+			AddControl(comboBoxAntragstellerBAlleinImHh, AntragstellerDbRow.GetDbValue("b_allein_im_hh"));
+			AddControl(dateControlAntragstellerDatGeburt, AntragstellerDbRow.GetDbValue("dat_geburt"));
 			// Country codes and the "since birth" flag have no column of their own, so unbound db
 			// values are created for them; their real data lives in the land ids and InChSeitJahr.
 			CDbValueString inDbValue = (CDbValueString)CDbValueFactory.CreateDbValue("nationalitaet_land_alpha_code", typeof(string), true);
-			AddControl((CDbBaseControl)(object)textBoxAntragstellerNationalitaetLandCode, inDbValue);
-			AddControl((CDbBaseControl)(object)textBoxAntragstellerInChSeitJahr, AntragstellerDbRow.GetDbValue("in_ch_seit_jahr"));
+			AddControl(textBoxAntragstellerNationalitaetLandCode, inDbValue);
+			AddControl(textBoxAntragstellerInChSeitJahr, AntragstellerDbRow.GetDbValue("in_ch_seit_jahr"));
 			CDbValueBoolean inDbValue2 = (CDbValueBoolean)CDbValueFactory.CreateDbValue("seit_geburt", typeof(bool), true);
-			AddControl((CDbBaseControl)(object)checkBoxSeitGeburt, inDbValue2);
-			AddControl((CDbBaseControl)(object)textBoxGeburtsort, AntragstellerDbRow.GetDbValue("geburtsort"));
+			AddControl(checkBoxSeitGeburt, inDbValue2);
+			AddControl(textBoxGeburtsort, AntragstellerDbRow.GetDbValue("geburtsort"));
 			CDbValueString inDbValue3 = (CDbValueString)CDbValueFactory.CreateDbValue("geburtsland_alpha_code", typeof(string), true);
-			AddControl((CDbBaseControl)(object)textBoxGeburtsLandId, inDbValue3);
-			AddControl((CDbBaseControl)(object)textBoxDossierAnzPersonenHh, DossierDbRow.GetDbValue("anz_personen_hh"));
-			AddControl((CDbBaseControl)(object)textBoxDossierAnzPersonenUe, DossierDbRow.GetDbValue("anz_personen_ue"));
+			AddControl(textBoxGeburtsLandId, inDbValue3);
+			AddControl(textBoxDossierAnzPersonenHh, DossierDbRow.GetDbValue("anz_personen_hh"));
+			AddControl(textBoxDossierAnzPersonenUe, DossierDbRow.GetDbValue("anz_personen_ue"));
 			((ShDossier)ShDossierEx).LeistungsartChanged -= leistungsart_changed;
 			((ShDossier)ShDossierEx).LeistungsartChanged += leistungsart_changed;
 			ShDossierEx.Antragsteller.PropertyChanged -= antragsteller_PropertyChanged;

@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using Concevis.Data.Common;
 using Concevis.Data.Common.Entities;
+using Concevis.Windows;
 using EVSARA.Services.Interfaces;
 using EVSARA.Services.PlausexCentral;
 using UPIQuery;
@@ -23,9 +24,13 @@ namespace EVSARA.Services.UPI
 
         public bool IsAuthenticated { get; set; }
 
+        // with the credentials stored in the options (UpiBenutzer, UpiPasswort encrypted); none stored: not authenticated
         public bool Authenticate()
         {
-            throw new NotImplementedException("UPIService.Authenticate");
+            string sUser = CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.ConfigProgram, m_sRegKey, "UpiBenutzer");
+            string sPassword = CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.ConfigProgram, m_sRegKey, "UpiPasswort");
+            IsAuthenticated = !string.IsNullOrEmpty(sUser) && !string.IsNullOrEmpty(sPassword) && Authenticate(sUser, sPassword);
+            return IsAuthenticated;
         }
 
         public bool Authenticate(string sUser, string sEncryptedPassword)

@@ -1,5 +1,6 @@
 // Stand-in for the vendor framework Concevis (data-bound controls): CDbDateControl, a date field (text box tbDate,
-// dd.MM.yyyy) bound to one date value.
+// dd.MM.yyyy) with a button that opens the calendar (MonthCalendarDlg), bound to one date value. A typed change raises
+// TextChanged; leaving the field after an edit, or picking a date, raises DateEdited.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -11,8 +12,10 @@ namespace Concevis.Windows.Controls.Db
     public class CDbDateControl : UserControl, IDbControl
     {
         protected TextBox tbDate;
+        private Button btnShowEditor;
         private bool m_bErrorState;
         private bool m_bReadOnly;
+        private bool m_bDateEdited;
         private string m_sShownText = string.Empty;
 
         public event EventHandler DateEdited;
@@ -22,8 +25,34 @@ namespace Concevis.Windows.Controls.Db
             tbDate = new TextBox();
             tbDate.Name = "tbDate";
             tbDate.Dock = DockStyle.Fill;
+            btnShowEditor = new Button();
+            btnShowEditor.Name = "btnShowEditor";
+            btnShowEditor.Text = "...";
+            btnShowEditor.Dock = DockStyle.Right;
+            btnShowEditor.Width = 20;
             Controls.Add(tbDate);
-            tbDate.Enter += (sender, e) => { if (StaticSelectTextOnEnter) { tbDate.SelectAll(); } };
+            Controls.Add(btnShowEditor);
+            tbDate.Enter += (sender, e) =>
+            {
+                m_bDateEdited = false;
+                if (StaticSelectTextOnEnter)
+                {
+                    tbDate.SelectAll();
+                }
+            };
+            tbDate.TextChanged += (sender, e) =>
+            {
+                m_bDateEdited = true;
+                OnTextChanged();
+            };
+            tbDate.Leave += (sender, e) =>
+            {
+                if (m_bDateEdited)
+                {
+                    OnDateEdited();
+                }
+            };
+            btnShowEditor.Click += (sender, e) => ShowEditor();
         }
 
         public static bool StaticSelectTextOnEnter { get; set; }
@@ -52,6 +81,7 @@ namespace Concevis.Windows.Controls.Db
             {
                 m_bReadOnly = value;
                 tbDate.ReadOnly = value;
+                btnShowEditor.Enabled = !value;
                 SetColors();
             }
         }
@@ -66,7 +96,11 @@ namespace Concevis.Windows.Controls.Db
 
         public Color ReadOnlyBackColor { get; set; }
 
-        public bool ShowEditorButtonTabStop { get; set; }
+        public bool ShowEditorButtonTabStop
+        {
+            get { return btnShowEditor.TabStop; }
+            set { btnShowEditor.TabStop = value; }
+        }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public virtual string CurrentValueAsString
@@ -74,9 +108,10 @@ namespace Concevis.Windows.Controls.Db
             get { return tbDate.Text; }
         }
 
+        // the date the calendar opens on
         protected virtual string InitialDate
         {
-            get { throw new NotImplementedException("CDbDateControl.InitialDate"); }
+            get { return tbDate.Text; }
         }
 
         public virtual bool ValidateControl()
@@ -131,9 +166,44 @@ namespace Concevis.Windows.Controls.Db
             }
         }
 
+        // the typed text changed: TextChanged
         protected virtual bool OnTextChanged()
         {
-            throw new NotImplementedException("CDbDateControl.OnTextChanged");
+            base.OnTextChanged(EventArgs.Empty);
+            return true;
+        }
+
+        protected virtual void OnDateEdited()
+        {
+            DateEdited?.Invoke(this, EventArgs.Empty);
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            Height = tbDate.Height;
+            btnShowEditor.Height = tbDate.Height;
+            base.OnLayout(e);
+        }
+
+        // the calendar below the field; a picked date replaces the text
+        private void ShowEditor()
+        {
+            using (MonthCalendarDlg dlg = new MonthCalendarDlg())
+            {
+                CDbValueDateTime initialDate = new CDbValueDateTime();
+                if (initialDate.TestString(InitialDate))
+                {
+                    initialDate.SetString(InitialDate);
+                    dlg.SelectedDate.Value = initialDate.Value;
+                }
+                dlg.StartPosition = FormStartPosition.Manual;
+                dlg.Location = PointToScreen(new Point(Width - dlg.Width, Height));
+                if (dlg.ShowDialog(this) == DialogResult.OK)
+                {
+                    tbDate.Text = dlg.SelectedDate.GetString();
+                    OnDateEdited();
+                }
+            }
         }
     }
 }

@@ -66,7 +66,11 @@ namespace Concevis.Windows.Forms.Db
 
             buttonFirst.Click += (sender, e) => MoveTo(0);
             buttonPrev.Click += (sender, e) => MoveTo(m_nIndex - 1);
-            buttonNext.Click += (sender, e) => OnNextButtonClicked();
+            buttonNext.Click += (sender, e) =>
+            {
+                OnNextButtonClicked();
+                MoveTo(m_nIndex + 1);
+            };
             buttonLast.Click += (sender, e) => MoveTo(ItemCount - 1);
         }
 
@@ -104,9 +108,9 @@ namespace Concevis.Windows.Forms.Db
             return InitDialogData();
         }
 
+        // called when the next row is asked for, before the dialog moves to it
         protected virtual void OnNextButtonClicked()
         {
-            MoveTo(m_nIndex + 1);
         }
 
         // leaves the current row (asking to save changes) and edits the row at nIndex
