@@ -89,6 +89,9 @@ for kind in Programmupdate Datenbankupdate; do
 done
 mkdir -p /etc/mono/registry/Users/.default/software/allador/autoupdate/evsara 2>/dev/null || true
 mkdir -p "$DATA/Autoupdate"
+reg_set "$KEY\\Options" ReportFolder string "$ROOT/src/bin/Release/net48/Berichte"
+# the List & Label stand-in's printer: a folder under the data folder
+reg_set 'Software\ListLabel25' PrintFolder string "$DATA/Druck"
 # the variant's database, and the last-used login values where none are kept yet (the login dialog keeps them)
 reg_set "$KEY\\login" InitialCatalog string "$DB"
 reg_set "$KEY\\login" DataSource string localhost ifabsent
