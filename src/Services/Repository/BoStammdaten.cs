@@ -29,34 +29,71 @@ namespace EVSARA.Services.Repository
 
         private const string c_sOptionStand = "stammdaten_stand";
 
+        /// <summary>
+        /// The occupation's name in the language, its male or female form for the sex (1, 2) where there is one; empty
+        /// if there is none.
+        /// </summary>
         public static string GetBerufBezeichnung(string sBerufId, int nSpracheId, int nGeschlechtId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetBerufBezeichnung");
+            return GetBezeichnung(dbObjectFactory, "beruf", "t.beruf_id = @p0", sBerufId, nSpracheId, null,
+                "COALESCE(CASE @p3 WHEN 1 THEN b.bezeichnung_m WHEN 2 THEN b.bezeichnung_w END, b.bezeichnung)", nGeschlechtId);
         }
 
+        /// <summary>
+        /// The name of the municipality (its id as text) valid in the survey year (any year if none); empty if there is none.
+        /// </summary>
         public static string GetGemeindeBezeichnung(string sPlzId, int? nErhebungsjahr, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetGemeindeBezeichnung");
+            int nGemeindeId;
+            return int.TryParse(sPlzId, out nGemeindeId) ? GetBezeichnung(dbObjectFactory, "gemeinde", "t.gemeinde_id = @p0", nGemeindeId, spracheId.Value, nErhebungsjahr) : string.Empty;
         }
 
         public static string GetGeschlechtBez(int? nGeschlechtId, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetGeschlechtBez");
+            return GetBezeichnung(dbObjectFactory, "geschlecht", "t.geschlecht_id = @p0", nGeschlechtId, spracheId.Value, null);
         }
 
+        /// <summary>
+        /// The name of the canton or country with this code, valid in the survey year; empty if there is none.
+        /// </summary>
         public static string GetKantonLandBezeichnung(string sCode, int nSpracheId, int? nErhebungsjahr, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetKantonLandBezeichnung");
+            return GetBezeichnung(dbObjectFactory, "kanton_land", "t.code = @p0", sCode, nSpracheId, nErhebungsjahr);
         }
 
+        /// <summary>
+        /// The name of the country with this code, valid in the survey year; empty if there is none.
+        /// </summary>
         public static string GetLandBezeichnung(string sCode, int nSpracheId, int? nErhebungsjahr, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetLandBezeichnung");
+            return GetBezeichnung(dbObjectFactory, "land", "t.code = @p0", sCode, nSpracheId, nErhebungsjahr);
         }
 
         public static string GetVerwandtschaftsgradBez(int? nVerwandtschaftsgradId, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetVerwandtschaftsgradBez");
+            return GetBezeichnung(dbObjectFactory, "verwandtschaftsgrad", "t.verwandtschaftsgrad_id = @p0", nVerwandtschaftsgradId, spracheId.Value, null);
+        }
+
+        // the label (v_<table>_bez b, sLabel of it) in the language of the row of v_<table> t that sWhere (value @p0)
+        // finds, valid in the year if one is given; empty for none or no value. sLabel may use @p3 (label parameter).
+        private static string GetBezeichnung(CDbObjectFactory dbObjectFactory, string sTable, string sWhere, object value, object spracheId, int? nJahr,
+            string sLabel = "b.bezeichnung", int nLabelParameter = 0)
+        {
+            if (value == null)
+            {
+                return string.Empty;
+            }
+            using (DbConnection connection = dbObjectFactory.CreateConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                using (DbCommand command = CreateCommand(transaction, "SELECT " + sLabel + " FROM v_" + sTable + " t JOIN v_" + sTable + "_bez b ON b." + sTable + "_id = t." + sTable + "_id"
+                    + " WHERE " + sWhere + " AND b.sprache_id = @p1 AND (@p2 = 0 OR ((t.dat_von IS NULL OR year(t.dat_von) <= @p2) AND (t.dat_bis IS NULL OR year(t.dat_bis) >= @p2)))",
+                    value, spracheId, nJahr ?? 0, nLabelParameter))
+                {
+                    return Convert.ToString(command.ExecuteScalar());
+                }
+            }
         }
 
         /// <summary>
