@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using Concevis.Data.Common;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Services.PlausexCentral
 {
@@ -20,13 +21,9 @@ namespace EVSARA.Services.PlausexCentral
         public Dictionary<int, string> GetSedexOptionBez(int nSpracheId)
         {
             Dictionary<int, string> dictBez = new Dictionary<int, string>();
-            using (DbCommand command = m_dbObjectFactory.CreateCommand("SELECT sedex_option_id, bezeichnung FROM sedex_option_bez WHERE sprache_id = @sprache_id"))
+            using (DbCommand command = DbCommandHelper.Command(m_dbObjectFactory, null, "SELECT sedex_option_id, bezeichnung FROM sedex_option_bez WHERE sprache_id = @p0", nSpracheId))
             using (command.Connection)
             {
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "sprache_id";
-                parameter.Value = nSpracheId;
-                command.Parameters.Add(parameter);
                 using (DbDataReader reader = command.ExecuteReader())
                 {
                     while (reader.Read())

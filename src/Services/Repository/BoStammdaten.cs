@@ -83,17 +83,9 @@ namespace EVSARA.Services.Repository
             {
                 return string.Empty;
             }
-            using (DbConnection connection = dbObjectFactory.CreateConnection())
-            {
-                connection.Open();
-                using (DbTransaction transaction = connection.BeginTransaction())
-                using (DbCommand command = CreateCommand(transaction, "SELECT " + sLabel + " FROM v_" + sTable + " t JOIN v_" + sTable + "_bez b ON b." + sTable + "_id = t." + sTable + "_id"
-                    + " WHERE " + sWhere + " AND b.sprache_id = @p1 AND (@p2 = 0 OR ((t.dat_von IS NULL OR year(t.dat_von) <= @p2) AND (t.dat_bis IS NULL OR year(t.dat_bis) >= @p2)))",
-                    value, spracheId, nJahr ?? 0, nLabelParameter))
-                {
-                    return Convert.ToString(command.ExecuteScalar());
-                }
-            }
+            return Convert.ToString(DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT " + sLabel + " FROM v_" + sTable + " t JOIN v_" + sTable + "_bez b ON b." + sTable + "_id = t." + sTable + "_id"
+                + " WHERE " + sWhere + " AND b.sprache_id = @p1 AND (@p2 = 0 OR ((t.dat_von IS NULL OR year(t.dat_von) <= @p2) AND (t.dat_bis IS NULL OR year(t.dat_bis) >= @p2)))",
+                value, spracheId, nJahr ?? 0, nLabelParameter));
         }
 
         /// <summary>
@@ -102,15 +94,7 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static string GetStammdatenStand(CDbObjectFactory dbObjectFactory)
         {
-            using (DbConnection connection = dbObjectFactory.CreateConnection())
-            {
-                connection.Open();
-                using (DbTransaction transaction = connection.BeginTransaction())
-                using (DbCommand command = CreateCommand(transaction, "SELECT option_value FROM db_option WHERE option_name = @p0", c_sOptionStand))
-                {
-                    return Convert.ToString(command.ExecuteScalar());
-                }
-            }
+            return Convert.ToString(DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT option_value FROM db_option WHERE option_name = @p0", c_sOptionStand));
         }
 
         /// <summary>
@@ -147,12 +131,12 @@ namespace EVSARA.Services.Repository
                         if (saKeys.Length == 1 && columns[saKeys[0]] == typeof(int))
                         {
                             // new keys that the program makes must not meet the service's rows
-                            Execute(transaction, "UPDATE key_generator SET last_key = (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ") WHERE table_name = @p0 AND last_key < (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ")", sTable);
+                            DbCommandHelper.Execute(dbObjectFactory, transaction, "UPDATE key_generator SET last_key = (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ") WHERE table_name = @p0 AND last_key < (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ")", sTable);
                         }
                     }
-                    if (Execute(transaction, "UPDATE db_option SET option_value = @p0 WHERE option_name = @p1", (string)stammdaten.Attribute("Stand"), c_sOptionStand) == 0)
+                    if (DbCommandHelper.Execute(dbObjectFactory, transaction, "UPDATE db_option SET option_value = @p0 WHERE option_name = @p1", (string)stammdaten.Attribute("Stand"), c_sOptionStand) == 0)
                     {
-                        Execute(transaction, "INSERT INTO db_option (option_name, option_value) VALUES (@p1, @p0)", (string)stammdaten.Attribute("Stand"), c_sOptionStand);
+                        DbCommandHelper.Execute(dbObjectFactory, transaction, "INSERT INTO db_option (option_name, option_value) VALUES (@p1, @p0)", (string)stammdaten.Attribute("Stand"), c_sOptionStand);
                     }
                     transaction.Commit();
                 }
@@ -164,7 +148,7 @@ namespace EVSARA.Services.Repository
         private static Dictionary<string, Type> GetColumns(DbTransaction transaction, string sTable)
         {
             Dictionary<string, Type> columns = new Dictionary<string, Type>();
-            using (DbCommand command = CreateCommand(transaction, "SELECT * FROM " + sTable + " WHERE 1 = 0"))
+            using (DbCommand command = DbCommandHelper.Command(null, transaction, "SELECT * FROM " + sTable + " WHERE 1 = 0"))
             using (DbDataReader reader = command.ExecuteReader())
             {
                 for (int i = 0; i < reader.FieldCount; i++)
@@ -194,7 +178,7 @@ namespace EVSARA.Services.Repository
 
             bool bExists = false;
             bool bEqual = true;
-            using (DbCommand command = CreateCommand(transaction, "SELECT " + string.Join(", ", saKeys.Concat(dataColumns)) + " FROM " + sTable + " WHERE " + sWhere, keyValues))
+            using (DbCommand command = DbCommandHelper.Command(null, transaction, "SELECT " + string.Join(", ", saKeys.Concat(dataColumns)) + " FROM " + sTable + " WHERE " + sWhere, keyValues))
             using (DbDataReader reader = command.ExecuteReader())
             {
                 if (reader.Read())
@@ -222,7 +206,7 @@ namespace EVSARA.Services.Repository
             if (bExists)
             {
                 List<string> setColumns = values.Keys.Except(saKeys).ToList();
-                Execute(transaction, "UPDATE " + sTable + " SET " + string.Join(", ", setColumns.Select((sColumn, i) => sColumn + " = @p" + (saKeys.Length + i))) + " WHERE " + sWhere,
+                DbCommandHelper.Execute(null, transaction, "UPDATE " + sTable + " SET " + string.Join(", ", setColumns.Select((sColumn, i) => sColumn + " = @p" + (saKeys.Length + i))) + " WHERE " + sWhere,
                     keyValues.Concat(setColumns.Select(sColumn => values[sColumn])).ToArray());
             }
             else
@@ -232,34 +216,10 @@ namespace EVSARA.Services.Repository
                     values["ins_dat"] = DateTime.Now;
                 }
                 List<string> insertColumns = values.Keys.ToList();
-                Execute(transaction, "INSERT INTO " + sTable + " (" + string.Join(", ", insertColumns) + ") VALUES (" + string.Join(", ", insertColumns.Select((sColumn, i) => "@p" + i)) + ")",
+                DbCommandHelper.Execute(null, transaction, "INSERT INTO " + sTable + " (" + string.Join(", ", insertColumns) + ") VALUES (" + string.Join(", ", insertColumns.Select((sColumn, i) => "@p" + i)) + ")",
                     insertColumns.Select(sColumn => values[sColumn]).ToArray());
             }
             return 1;
-        }
-
-        private static int Execute(DbTransaction transaction, string sSql, params object[] parameterValues)
-        {
-            using (DbCommand command = CreateCommand(transaction, sSql, parameterValues))
-            {
-                return command.ExecuteNonQuery();
-            }
-        }
-
-        // a command in the transaction with the parameters @p0, @p1, ...
-        private static DbCommand CreateCommand(DbTransaction transaction, string sSql, params object[] parameterValues)
-        {
-            DbCommand command = transaction.Connection.CreateCommand();
-            command.Transaction = transaction;
-            command.CommandText = sSql;
-            for (int i = 0; i < parameterValues.Length; i++)
-            {
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "p" + i;
-                parameter.Value = parameterValues[i];
-                command.Parameters.Add(parameter);
-            }
-            return command;
         }
     }
 }
