@@ -1370,7 +1370,7 @@ create table str_filterfarbe (
   primary key (feldnr, leistungsfilter_id)
 );
 create table str_label (
-  varno varchar(20) not null,
+  varno varchar(100) not null,
   sprache_id integer not null,
   bezeichnung varchar(1000),
   primary key (varno, sprache_id)

@@ -1,14 +1,35 @@
-using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using Concevis.Data.Common;
 
 namespace EVSARA.Services.Repository
 {
+    /// <summary>
+    /// The captions of the editor's labels, tab pages and buttons by their tag (str_label): in the language, else in
+    /// German.
+    /// </summary>
     public static class BoLabel
     {
         public static Dictionary<string, string> GetLabelList(CDbObjectFactory dbObjectFactory, int nSpracheId)
         {
-            throw new NotImplementedException("BoLabel.GetLabelList");
+            Dictionary<string, string> labelList = new Dictionary<string, string>();
+            using (DbCommand command = dbObjectFactory.CreateCommand("SELECT d.varno, ISNULL(l.bezeichnung, d.bezeichnung) FROM str_label d"
+                + " LEFT JOIN str_label l ON l.varno = d.varno AND l.sprache_id = @sprache WHERE d.sprache_id = 1"))
+            using (command.Connection)
+            {
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "sprache";
+                parameter.Value = nSpracheId;
+                command.Parameters.Add(parameter);
+                using (DbDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        labelList[reader.GetString(0)] = reader.IsDBNull(1) ? string.Empty : reader.GetString(1);
+                    }
+                }
+            }
+            return labelList;
         }
     }
 }

@@ -1,14 +1,35 @@
-using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using Concevis.Data.Common;
 
 namespace EVSARA.Services.Repository
 {
+    /// <summary>
+    /// The variables of the data catalogue (str_datenkatalog) by field number, the tag of their controls, with their
+    /// caption (str_label) in the language, else in German.
+    /// </summary>
     public static class BoVariable
     {
         public static Dictionary<string, Variable> GetVariableList(CDbObjectFactory dbObjectFactory, int nSpracheId)
         {
-            throw new NotImplementedException("BoVariable.GetVariableList");
+            Dictionary<string, Variable> variableList = new Dictionary<string, Variable>();
+            using (DbCommand command = dbObjectFactory.CreateCommand("SELECT k.feldnr, ISNULL(l.bezeichnung, d.bezeichnung) FROM str_datenkatalog k"
+                + " LEFT JOIN str_label d ON d.varno = k.feldnr AND d.sprache_id = 1 LEFT JOIN str_label l ON l.varno = k.feldnr AND l.sprache_id = @sprache"))
+            using (command.Connection)
+            {
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "sprache";
+                parameter.Value = nSpracheId;
+                command.Parameters.Add(parameter);
+                using (DbDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        variableList[reader.GetString(0)] = new Variable { Bezeichnung = reader.IsDBNull(1) ? null : reader.GetString(1) };
+                    }
+                }
+            }
+            return variableList;
         }
     }
 }
