@@ -737,6 +737,7 @@ insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benut
 -- dossier editor: social assistance (class 1) has no ALBV and no ZL ZH administration, ALBV (class 2) no budget,
 -- no social-assistance administration and no ZL ZH administration
 insert into sektion_inaktiv (sh_leistungsklasse_id, sektion_id) values (1, 115), (1, 116), (2, 113), (2, 114), (2, 116);
+
 -- dossier editor metadata (issue 8): search data (countries, cantons, municipalities, postcodes, occupations,
 -- institutions), kinds of benefit and their filters
 insert into land (land_id, code, sortierung) values (8999, '8999', 99);

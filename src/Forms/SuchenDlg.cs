@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.Common;
 using System.Windows.Forms;
 using Concevis.Data.Common;
 using Concevis.Diagnostics;
 using Concevis.Windows.Forms.Db;
 using EVSARA.Properties;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Forms
 {
@@ -104,13 +104,11 @@ namespace EVSARA.Forms
         private void QueryRows()
         {
             m_Rows.Clear();
-            using (DbCommand command = Program.s_dbObjectFactory.CreateCommand(GetSelectCommand()))
+            using (DbCommand command = DbCommandHelper.Command(Program.s_dbObjectFactory, null, GetSelectCommand(),
+                Erhebungsjahr.HasValue && numericErhebungsjahr.Visible ? Erhebungsjahr : null, Program.s_SpracheId.Value,
+                GeschlechtId == null ? null : GeschlechtId.Value, DbOperation == CDbDialog.DbOperation.Edit ? Id : null))
             using (command.Connection)
             {
-                AddParameter(command, "jahr", DbType.Int32, Erhebungsjahr.HasValue && numericErhebungsjahr.Visible ? (object)Erhebungsjahr.Value : null);
-                AddParameter(command, "sprache", DbType.Int32, Program.s_SpracheId.Value);
-                AddParameter(command, "geschlecht", DbType.Int32, GeschlechtId == null ? null : GeschlechtId.Value);
-                AddParameter(command, "aktuell", DbType.String, DbOperation == CDbDialog.DbOperation.Edit ? Id : null);
                 try
                 {
                     using (DbDataReader reader = command.ExecuteReader())
@@ -167,15 +165,6 @@ namespace EVSARA.Forms
             buttonOK.Enabled = listViewErgebnis.SelectedItems.Count == 1;
         }
 
-        private static void AddParameter(DbCommand command, string sName, DbType dbType, object value)
-        {
-            DbParameter parameter = command.CreateParameter();
-            parameter.ParameterName = sName;
-            parameter.DbType = dbType;
-            parameter.Value = value ?? DBNull.Value;
-            command.Parameters.Add(parameter);
-        }
-
         // column headers of code, name and further columns; null keeps those of the layout
         private string[] GetHeaders()
         {
@@ -196,11 +185,12 @@ namespace EVSARA.Forms
             }
         }
 
-        // id, code, bezeichnung[, further columns]; @jahr null = all years, @aktuell = a code listed even if inactive
+        // id, code, bezeichnung[, further columns] for the year @p0 (null: all years), language @p1, sex @p2; the code @p3
+        // is listed even if inactive
         private string GetSelectCommand()
         {
-            const string sGueltig = " AND (@jahr IS NULL OR ((t.dat_von IS NULL OR year(t.dat_von) <= @jahr) AND (t.dat_bis IS NULL OR year(t.dat_bis) >= @jahr)))";
-            const string sAktiv = " AND (t.b_aktiv = 1 OR t.code = @aktuell)";
+            const string sGueltig = " AND (CAST(@p0 AS INT) IS NULL OR ((t.dat_von IS NULL OR year(t.dat_von) <= @p0) AND (t.dat_bis IS NULL OR year(t.dat_bis) >= @p0)))";
+            const string sAktiv = " AND (t.b_aktiv = 1 OR t.code = @p3)";
             switch (SuchenType)
             {
                 case SuchenType.eSuchenPlz:
@@ -209,17 +199,17 @@ namespace EVSARA.Forms
                     if (SuchenType == SuchenType.eSuchenPlz2)
                     {
                         // "weiss nicht": postcode -1, named like the unknown country
-                        sPlz += " UNION ALL SELECT -1, '-1', bezeichnung, NULL FROM land_bez WHERE land_id = 8999 AND sprache_id = @sprache";
+                        sPlz += " UNION ALL SELECT -1, '-1', bezeichnung, NULL FROM land_bez WHERE land_id = 8999 AND sprache_id = @p1";
                     }
                     return sPlz + " ORDER BY 2, 3";
                 case SuchenType.eSuchenLand:
-                    return "SELECT t.land_id, t.code, b.bezeichnung FROM land t JOIN land_bez b ON b.land_id = t.land_id AND b.sprache_id = @sprache WHERE 1 = 1" + sAktiv + sGueltig + " ORDER BY t.sortierung, 3";
+                    return "SELECT t.land_id, t.code, b.bezeichnung FROM land t JOIN land_bez b ON b.land_id = t.land_id AND b.sprache_id = @p1 WHERE 1 = 1" + sAktiv + sGueltig + " ORDER BY t.sortierung, 3";
                 case SuchenType.eSuchenKanton:
-                    return "SELECT t.kanton_land_id, t.code, b.bezeichnung FROM v_kanton_land t JOIN v_kanton_land_bez b ON b.kanton_land_id = t.kanton_land_id AND b.sprache_id = @sprache WHERE 1 = 1" + sAktiv + sGueltig + " ORDER BY CASE WHEN t.kanton_land_id < 8000 THEN 0 ELSE 1 END, 3";
+                    return "SELECT t.kanton_land_id, t.code, b.bezeichnung FROM v_kanton_land t JOIN v_kanton_land_bez b ON b.kanton_land_id = t.kanton_land_id AND b.sprache_id = @p1 WHERE 1 = 1" + sAktiv + sGueltig + " ORDER BY CASE WHEN t.kanton_land_id < 8000 THEN 0 ELSE 1 END, 3";
                 case SuchenType.eSuchenBeruf:
-                    return "SELECT t.beruf_id, t.beruf_id, COALESCE(CASE @geschlecht WHEN 1 THEN b.bezeichnung_m WHEN 2 THEN b.bezeichnung_w END, b.bezeichnung) FROM beruf t JOIN beruf_bez b ON b.beruf_id = t.beruf_id AND b.sprache_id = @sprache WHERE (t.b_aktiv = 1 OR t.beruf_id = @aktuell) ORDER BY t.sortierung, 3";
+                    return "SELECT t.beruf_id, t.beruf_id, COALESCE(CASE CAST(@p2 AS INT) WHEN 1 THEN b.bezeichnung_m WHEN 2 THEN b.bezeichnung_w END, b.bezeichnung) FROM beruf t JOIN beruf_bez b ON b.beruf_id = t.beruf_id AND b.sprache_id = @p1 WHERE (t.b_aktiv = 1 OR t.beruf_id = @p3) ORDER BY t.sortierung, 3";
                 case SuchenType.eSuchenGemeinde:
-                    return "SELECT t.gemeinde_id, CAST(t.gemeinde_id AS VARCHAR(10)), t.name FROM gemeinde t WHERE (t.gmf_status_id = 'A' OR CAST(t.gemeinde_id AS VARCHAR(10)) = @aktuell)" + sGueltig + " ORDER BY t.name";
+                    return "SELECT t.gemeinde_id, CAST(t.gemeinde_id AS VARCHAR(10)), t.name FROM gemeinde t WHERE (t.gmf_status_id = 'A' OR CAST(t.gemeinde_id AS VARCHAR(10)) = @p3)" + sGueltig + " ORDER BY t.name";
                 case SuchenType.eSuchenInstitution:
                 case SuchenType.eSuchenInstitutionShZustaendigkeit:
                     string sInstitution = "SELECT t.sozialleistungstraeger_id, CAST(t.sozialleistungstraeger_id AS VARCHAR(10)), t.name1, t.ort FROM sozialleistungstraeger t WHERE 1 = 1" + sGueltig;

@@ -98,7 +98,8 @@ namespace EVSARA.Services.Repository
 
         public static bool IsWbsl(int? nShLeistungsartId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.IsWbsl");
+            // the same check as BoShLeistungsart.IsWbsl
+            return BoShLeistungsart.IsWbsl(nShLeistungsartId);
         }
 
         public static int ResetBearbeitetFlagForAllDossiers(CDbObjectFactory dbObjectFactory)

@@ -13,20 +13,14 @@ namespace EVSARA.Services.Repository
         public static Dictionary<string, string> GetLabelList(CDbObjectFactory dbObjectFactory, int nSpracheId)
         {
             Dictionary<string, string> labelList = new Dictionary<string, string>();
-            using (DbCommand command = dbObjectFactory.CreateCommand("SELECT d.varno, ISNULL(l.bezeichnung, d.bezeichnung) FROM str_label d"
-                + " LEFT JOIN str_label l ON l.varno = d.varno AND l.sprache_id = @sprache WHERE d.sprache_id = 1"))
+            using (DbCommand command = DbCommandHelper.Command(dbObjectFactory, null, "SELECT d.varno, ISNULL(l.bezeichnung, d.bezeichnung) FROM str_label d"
+                + " LEFT JOIN str_label l ON l.varno = d.varno AND l.sprache_id = @p0 WHERE d.sprache_id = 1", nSpracheId))
             using (command.Connection)
+            using (DbDataReader reader = command.ExecuteReader())
             {
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "sprache";
-                parameter.Value = nSpracheId;
-                command.Parameters.Add(parameter);
-                using (DbDataReader reader = command.ExecuteReader())
+                while (reader.Read())
                 {
-                    while (reader.Read())
-                    {
-                        labelList[reader.GetString(0)] = reader.IsDBNull(1) ? string.Empty : reader.GetString(1);
-                    }
+                    labelList[reader.GetString(0)] = reader.IsDBNull(1) ? string.Empty : reader.GetString(1);
                 }
             }
             return labelList;

@@ -1,5 +1,4 @@
 using System;
-using System.Data.Common;
 using System.Linq;
 using Concevis.Data.Common;
 
@@ -24,21 +23,21 @@ namespace EVSARA.Services.Repository
 
         public static int? GetLeistungsfilterId(int nShLeistungsartId, CDbObjectFactory dbObjectFactory)
         {
-            object value = Scalar(dbObjectFactory, "SELECT leistungsfilter_id FROM sh_leistungsart WHERE sh_leistungsart_id = @p0", nShLeistungsartId);
+            object value = DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT leistungsfilter_id FROM sh_leistungsart WHERE sh_leistungsart_id = @p0", nShLeistungsartId);
             return value == null ? (int?)null : Convert.ToInt32(value);
         }
 
         // the short name of the kind's Leistungsklasse in the language; empty without a kind
         public static string GetLeistungsklasseAbkuerzung(int? nShLeistungsartId, int nSpracheId, CDbObjectFactory dbObjectFactory)
         {
-            object value = Scalar(dbObjectFactory, "SELECT b.abkuerzung FROM sh_leistungsart a JOIN sh_leistungsklasse_bez b ON b.sh_leistungsklasse_id = a.sh_leistungsklasse_id"
+            object value = DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT b.abkuerzung FROM sh_leistungsart a JOIN sh_leistungsklasse_bez b ON b.sh_leistungsklasse_id = a.sh_leistungsklasse_id"
                 + " WHERE a.sh_leistungsart_id = @p0 AND b.sprache_id = @p1", nShLeistungsartId, nSpracheId);
             return value == null ? string.Empty : Convert.ToString(value);
         }
 
         public static bool IsLeistungsklasseEqual(int? nShLeistungsartId1, int nShLeistungsartId2, CDbObjectFactory dbObjectFactory)
         {
-            object value = Scalar(dbObjectFactory, "SELECT COUNT(DISTINCT ISNULL(sh_leistungsklasse_id, 0)) FROM sh_leistungsart WHERE sh_leistungsart_id IN (@p0, @p1)",
+            object value = DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT COUNT(DISTINCT ISNULL(sh_leistungsklasse_id, 0)) FROM sh_leistungsart WHERE sh_leistungsart_id IN (@p0, @p1)",
                 nShLeistungsartId1, nShLeistungsartId2);
             return Convert.ToInt32(value) == 1;
         }
@@ -96,25 +95,6 @@ namespace EVSARA.Services.Repository
         public static bool IsZlzh(int? nShLeistungsartId)
         {
             return nShLeistungsartId.HasValue && s_naZlzh.Contains(nShLeistungsartId.Value);
-        }
-
-        // first column of the first row with the numbers @p0, @p1, ...; null for no row or NULL
-        private static object Scalar(CDbObjectFactory dbObjectFactory, string sSql, params int?[] naValues)
-        {
-            using (DbCommand command = dbObjectFactory.CreateCommand(sSql))
-            using (command.Connection)
-            {
-                for (int i = 0; i < naValues.Length; i++)
-                {
-                    DbParameter parameter = command.CreateParameter();
-                    parameter.ParameterName = "p" + i;
-                    parameter.DbType = System.Data.DbType.Int32;
-                    parameter.Value = (object)naValues[i] ?? DBNull.Value;
-                    command.Parameters.Add(parameter);
-                }
-                object value = command.ExecuteScalar();
-                return value is DBNull ? null : value;
-            }
         }
     }
 }

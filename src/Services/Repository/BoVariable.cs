@@ -13,20 +13,14 @@ namespace EVSARA.Services.Repository
         public static Dictionary<string, Variable> GetVariableList(CDbObjectFactory dbObjectFactory, int nSpracheId)
         {
             Dictionary<string, Variable> variableList = new Dictionary<string, Variable>();
-            using (DbCommand command = dbObjectFactory.CreateCommand("SELECT k.feldnr, ISNULL(l.bezeichnung, d.bezeichnung) FROM str_datenkatalog k"
-                + " LEFT JOIN str_label d ON d.varno = k.feldnr AND d.sprache_id = 1 LEFT JOIN str_label l ON l.varno = k.feldnr AND l.sprache_id = @sprache"))
+            using (DbCommand command = DbCommandHelper.Command(dbObjectFactory, null, "SELECT k.feldnr, ISNULL(l.bezeichnung, d.bezeichnung) FROM str_datenkatalog k"
+                + " LEFT JOIN str_label d ON d.varno = k.feldnr AND d.sprache_id = 1 LEFT JOIN str_label l ON l.varno = k.feldnr AND l.sprache_id = @p0", nSpracheId))
             using (command.Connection)
+            using (DbDataReader reader = command.ExecuteReader())
             {
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "sprache";
-                parameter.Value = nSpracheId;
-                command.Parameters.Add(parameter);
-                using (DbDataReader reader = command.ExecuteReader())
+                while (reader.Read())
                 {
-                    while (reader.Read())
-                    {
-                        variableList[reader.GetString(0)] = new Variable { Bezeichnung = reader.IsDBNull(1) ? null : reader.GetString(1) };
-                    }
+                    variableList[reader.GetString(0)] = new Variable { Bezeichnung = reader.IsDBNull(1) ? null : reader.GetString(1) };
                 }
             }
             return variableList;

@@ -124,7 +124,7 @@ namespace EVSARA.Services.Utils
         {
             CDbQueryObject query = new CDbQueryObject("SELECT DISTINCT CAST(z.gemeinde_id AS VARCHAR(10)) + '.' + CAST(z.sozialleistungstraeger_id AS VARCHAR(10)), g.name + ' - ' + s.name1"
                 + " FROM sh_zustaendigkeit z JOIN gemeinde g ON g.gemeinde_id = z.gemeinde_id JOIN sozialleistungstraeger s ON s.sozialleistungstraeger_id = z.sozialleistungstraeger_id"
-                + " WHERE (@jahr IS NULL OR ((z.dat_von IS NULL OR year(z.dat_von) <= @jahr) AND (z.dat_bis IS NULL OR year(z.dat_bis) >= @jahr)))"
+                + " WHERE (CAST(@jahr AS INT) IS NULL OR ((z.dat_von IS NULL OR year(z.dat_von) <= @jahr) AND (z.dat_bis IS NULL OR year(z.dat_bis) >= @jahr)))"
                 + " OR (z.gemeinde_id = @gemeinde AND z.sozialleistungstraeger_id = @institution) ORDER BY 2");
             query.Parameters.Add("jahr", nJahr);
             bool bEdit = eDbOperation == CDbDialog.DbOperation.Edit;
