@@ -600,13 +600,13 @@ insert into recht_bez (recht_id, sprache_id, bezeichnung) values (5, 1, 'Allgeme
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (5, 2, 'Droits généraux');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (5, 3, 'Diritti generali');
 insert into recht (recht_id, name) values (10, 'A');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 1, 'Dossiers bearbeiten');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 2, 'Modifier les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 3, 'Modificare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 1, 'Export, Backup und Import');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 2, 'Export, sauvegarde et import');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 3, 'Esportazione, backup e importazione');
 insert into recht (recht_id, name) values (11, 'AA');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 1, 'Dossiers löschen');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 2, 'Supprimer les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 3, 'Cancellare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 1, 'Dossiers kopieren');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 2, 'Copier les dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 3, 'Copiare i dossier');
 insert into recht (recht_id, name) values (12, 'AB');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (12, 1, 'Alle Dossiers sehen');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (12, 2, 'Voir tous les dossiers');
@@ -624,17 +624,17 @@ insert into recht_bez (recht_id, sprache_id, bezeichnung) values (15, 1, 'Klassi
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (15, 2, 'Compléter la classification');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (15, 3, 'Completare la classificazione');
 insert into recht (recht_id, name) values (16, 'I');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 1, 'Dossiers erfassen');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 2, 'Saisir des dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 3, 'Registrare dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 1, 'Dossiers bearbeiten');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 2, 'Modifier les dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 3, 'Modificare i dossier');
 insert into recht (recht_id, name) values (17, 'J');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 1, 'Dossiers exportieren');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 2, 'Exporter les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 3, 'Esportare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 1, 'Dossiers erfassen');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 2, 'Saisir des dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 3, 'Registrare dossier');
 insert into recht (recht_id, name) values (18, 'L');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 1, 'Dossiers importieren');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 2, 'Importer les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 3, 'Importare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 1, 'Dossiers löschen');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 2, 'Supprimer les dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 3, 'Cancellare i dossier');
 insert into recht (recht_id, name) values (19, 'DossierWechseln');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (19, 1, 'Dossier wechseln');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (19, 2, 'Changer de dossier');
@@ -733,3 +733,19 @@ insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1,
 -- key generator: current maximum of the seeded tables
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
   ('sh_zustaendigkeit', 2), ('fachstelle', 1), ('plz', 10), ('plausiversion', 1);
+
+-- administration (issue 14): the Dalrivik variant's rights; institutions with the master data's assignments
+-- (v_sh_zustaendigkeit) for Gemeinde-Institution einrichten; Littau, a municipality merged away (inactive)
+update recht set b_dalrivik = 1 where recht_id between 60 and 64;
+insert into gemeinde (gemeinde_id, name, kanton_id, gmf_status_id, dat_von, dat_bis) values (1058, 'Littau', 3, 'I', '1960-01-01', '2009-12-31');
+insert into sozialleistungstraeger (sozialleistungstraeger_id, name1, adresse1, plz, ort, dat_von, dat_bis, ins_dat, mut_dat, mut_usr) values
+  (2, 'Sozialdepartement der Stadt Zürich', 'Verwaltungszentrum Werd', '8001', 'Zürich', '2000-01-01', null, localtimestamp(0), localtimestamp(0), 1),
+  (3, 'Regionaler Sozialdienst Bern-Biel', 'Predigergasse 5', '3011', 'Bern', '2000-01-01', null, localtimestamp(0), localtimestamp(0), 1),
+  (4, 'Sozialamt Luzern-Littau', 'Obergrundstrasse 1', '6003', 'Luzern', '2000-01-01', '2015-12-31', localtimestamp(0), localtimestamp(0), 1);
+insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemeinde_id, sh_leistungstyp_id, dat_von, dat_bis) values
+  (1, 1, 230, 1, '2000-01-01', null), (2, 1, 230, 25, '2000-01-01', null),
+  (3, 2, 261, 1, '2000-01-01', null), (4, 2, 261, 25, '2000-01-01', null),
+  (5, 3, 351, 1, '2000-01-01', null), (6, 3, 371, 1, '2000-01-01', '2019-12-31'), (7, 3, 351, 25, '2005-01-01', null),
+  (8, 4, 1061, 1, '2000-01-01', '2015-12-31'), (9, 4, 1058, 1, '2000-01-01', '2009-12-31');
+update key_generator set last_key = 4 where table_name = 'sozialleistungstraeger';
+insert into key_generator (table_name, last_key) values ('zustaendigkeit', 9);

@@ -757,7 +757,8 @@ create table benutzer_benutzergruppe (
 );
 create table recht (
   recht_id integer primary key,
-  name varchar(100) not null
+  name varchar(100) not null,
+  b_dalrivik integer not null default 0
 );
 create table recht_bez (
   recht_id integer not null,
@@ -796,14 +797,24 @@ create table sh_zustaendigkeit (
   sh_zustaendigkeit_id integer primary key,
   sozialleistungstraeger_id integer not null,
   gemeinde_id integer not null,
-  sh_leistungstyp_id integer not null,
+  sh_leistungstyp_id integer,
   dat_von timestamp,
   dat_bis timestamp,
   ins_dat timestamp,
   mut_dat timestamp,
   mut_usr integer
 );
-create view v_sh_zustaendigkeit as select * from sh_zustaendigkeit;
+-- administration: sh_zustaendigkeit holds the assignments that this installation took over from the master data's
+-- (v_sh_zustaendigkeit) or added by hand (an exception: no benefit type, no period)
+create table zustaendigkeit (
+  zustaendigkeit_id integer primary key,
+  sozialleistungstraeger_id integer not null,
+  gemeinde_id integer not null,
+  sh_leistungstyp_id integer not null,
+  dat_von timestamp,
+  dat_bis timestamp
+);
+create view v_sh_zustaendigkeit as select * from zustaendigkeit;
 create table fachstelle (
   fachstelle_id integer primary key,
   name varchar(100),

@@ -1,9 +1,12 @@
-using System;
 using System.Data.Common;
 using Concevis.Data.Common;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Entities.Model
 {
+    /// <summary>
+    /// A user (benutzer): login name benutzer_bez, names, e-mail; the password pwd as AESHelper text.
+    /// </summary>
     public class Benutzer : RowBase
     {
         public int BenutzerNr { get; set; }
@@ -15,12 +18,16 @@ namespace EVSARA.Entities.Model
 
         public bool Delete(CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("Benutzer.Delete");
+            return Delete(dbObjectFactory, null);
         }
 
+        /// <summary>
+        /// Deletes the user with his group memberships, in the caller's transaction.
+        /// </summary>
         public bool Delete(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction)
         {
-            throw new NotImplementedException("Benutzer.Delete");
+            return BoAdmin.ExecuteOne(dbObjectFactory, dbTransaction,
+                "WITH m AS (DELETE FROM benutzer_benutzergruppe WHERE benutzer_nr = @p0) DELETE FROM benutzer WHERE benutzer_nr = @p0", BenutzerNr);
         }
     }
 }

@@ -2,11 +2,16 @@ using System;
 using Concevis.Data.Common;
 using Concevis.Windows;
 using EVSARA.Services.Interfaces;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Services.Administration
 {
     public class AdministrationService : IAdministration
     {
+        private const string c_sAdminName = "admin";
+        private const string c_sAdminGroupName = "Administratoren";
+        private const string c_sUserGroupName = "Benutzer";
+
         private readonly CDbObjectFactory m_dbObjectFactory;
 
         public AdministrationService(CDbObjectFactory dbObjectFactory)
@@ -42,24 +47,36 @@ namespace EVSARA.Services.Administration
             return eDbType;
         }
 
+        /// <summary>
+        /// The group that holds the administrators; it keeps the administrator right and can't be deleted.
+        /// </summary>
         public bool IsAdminGroupName(string sGruppenBez)
         {
-            throw new NotImplementedException("AdministrationService.IsAdminGroupName");
+            return sGruppenBez == c_sAdminGroupName;
         }
 
+        /// <summary>
+        /// The first administrator, who keeps the administrator group and can't be deleted.
+        /// </summary>
         public bool IsAdminName(string sBenutzerBez)
         {
-            throw new NotImplementedException("AdministrationService.IsAdminName");
+            return sBenutzerBez == c_sAdminName;
         }
 
+        /// <summary>
+        /// The label of the administrator right (Permission.IsAdmin) in any language.
+        /// </summary>
         public bool IsAdminRightName(string sRechtBez)
         {
-            throw new NotImplementedException("AdministrationService.IsAdminRightName");
+            return BoAdmin.QueryScalar(m_dbObjectFactory, "SELECT 1 FROM recht_bez WHERE recht_id = @p0 AND bezeichnung = @p1", (int)Permission.IsAdmin, sRechtBez) != null;
         }
 
+        /// <summary>
+        /// The groups that the installation brings: the administrators and the users.
+        /// </summary>
         public bool IsReservedGroupName(string sGruppenBez)
         {
-            throw new NotImplementedException("AdministrationService.IsReservedGroupName");
+            return IsAdminGroupName(sGruppenBez) || sGruppenBez == c_sUserGroupName;
         }
     }
 }

@@ -18,9 +18,12 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoDossier.DossierVersionExists");
         }
 
+        /// <summary>
+        /// The number of dossiers (of any version).
+        /// </summary>
         public static int GetDossierCount(CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.GetDossierCount");
+            return Convert.ToInt32(BoAdmin.QueryScalar(dbObjectFactory, "SELECT COUNT(DISTINCT sh_dossier_id) FROM sh_dossier"));
         }
 
         public static int GetDossiernummerByDossierId(int nShDossierId, int nVersion, CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction)
@@ -73,14 +76,20 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoDossier.IsWbsl");
         }
 
+        /// <summary>
+        /// Clears the processed flag of every dossier version that has it; answers how many.
+        /// </summary>
         public static int ResetBearbeitetFlagForAllDossiers(CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.ResetBearbeitetFlagForAllDossiers");
+            return BoAdmin.Execute(dbObjectFactory, null, "UPDATE sh_dossier SET b_bearbeitet = 0 WHERE b_bearbeitet <> 0");
         }
 
+        /// <summary>
+        /// The next new dossier gets number 1 again (the dossier number sequence restarts).
+        /// </summary>
         public static bool ResetIdentityValueDossiernummer(CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.ResetIdentityValueDossiernummer");
+            return BoAdmin.TryExecute(dbObjectFactory, null, "ALTER SEQUENCE sh_dossier_dossiernummer_seq RESTART") >= 0;
         }
 
         public static void SetBearbeitetFlag(List<int> shDossierIds, int nVersion, int nBearbeitet, CDbObjectFactory dbObjectFactory)
