@@ -734,21 +734,6 @@ insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1,
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
   ('sh_zustaendigkeit', 2), ('fachstelle', 1), ('plz', 10), ('plausiversion', 1);
 
--- administration (issue 14): the Dalrivik variant's rights; institutions with the master data's assignments
--- (v_sh_zustaendigkeit) for Gemeinde-Institution einrichten; Littau, a municipality merged away (inactive)
-update recht set b_dalrivik = 1 where recht_id between 60 and 64;
-insert into gemeinde (gemeinde_id, name, kanton_id, gmf_status_id, dat_von, dat_bis) values (1058, 'Littau', 3, 'I', '1960-01-01', '2009-12-31');
-insert into sozialleistungstraeger (sozialleistungstraeger_id, name1, adresse1, plz, ort, dat_von, dat_bis, ins_dat, mut_dat, mut_usr) values
-  (2, 'Sozialdepartement der Stadt Zürich', 'Verwaltungszentrum Werd', '8001', 'Zürich', '2000-01-01', null, localtimestamp(0), localtimestamp(0), 1),
-  (3, 'Regionaler Sozialdienst Bern-Biel', 'Predigergasse 5', '3011', 'Bern', '2000-01-01', null, localtimestamp(0), localtimestamp(0), 1),
-  (4, 'Sozialamt Luzern-Littau', 'Obergrundstrasse 1', '6003', 'Luzern', '2000-01-01', '2015-12-31', localtimestamp(0), localtimestamp(0), 1);
-insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemeinde_id, sh_leistungstyp_id, dat_von, dat_bis) values
-  (1, 1, 230, 1, '2000-01-01', null), (2, 1, 230, 25, '2000-01-01', null),
-  (3, 2, 261, 1, '2000-01-01', null), (4, 2, 261, 25, '2000-01-01', null),
-  (5, 3, 351, 1, '2000-01-01', null), (6, 3, 371, 1, '2000-01-01', '2019-12-31'), (7, 3, 351, 25, '2005-01-01', null),
-  (8, 4, 1061, 1, '2000-01-01', '2015-12-31'), (9, 4, 1058, 1, '2000-01-01', '2009-12-31');
-update key_generator set last_key = 4 where table_name = 'sozialleistungstraeger';
-insert into key_generator (table_name, last_key) values ('zustaendigkeit', 9);
 -- dossier editor metadata (issue 8): search data (countries, cantons, municipalities, postcodes, occupations,
 -- institutions), kinds of benefit and their filters
 insert into land (land_id, code, sortierung) values (8999, '8999', 99);
@@ -792,3 +777,17 @@ insert into sh_leistungsart_bez (sh_leistungsart_id, sprache_id, bezeichnung) va
   (40, 1, 'Sozialhilfe im Flüchtlingsbereich'), (40, 2, 'Aide sociale dans le domaine des réfugiés'), (40, 3, 'Aiuto sociale nel settore dei rifugiati'),
   (50, 1, 'Sozialhilfe im Asylbereich'), (50, 2, 'Aide sociale dans le domaine de l''asile'), (50, 3, 'Aiuto sociale nel settore dell''asilo');
 insert into ged_dokumenttyp (typ, subtyp) values ('Décisions', 'Décision SSR'), ('Décisions', 'Recours'), ('Correspondance', 'Courrier entrant'), ('Correspondance', 'Courrier sortant');
+
+-- administration (issue 14): the Dalrivik variant's rights; institutions with the master data's assignments
+-- (v_sh_zustaendigkeit) for Gemeinde-Institution einrichten; Littau, a municipality merged away (inactive)
+update recht set b_dalrivik = 1 where recht_id between 60 and 64;
+insert into gemeinde (gemeinde_id, name, kanton_id, gmf_status_id, dat_von, dat_bis) values (1058, 'Littau', 3, 'I', '1960-01-01', '2009-12-31');
+insert into sozialleistungstraeger (sozialleistungstraeger_id, name1, adresse1, plz, ort, dat_von, dat_bis, ins_dat, mut_dat, mut_usr) values
+  (4, 'Regionaler Sozialdienst Bern-Biel', 'Predigergasse 5', '3011', 'Bern', '2000-01-01', null, localtimestamp(0), localtimestamp(0), 1),
+  (5, 'Sozialamt Luzern-Littau', 'Obergrundstrasse 1', '6003', 'Luzern', '2000-01-01', '2015-12-31', localtimestamp(0), localtimestamp(0), 1);
+insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemeinde_id, sh_leistungstyp_id, dat_von, dat_bis) values
+  (1, 1, 230, 1, '2000-01-01', null), (2, 1, 230, 25, '2000-01-01', null), (3, 2, 261, 1, '2000-01-01', null), (4, 2, 261, 25, '2000-01-01', null),
+  (5, 3, 355, 1, '2000-01-01', null), (6, 4, 351, 1, '2000-01-01', null), (7, 4, 371, 1, '2000-01-01', '2019-12-31'), (8, 4, 351, 25, '2005-01-01', null),
+  (9, 5, 1061, 1, '2000-01-01', '2015-12-31'), (10, 5, 1058, 1, '2000-01-01', '2009-12-31');
+update key_generator set last_key = 5 where table_name = 'sozialleistungstraeger';
+insert into key_generator (table_name, last_key) values ('zustaendigkeit', 10);

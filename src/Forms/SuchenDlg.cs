@@ -225,7 +225,7 @@ namespace EVSARA.Forms
                     string sInstitution = "SELECT t.sozialleistungstraeger_id, CAST(t.sozialleistungstraeger_id AS VARCHAR(10)), t.name1, t.ort FROM sozialleistungstraeger t WHERE 1 = 1" + sGueltig;
                     if (SuchenType == SuchenType.eSuchenInstitutionShZustaendigkeit)
                     {
-                        sInstitution += " AND EXISTS (SELECT 1 FROM sh_zustaendigkeit z WHERE z.sozialleistungstraeger_id = t.sozialleistungstraeger_id)";
+                        sInstitution += " AND EXISTS (SELECT 1 FROM v_sh_zustaendigkeit z WHERE z.sozialleistungstraeger_id = t.sozialleistungstraeger_id)";
                     }
                     return sInstitution + " ORDER BY t.name1";
                 default:

@@ -13,7 +13,7 @@ namespace EVSARA.ViewBindings
     {
         protected static CColumnDescriptorEx[] s_GemeindeInstutitionColumnDescriptors =
         {
-            new CColumnDescriptorEx("sozialleistungstraeger_id",                typeof(String),     HorizontalAlignment.Left,       true,   "sozialleistungstraeger.sozialleistungstraeger_id",         true),
+            new CColumnDescriptorEx("sozialleistungstraeger_id",                typeof(Int32),      HorizontalAlignment.Left,       true,   "sozialleistungstraeger.sozialleistungstraeger_id",         true),
             new CColumnDescriptorEx(Resources.IDS_INSTITUTION_NR,               typeof(String),     HorizontalAlignment.Left,       true,   "sozialleistungstraeger.sozialleistungstraeger_id",         false),
             new CColumnDescriptorEx(Resources.IDS_INSTITUTION,                  typeof(String),     HorizontalAlignment.Left,       true,   @"",                                                        false),
             new CColumnDescriptorEx(Resources.IDS_ANZAHL_GEMEINDEN,             typeof(String),     HorizontalAlignment.Left,       true,   @"sh_institutionen.AnzahlGemeinden",                        false),

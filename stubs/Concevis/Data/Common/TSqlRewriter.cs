@@ -1,6 +1,7 @@
 // Stand-in for the vendor framework Concevis (data layer): PostgreSQL stands in for SQL Server, so the T-SQL idioms
 // that the program's SQL text uses are rewritten for PostgreSQL before a command runs: TOP n, ISNULL, GETDATE(),
-// DATEDIFF(dy, a, b), DATEPART(yyyy, x), CONVERT(type, x[, 104]), VARCHAR(MAX), LIKE (case-insensitive as in SQL Server).
+// DATEDIFF(dy, a, b), DATEPART(yyyy, x), CONVERT(type, x[, 104]), VARCHAR(MAX), LIKE (case-insensitive as in SQL Server),
+// a number run into the next word (100AND).
 // String '+' concatenation, datetime + days, YEAR() and the dbo. functions are defined in the schema (src/Database).
 using System;
 using System.Collections.Generic;
@@ -149,6 +150,14 @@ namespace Concevis.Data.Common
                     i += m.Length;
                     continue;
                 }
+                // a number that runs into the next word: T-SQL reads "100AND" as 100 AND, PostgreSQL refuses it
+                m = s_numberBeforeWord.Match(sql, i);
+                if (m.Success && m.Index == i && (i == 0 || !IsWordChar(sql[i - 1])))
+                {
+                    sb.Append(m.Value).Append(' ');
+                    i += m.Length;
+                    continue;
+                }
                 sb.Append(sql[i]);
                 i++;
             }
@@ -156,6 +165,7 @@ namespace Concevis.Data.Common
         }
 
         private static readonly Regex s_word = new Regex(@"\G(N?VARCHAR\s*\(\s*MAX\s*\)|NOT\s+LIKE\b|LIKE\b)", RegexOptions.IgnoreCase);
+        private static readonly Regex s_numberBeforeWord = new Regex(@"\G\d+(?=[A-Za-z_])");
         private static readonly Regex s_top = new Regex(@"\G(SELECT\s+(DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s", RegexOptions.IgnoreCase);
 
         // SELECT TOP n ... -> SELECT ... LIMIT n, at the end of the statement or of the enclosing parenthesis
@@ -218,7 +228,12 @@ namespace Concevis.Data.Common
 
         private static bool IsWordStart(string sql, int i)
         {
-            return (char.IsLetter(sql[i]) || sql[i] == '_') && (i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_' || sql[i - 1] == '.' || sql[i - 1] == '@' || sql[i - 1] == '#'));
+            return (char.IsLetter(sql[i]) || sql[i] == '_') && (i == 0 || !IsWordChar(sql[i - 1]));
+        }
+
+        private static bool IsWordChar(char c)
+        {
+            return char.IsLetterOrDigit(c) || c == '_' || c == '.' || c == '@' || c == '#';
         }
 
         // end of a quoted literal or identifier starting at i ('...', "...", [...]), or i when none starts there
