@@ -83,9 +83,9 @@ namespace EVSARA.Services.Repository
         }
 
         /// <summary>
-        /// Runs one statement as Execute does; a failure is traced and answered with -1.
+        /// Runs one statement as Execute does; a failure is traced and answered with null.
         /// </summary>
-        internal static int TryExecute(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction, string sSql, params object[] values)
+        internal static int? TryExecute(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction, string sSql, params object[] values)
         {
             try
             {
@@ -94,7 +94,7 @@ namespace EVSARA.Services.Repository
             catch (Exception ex)
             {
                 CTrace.TraceException(ex.StackTrace, ex.Message, sSql);
-                return -1;
+                return null;
             }
         }
 

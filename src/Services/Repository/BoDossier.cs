@@ -89,7 +89,7 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static bool ResetIdentityValueDossiernummer(CDbObjectFactory dbObjectFactory)
         {
-            return BoAdmin.TryExecute(dbObjectFactory, null, "ALTER SEQUENCE sh_dossier_dossiernummer_seq RESTART") >= 0;
+            return BoAdmin.TryExecute(dbObjectFactory, null, "ALTER SEQUENCE sh_dossier_dossiernummer_seq RESTART").HasValue;
         }
 
         public static void SetBearbeitetFlag(List<int> shDossierIds, int nVersion, int nBearbeitet, CDbObjectFactory dbObjectFactory)

@@ -54,7 +54,7 @@ namespace EVSARA.Services.Repository
                 "WHERE z.sozialleistungstraeger_id = @p0 AND" + c_sAktivImJahr +
                 "AND NOT EXISTS (SELECT 1 FROM sh_zustaendigkeit s WHERE s.sozialleistungstraeger_id = z.sozialleistungstraeger_id AND s.gemeinde_id = z.gemeinde_id " +
                 "AND s.sh_leistungstyp_id = z.sh_leistungstyp_id AND s.dat_von IS NOT DISTINCT FROM z.dat_von)",
-                nSozialleistungstraegerId, nJahr, Program.s_dbConnectedBenutzerNr.Value) >= 0;
+                nSozialleistungstraegerId, nJahr, Program.s_dbConnectedBenutzerNr.Value).HasValue;
         }
 
         /// <summary>

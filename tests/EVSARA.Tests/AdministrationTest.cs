@@ -1,0 +1,177 @@
+using System.Data.Common;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EVSARA.Entities.Model;
+using EVSARA.Forms.Administration;
+using EVSARA.Services.Administration;
+using EVSARA.Services.Interfaces;
+using EVSARA.Services.Repository;
+using Concevis.Windows.Forms.Db;
+using Xunit;
+
+namespace EVSARA.Tests
+{
+    // The Administration topic: users, groups and rights as UserAdministrationDlg saves them, the institutions'
+    // assignments, the dossier number reset.
+    [Collection("db")]
+    public class AdministrationTest
+    {
+        public AdministrationTest()
+        {
+            Program.s_dbObjectFactory = Db.Factory();
+            Program.s_dbConnectedBenutzerNr.Value = 1;
+        }
+
+        // a dialog's OK as the user presses it, after the typed values (control name -> text)
+        private static bool SaveDialog(CDbDialog dlg, params string[] controlTexts)
+        {
+            dlg.DbObjectFactory = Program.s_dbObjectFactory;
+            Invoke(dlg, "InitDialogData");
+            for (int i = 0; i < controlTexts.Length; i += 2)
+            {
+                ((Control)dlg.GetType().GetField(controlTexts[i], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dlg)).Text = controlTexts[i + 1];
+            }
+            return (bool)Invoke(dlg, "OnOk");
+        }
+
+        private static object Invoke(object target, string sMethod)
+        {
+            return typeof(CDbDialog).GetMethod(sMethod, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, null);
+        }
+
+        // a new user in a new group that has a few rights but not the administrator's logs in with his password and
+        // has exactly his group's rights
+        [Fact]
+        public void NewUserLogsInWithTheRightsOfHisGroupOnly()
+        {
+            BenutzerErstellenDlg benutzerDlg = new BenutzerErstellenDlg { Operation = CDbDialog.DbOperation.Insert };
+            GruppeErstellenDlg gruppeDlg = new GruppeErstellenDlg { Operation = CDbDialog.DbOperation.Insert };
+            try
+            {
+                Assert.True(SaveDialog(benutzerDlg, "textBoxBenutzerBez", "test.sachbearbeiter", "textBoxNachname", "Muster",
+                    "textBoxPasswort", "Sozial-1", "textBoxPasswortBestaetigen", "Sozial-1"));
+                Assert.True(SaveDialog(gruppeDlg, "textBoxGruppenBez", "Test-Sachbearbeitung"));
+                Assert.True(new BenutzerBenutzergruppe { BenutzerNr = benutzerDlg.User.BenutzerNr, GruppenNr = gruppeDlg.Group.GruppenNr }.Save(Program.s_dbObjectFactory));
+                foreach (Permission permission in new[] { Permission.COMMON, Permission.I, Permission.J })
+                {
+                    Assert.True(new RechtBenutzergruppe { RechtId = (int)permission, GruppenNr = gruppeDlg.Group.GruppenNr }.Save(Program.s_dbObjectFactory));
+                }
+                Assert.True(new RechtBenutzergruppe { RechtId = (int)Permission.J, GruppenNr = gruppeDlg.Group.GruppenNr }.Delete(Program.s_dbObjectFactory));
+
+                Assert.True(new UserProvider(Program.s_dbObjectFactory).CheckBenutzer("test.sachbearbeiter", "Sozial-1"));
+                Assert.False(new UserProvider(Program.s_dbObjectFactory).CheckBenutzer("test.sachbearbeiter", "Sozial-2"));
+                IPermission rights = new UserPermissionService(BoBenutzer.GetBenutzerNr("test.sachbearbeiter", Program.s_dbObjectFactory), false, Program.s_dbObjectFactory);
+                Assert.True(rights.HasPermission(Permission.COMMON) && rights.HasPermission(Permission.S_EVSARA_DOSSIER));
+                Assert.False(rights.HasPermission(Permission.IsAdmin) || rights.HasPermission(Permission.J) || rights.HasPermission(Permission.A));
+                Assert.Equal(new[] { "Test-Sachbearbeitung" }, BoAdmin.GetGroupsByUser(benutzerDlg.User.BenutzerNr, Program.s_dbObjectFactory).Cast<Benutzergruppe>().Select(g => g.GruppenBez));
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM recht_benutzergruppe WHERE gruppen_nr IN (SELECT gruppen_nr FROM benutzergruppe WHERE gruppen_bez = 'Test-Sachbearbeitung')");
+                Db.Execute("DELETE FROM benutzer_benutzergruppe WHERE benutzer_nr IN (SELECT benutzer_nr FROM benutzer WHERE benutzer_bez = 'test.sachbearbeiter')");
+                Db.Execute("DELETE FROM benutzer WHERE benutzer_bez = 'test.sachbearbeiter'");
+                Db.Execute("DELETE FROM benutzergruppe WHERE gruppen_bez = 'Test-Sachbearbeitung'");
+            }
+        }
+
+        // the administrator, his group and right are protected; delete-all removes every other user in one
+        // transaction: rolled back, all stay; committed, only the administrator is left, with his membership
+        [Fact]
+        public void DeleteAllRemovesEveryUserButTheAdministratorInOneTransaction()
+        {
+            IAdministration administration = new AdministrationService(Program.s_dbObjectFactory);
+            Assert.True(administration.IsAdminName("admin") && administration.IsAdminGroupName("Administratoren") && administration.IsReservedGroupName("Benutzer"));
+            Assert.False(administration.IsAdminName("test.a") || administration.IsReservedGroupName("Test-Gruppe"));
+            Assert.True(administration.IsAdminRightName("Administration") && !administration.IsAdminRightName("Drucken"));
+            try
+            {
+                Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez) VALUES (9901, 'test.a'), (9902, 'test.b')");
+                Db.Execute("INSERT INTO benutzer_benutzergruppe (benutzer_nr, gruppen_nr) VALUES (9901, 2), (9902, 2)");
+                int nUsers = BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Count;
+
+                Assert.Equal(nUsers - 1, DeleteAllUsers(administration, false));
+                Assert.Equal(nUsers, BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Count);
+
+                Assert.Equal(nUsers - 1, DeleteAllUsers(administration, true));
+                Assert.Equal(new[] { "admin" }, BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Cast<Benutzer>().Select(b => b.BenutzerBez));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM benutzer_benutzergruppe"));
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM benutzer_benutzergruppe WHERE benutzer_nr IN (9901, 9902)");
+                Db.Execute("DELETE FROM benutzer WHERE benutzer_nr IN (9901, 9902)");
+            }
+        }
+
+        // UserAdministrationDlg's "delete all users": every user but the administrator in one transaction
+        private static int DeleteAllUsers(IAdministration administration, bool bCommit)
+        {
+            int nCount = 0;
+            using (DbConnection connection = Program.s_dbObjectFactory.CreateConnection())
+            {
+                connection.Open();
+                using (DbTransaction dbTransaction = connection.BeginTransaction())
+                {
+                    foreach (Benutzer benutzer in BoAdmin.GetBenutzer(Program.s_dbObjectFactory))
+                    {
+                        if (!administration.IsAdminName(benutzer.BenutzerBez))
+                        {
+                            Assert.True(benutzer.Delete(Program.s_dbObjectFactory, dbTransaction));
+                            nCount++;
+                        }
+                    }
+                    if (bCommit)
+                    {
+                        dbTransaction.Commit();
+                    }
+                }
+            }
+            return nCount;
+        }
+
+        // Neu in Gemeinde-Institution einrichten: an institution with assignments active in the year takes those over
+        // from the master data (not the ones that ended or start later), once; one without active assignments has none
+        [Fact]
+        public void TakeOverInsertsTheAssignmentsActiveInTheYear()
+        {
+            try
+            {
+                Assert.True(BoSozialleistungstraeger.HasAktiveZustaendigkeiten(Program.s_dbObjectFactory, 4, 2004));
+                Assert.True(BoSozialleistungstraeger.InsertShZustaendigkeit(Program.s_dbObjectFactory, 4, 2004));
+                Assert.True(BoSozialleistungstraeger.InsertShZustaendigkeit(Program.s_dbObjectFactory, 4, 2004));
+                Assert.Equal("351/1 371/1", Db.Scalar("SELECT string_agg(gemeinde_id || '/' || sh_leistungstyp_id, ' ' ORDER BY gemeinde_id) FROM sh_zustaendigkeit WHERE sozialleistungstraeger_id = 4"));
+                Assert.True(BoSozialleistungstraeger.ShZustaendigkeitExists(Program.s_dbObjectFactory, 4, 371));
+
+                Assert.False(BoSozialleistungstraeger.HasAktiveZustaendigkeiten(Program.s_dbObjectFactory, 5, 2016));
+                Assert.True(BoSozialleistungstraeger.DeleteShZustaendigkeit(Program.s_dbObjectFactory, 4));
+                Assert.False(BoSozialleistungstraeger.ShZustaendigkeitExists(Program.s_dbObjectFactory, 4, 351));
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM sh_zustaendigkeit WHERE sozialleistungstraeger_id = 4");
+            }
+        }
+
+        // Dossiernummer zuruecksetzen: refused while a dossier exists; without dossiers the next number is 1 again
+        [Fact]
+        public void DossiernummerResetOnlyWithoutDossiersRestartsTheSequence()
+        {
+            try
+            {
+                Db.Execute("INSERT INTO sh_dossier (sh_dossier_id, version, dossiernummer, b_bearbeitet) VALUES (9901, 0, nextval('sh_dossier_dossiernummer_seq'), 1)");
+                Assert.True(BoDossier.GetDossierCount(Program.s_dbObjectFactory) > 0);
+                Assert.True(BoDossier.ResetBearbeitetFlagForAllDossiers(Program.s_dbObjectFactory) >= 1);
+                Assert.Equal(0, BoDossier.ResetBearbeitetFlagForAllDossiers(Program.s_dbObjectFactory));
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM sh_dossier WHERE sh_dossier_id = 9901");
+            }
+            Assert.Equal(0, BoDossier.GetDossierCount(Program.s_dbObjectFactory));
+            Assert.True(BoDossier.ResetIdentityValueDossiernummer(Program.s_dbObjectFactory));
+            Assert.Equal(1L, Db.Scalar("SELECT nextval('sh_dossier_dossiernummer_seq')"));
+            Assert.True(BoDossier.ResetIdentityValueDossiernummer(Program.s_dbObjectFactory));
+        }
+    }
+}
