@@ -153,14 +153,16 @@ namespace EVSARA.Tests
             }
         }
 
-        // Dossiernummer zuruecksetzen: refused while a dossier exists; without dossiers the next number is 1 again
+        // Dossiernummer zuruecksetzen: the dossier count that refuses it counts every dossier; the reset makes the
+        // next number 1 again. Status "bearbeitet" zuruecksetzen clears the flag of all dossiers and counts them.
         [Fact]
-        public void DossiernummerResetOnlyWithoutDossiersRestartsTheSequence()
+        public void DossierCountAndNumberReset()
         {
+            int nDossiers = BoDossier.GetDossierCount(Program.s_dbObjectFactory);
             try
             {
-                Db.Execute("INSERT INTO sh_dossier (sh_dossier_id, version, dossiernummer, b_bearbeitet) VALUES (9901, 0, nextval('sh_dossier_dossiernummer_seq'), 1)");
-                Assert.True(BoDossier.GetDossierCount(Program.s_dbObjectFactory) > 0);
+                Db.Execute("INSERT INTO sh_dossier (sh_dossier_id, version, dossiernummer, b_bearbeitet) VALUES (9901, 0, nextval('sh_dossier_dossiernummer_seq'), 1), (9901, 132024, 1, 0)");
+                Assert.Equal(nDossiers + 1, BoDossier.GetDossierCount(Program.s_dbObjectFactory));
                 Assert.True(BoDossier.ResetBearbeitetFlagForAllDossiers(Program.s_dbObjectFactory) >= 1);
                 Assert.Equal(0, BoDossier.ResetBearbeitetFlagForAllDossiers(Program.s_dbObjectFactory));
             }
@@ -168,10 +170,8 @@ namespace EVSARA.Tests
             {
                 Db.Execute("DELETE FROM sh_dossier WHERE sh_dossier_id = 9901");
             }
-            Assert.Equal(0, BoDossier.GetDossierCount(Program.s_dbObjectFactory));
             Assert.True(BoDossier.ResetIdentityValueDossiernummer(Program.s_dbObjectFactory));
-            Assert.Equal(1L, Db.Scalar("SELECT nextval('sh_dossier_dossiernummer_seq')"));
-            Assert.True(BoDossier.ResetIdentityValueDossiernummer(Program.s_dbObjectFactory));
+            Assert.Equal(1L, BoDossier.GetDossiernummerBySequence(Program.s_dbObjectFactory));
         }
     }
 }

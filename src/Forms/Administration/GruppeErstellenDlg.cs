@@ -38,7 +38,7 @@ namespace EVSARA.Forms.Administration
         {
             bool bOk = base.ValidateControls();
 
-            if (bOk && BoAdmin.QueryScalar(DbObjectFactory, "SELECT gruppen_nr FROM benutzergruppe WHERE gruppen_bez = @p0", textBoxGruppenBez.Text.Trim()) != null)
+            if (bOk && DbCommandHelper.Scalar(DbObjectFactory, null, "SELECT gruppen_nr FROM benutzergruppe WHERE gruppen_bez = @p0", textBoxGruppenBez.Text.Trim()) != null)
             {
                 textBoxGruppenBez.ErrorState = true;
                 MessageBox.Show(Resources.IDS_GRUPPENAME_EXISTIERT_BEREITS, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

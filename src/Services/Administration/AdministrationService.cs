@@ -68,7 +68,7 @@ namespace EVSARA.Services.Administration
         /// </summary>
         public bool IsAdminRightName(string sRechtBez)
         {
-            return BoAdmin.QueryScalar(m_dbObjectFactory, "SELECT 1 FROM recht_bez WHERE recht_id = @p0 AND bezeichnung = @p1", (int)Permission.IsAdmin, sRechtBez) != null;
+            return DbCommandHelper.Scalar(m_dbObjectFactory, null, "SELECT 1 FROM recht_bez WHERE recht_id = @p0 AND bezeichnung = @p1", (int)Permission.IsAdmin, sRechtBez) != null;
         }
 
         /// <summary>

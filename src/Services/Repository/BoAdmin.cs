@@ -52,30 +52,7 @@ namespace EVSARA.Services.Repository
         }
 
         /// <summary>
-        /// Runs one statement with the values as parameters @p0, @p1, ... on the transaction, or on a connection of
-        /// its own; answers the number of rows affected.
-        /// </summary>
-        internal static int Execute(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction, string sSql, params object[] values)
-        {
-            DbConnection connection = dbTransaction != null ? dbTransaction.Connection : dbObjectFactory.CreateConnection();
-            try
-            {
-                using (DbCommand command = CreateCommand(connection, dbTransaction, sSql, values))
-                {
-                    return command.ExecuteNonQuery();
-                }
-            }
-            finally
-            {
-                if (dbTransaction == null)
-                {
-                    connection.Dispose();
-                }
-            }
-        }
-
-        /// <summary>
-        /// Runs one statement as Execute does; true when it touched exactly one row.
+        /// Runs one statement as DbCommandHelper.Execute does; true when it touched exactly one row.
         /// </summary>
         internal static bool ExecuteOne(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction, string sSql, params object[] values)
         {
@@ -83,13 +60,13 @@ namespace EVSARA.Services.Repository
         }
 
         /// <summary>
-        /// Runs one statement as Execute does; a failure is traced and answered with null.
+        /// Runs one statement as DbCommandHelper.Execute does; a failure is traced and answered with null.
         /// </summary>
         internal static int? TryExecute(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction, string sSql, params object[] values)
         {
             try
             {
-                return Execute(dbObjectFactory, dbTransaction, sSql, values);
+                return DbCommandHelper.Execute(dbObjectFactory, dbTransaction, sSql, values);
             }
             catch (Exception ex)
             {
@@ -98,43 +75,11 @@ namespace EVSARA.Services.Repository
             }
         }
 
-        /// <summary>
-        /// The first column of the first row, as Execute runs it; null for no row.
-        /// </summary>
-        internal static object QueryScalar(CDbObjectFactory dbObjectFactory, string sSql, params object[] values)
-        {
-            using (DbConnection connection = dbObjectFactory.CreateConnection())
-            using (DbCommand command = CreateCommand(connection, null, sSql, values))
-            {
-                object value = command.ExecuteScalar();
-                return value is DBNull ? null : value;
-            }
-        }
-
-        private static DbCommand CreateCommand(DbConnection connection, DbTransaction dbTransaction, string sSql, object[] values)
-        {
-            if (connection.State != System.Data.ConnectionState.Open)
-            {
-                connection.Open();
-            }
-            DbCommand command = connection.CreateCommand();
-            command.Transaction = dbTransaction;
-            command.CommandText = sSql;
-            for (int i = 0; i < values.Length; i++)
-            {
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "p" + i;
-                parameter.Value = values[i] ?? DBNull.Value;
-                command.Parameters.Add(parameter);
-            }
-            return command;
-        }
-
         private static ArrayList Read(CDbObjectFactory dbObjectFactory, string sSql, Func<DbDataReader, CDbObjectFactory, object> create, params object[] values)
         {
             ArrayList list = new ArrayList();
-            using (DbConnection connection = dbObjectFactory.CreateConnection())
-            using (DbCommand command = CreateCommand(connection, null, sSql, values))
+            using (DbCommand command = DbCommandHelper.Command(dbObjectFactory, null, sSql, values))
+            using (command.Connection)
             using (DbDataReader reader = command.ExecuteReader())
             {
                 while (reader.Read())

@@ -23,7 +23,7 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static int GetDossierCount(CDbObjectFactory dbObjectFactory)
         {
-            return Convert.ToInt32(BoAdmin.QueryScalar(dbObjectFactory, "SELECT COUNT(DISTINCT sh_dossier_id) FROM sh_dossier"));
+            return Convert.ToInt32(DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT COUNT(DISTINCT sh_dossier_id) FROM sh_dossier"));
         }
 
         public static int GetDossiernummerByDossierId(int nShDossierId, int nVersion, CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction)
@@ -109,7 +109,7 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static int ResetBearbeitetFlagForAllDossiers(CDbObjectFactory dbObjectFactory)
         {
-            return BoAdmin.Execute(dbObjectFactory, null, "UPDATE sh_dossier SET b_bearbeitet = 0 WHERE b_bearbeitet <> 0");
+            return DbCommandHelper.Execute(dbObjectFactory, null, "UPDATE sh_dossier SET b_bearbeitet = 0 WHERE b_bearbeitet <> 0");
         }
 
         /// <summary>

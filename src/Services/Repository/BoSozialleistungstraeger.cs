@@ -36,7 +36,7 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static bool HasAktiveZustaendigkeiten(CDbObjectFactory dbObjectFactory, int nSozialleistungstraegerId, int nJahr)
         {
-            return Convert.ToInt32(BoAdmin.QueryScalar(dbObjectFactory,
+            return Convert.ToInt32(DbCommandHelper.Scalar(dbObjectFactory, null,
                 "SELECT COUNT(*) FROM v_sh_zustaendigkeit z JOIN v_gemeinde ON v_gemeinde.gemeinde_id = z.gemeinde_id " +
                 "WHERE z.sozialleistungstraeger_id = @p0 AND" + c_sAktivImJahr, nSozialleistungstraegerId, nJahr)) > 0;
         }
@@ -62,7 +62,7 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static bool ShZustaendigkeitExists(CDbObjectFactory dbObjectFactory, int nSozialleistungstraegerId, int nGemeindeId)
         {
-            return Convert.ToInt32(BoAdmin.QueryScalar(dbObjectFactory,
+            return Convert.ToInt32(DbCommandHelper.Scalar(dbObjectFactory, null,
                 "SELECT COUNT(*) FROM sh_zustaendigkeit WHERE sozialleistungstraeger_id = @p0 AND gemeinde_id = @p1", nSozialleistungstraegerId, nGemeindeId)) > 0;
         }
     }
