@@ -147,6 +147,7 @@ namespace EVSARA.Tests
             string sName = (string)stammdaten.Descendants("Zeile").First(z => (string)z.Attribute("gemeinde_id") == "230").Attribute("name");
             string sUrl = "http://localhost:" + FreePort() + "/EVSARAStammdaten/";
             HttpListener service = StammdatenWebServiceStandIn.StammdatenWebService.Start(sUrl, sDataFile);
+            object stand = Db.Scalar("SELECT option_value FROM db_option WHERE option_name = 'stammdaten_stand'");
             try
             {
                 Db.Execute("UPDATE gemeinde SET name = @p0 WHERE gemeinde_id = 230", "Winterthur (alt)");
@@ -169,6 +170,11 @@ namespace EVSARA.Tests
             {
                 service.Stop();
                 Db.Execute("UPDATE gemeinde SET name = 'Winterthur' WHERE gemeinde_id = 230");
+                Db.Execute("DELETE FROM db_option WHERE option_name = 'stammdaten_stand'");
+                if (stand != null)
+                {
+                    Db.Execute("INSERT INTO db_option (option_name, option_value) VALUES ('stammdaten_stand', @p0)", stand);
+                }
             }
         }
 
