@@ -730,6 +730,59 @@ insert into sh_zustaendigkeit (sh_zustaendigkeit_id, sozialleistungstraeger_id, 
 insert into fachstelle (fachstelle_id, name, email) values (1, 'Fachstelle Sozialhilfestatistik', 'sozialhilfestatistik@example.ch');
 insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1, '3.12', '2024-01-01');
 
+-- dossier list: the stored filters of the topics' filter search (#name# placeholders are asked for), the local
+-- plausibility rules and their messages (the varno is named in the text as "Var n.n")
+insert into c_filter_klasse (filter_klasse_id, topic_name) values (1, 'Adressen'), (2, 'Dossiers'), (3, 'Notizen'), (4, 'Pendenzen'), (5, 'Board');
+insert into c_filter (filter_id, filter_klasse_id, sql_from, sql_where) values
+  (1, 1, 'adresse', 'adresse.email IS NOT NULL AND adresse.email <> '''''),
+  (2, 1, 'adresse JOIN sh_dossier_adresse ON sh_dossier_adresse.adresse_id = adresse.adresse_id JOIN sh_dossier ON sh_dossier.sh_dossier_id = sh_dossier_adresse.sh_dossier_id AND sh_dossier.version = sh_dossier_adresse.version', 'sh_dossier.version = 0 AND sh_dossier.jahr = #jahr#'),
+  (3, 2, 'sh_dossier', 'sh_dossier.version = 0 AND sh_dossier.jahr = #jahr#'),
+  (4, 2, 'sh_dossier', 'sh_dossier.version = 0 AND sh_dossier.dat_abgeschlossen IS NULL'),
+  (5, 2, 'sh_dossier LEFT JOIN antragsteller ON antragsteller.sh_dossier_id = sh_dossier.sh_dossier_id AND antragsteller.version = sh_dossier.version', 'sh_dossier.version = 0 AND sh_dossier.mut_usr = #benutzer_nr# AND sh_dossier.jahr = #jahr# AND (sh_dossier.sh_leistungsart_id IS NULL OR sh_dossier.dat_erste_auszahlung IS NULL OR antragsteller.dat_geburt IS NULL)'),
+  (6, 2, 'sh_dossier LEFT JOIN antragsteller ON antragsteller.sh_dossier_id = sh_dossier.sh_dossier_id AND antragsteller.version = sh_dossier.version', 'sh_dossier.version = 0 AND sh_dossier.mut_usr = #benutzer_nr# AND (sh_dossier.sh_leistungsart_id IS NULL OR sh_dossier.dat_erste_auszahlung IS NULL OR antragsteller.dat_geburt IS NULL)'),
+  (7, 3, 'notiz', 'year(notiz.ins_dat) = #jahr#'),
+  (8, 3, 'notiz', '(notiz.dauer_std > 0 OR notiz.dauer_min > 0)'),
+  (9, 4, 'termin', '(termin.terminstatus_id IS NULL OR termin.terminstatus_id <> 3)'),
+  (10, 4, 'termin', 'termin.dat_faelligkeit < GETDATE() AND (termin.terminstatus_id IS NULL OR termin.terminstatus_id <> 3)'),
+  (11, 5, 'board', 'year(board.export_date_time) = #jahr#'),
+  (12, 5, 'board', 'board.board_status_id = 3');
+insert into c_filter_bez (filter_id, sprache_id, bezeichnung) values
+  (1, 1, 'Adressen mit E-Mail'), (1, 2, 'Adresses avec e-mail'), (1, 3, 'Indirizzi con e-mail'),
+  (2, 1, 'Adressen mit Dossier im Erhebungsjahr'), (2, 2, 'Adresses avec dossier dans l''année de relevé'), (2, 3, 'Indirizzi con incarto nell''anno di rilevazione'),
+  (3, 1, 'Dossiers des Erhebungsjahres'), (3, 2, 'Dossiers de l''année de relevé'), (3, 3, 'Incarti dell''anno di rilevazione'),
+  (4, 1, 'Dossiers ohne Abschluss'), (4, 2, 'Dossiers non clôturés'), (4, 3, 'Incarti non chiusi'),
+  (5, 1, 'Dossiers nicht vollständig'), (5, 2, 'Dossiers incomplets'), (5, 3, 'Incarti incompleti'),
+  (6, 1, 'Dossiers nicht vollständig (alle Jahre)'), (6, 2, 'Dossiers incomplets (toutes les années)'), (6, 3, 'Incarti incompleti (tutti gli anni)'),
+  (7, 1, 'Notizen des Jahres'), (7, 2, 'Notes de l''année'), (7, 3, 'Note dell''anno'),
+  (8, 1, 'Notizen mit Dauer'), (8, 2, 'Notes avec durée'), (8, 3, 'Note con durata'),
+  (9, 1, 'Offene Pendenzen'), (9, 2, 'Tâches ouvertes'), (9, 3, 'Pendenze aperte'),
+  (10, 1, 'Überfällige Pendenzen'), (10, 2, 'Tâches échues'), (10, 3, 'Pendenze scadute'),
+  (11, 1, 'Exporte des Jahres'), (11, 2, 'Exportations de l''année'), (11, 3, 'Esportazioni dell''anno'),
+  (12, 1, 'Fehlerhafte Exporte'), (12, 2, 'Exportations erronées'), (12, 3, 'Esportazioni errate');
+insert into plausi (plausi_id, bedingung) values
+  (1, 'antragsteller.dat_geburt IS NULL'),
+  (2, 'sh_dossier.anz_personen_ue > sh_dossier.anz_personen_hh'),
+  (3, 'sh_dossier.dat_aufnahme > GETDATE()'),
+  (4, 'year(antragsteller.dat_geburt) < year(GETDATE()) - 100');
+insert into plausimeldung (plausimeldung_id, plausi_id, plausiregel_klasse_id, plausimeldung_klasse_id, identifikation, varno, sprung_varno, sektions) values
+  (1, 1, 1, 1, 'P0401-1', '4.1', '4.1', '102'),
+  (2, 2, 1, 1, 'P0409-1', '4.9', '4.9', '102'),
+  (3, 3, 1, 1, 'P0102-1', '1.2', '1.2', '101'),
+  (4, 4, 2, 2, 'P0401-2', '4.1', '4.1', '102');
+insert into plausimeldung_bez (plausimeldung_id, sprache_id, meldung) values
+  (1, 1, 'Das Geburtsdatum der antragstellenden Person fehlt (Var 4.1).'),
+  (1, 2, 'La date de naissance du requérant manque (Var 4.1).'),
+  (1, 3, 'Manca la data di nascita del richiedente (Var 4.1).'),
+  (2, 1, 'Die Unterstützungseinheit zählt mehr Personen als der Haushalt (Var 4.9).'),
+  (2, 2, 'L''unité d''assistance compte plus de personnes que le ménage (Var 4.9).'),
+  (2, 3, 'L''unità di sostegno conta più persone dell''economia domestica (Var 4.9).'),
+  (3, 1, 'Das Aufnahmedatum liegt in der Zukunft (Var 1.2).'),
+  (3, 2, 'La date d''admission se situe dans le futur (Var 1.2).'),
+  (3, 3, 'La data d''ammissione è nel futuro (Var 1.2).'),
+  (4, 1, 'Die antragstellende Person ist älter als 100 Jahre (Var 4.1).'),
+  (4, 2, 'Le requérant a plus de 100 ans (Var 4.1).'),
+  (4, 3, 'Il richiedente ha più di 100 anni (Var 4.1).');
+
 -- key generator: current maximum of the seeded tables
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
   ('sh_zustaendigkeit', 2), ('fachstelle', 1), ('plz', 10), ('plausiversion', 1);

@@ -1287,6 +1287,12 @@ create table plausimeldung_bez (
   meldung varchar(4000),
   primary key (plausimeldung_id, sprache_id)
 );
+-- dossier list: the local plausibility rules; a message (plausimeldung.plausi_id) is given for a dossier version
+-- when its rule's condition (SQL over sh_dossier and antragsteller of that version) holds
+create table plausi (
+  plausi_id integer primary key,
+  bedingung varchar(4000) not null
+);
 create view v_plausimeldung as select * from plausimeldung;
 create view v_plausimeldung_bez as select * from plausimeldung_bez;
 create view vw_plausi as select * from plausimeldung;
@@ -1400,6 +1406,11 @@ create table c_filter_bez (
   sprache_id integer not null,
   bezeichnung varchar(255),
   primary key (filter_id, sprache_id)
+);
+-- dossier list: the topic (work panel TopicName) whose filter search lists the filters of a class
+create table c_filter_klasse (
+  filter_klasse_id integer primary key,
+  topic_name varchar(100) not null
 );
 create table sedex_option_bez (
   sedex_option_id integer not null,

@@ -90,7 +90,7 @@ namespace EVSARA.Forms
       CDbComboBox.CDbComboBoxItem item = new CDbComboBox.CDbComboBoxItem(new CDbValueInt32("mut_usr", -100), Properties.Resources.IDS_ALLE);
       this.comboBoxBenutzer.Items.Add(item);
       // Preselects the connected user, so a plain OK filters on that user's own dossiers.
-      this.comboBoxBenutzer.DbValue = Program.s_dbConnectedBenutzerNr;
+      m_dbBenutzer.Value = Program.s_dbConnectedBenutzerNr.Value;
       this.comboBoxBenutzer.UpdateControl();
     }
 

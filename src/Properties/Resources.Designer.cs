@@ -1777,6 +1777,12 @@ namespace EVSARA.Properties {
             }
         }
         
+        internal static string IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN {
+            get {
+                return ResourceManager.GetString("IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN", resourceCulture);
+            }
+        }
+        
         internal static string IDS_KLASSIERUNGEN_KEINE_KLASSIERUNGEN_GEFUNDEN {
             get {
                 return ResourceManager.GetString("IDS_KLASSIERUNGEN_KEINE_KLASSIERUNGEN_GEFUNDEN", resourceCulture);

@@ -1,7 +1,9 @@
 using System;
+using System.Data.Common;
 using Concevis.Data.Common;
 using EVSARA.Entities.Locking;
 using EVSARA.Entities.Model;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Services.Infrastructure
 {
@@ -14,9 +16,24 @@ namespace EVSARA.Services.Infrastructure
             m_dbObjectFactory = dbObjectFactory;
         }
 
+        /// <summary>
+        /// NotLocked without a lock on the record, Self if this user's session holds it, else Locked (recordLocking:
+        /// the holder; null without a lock).
+        /// </summary>
         public LockingState GetLockState(out RecordLocking recordLocking, string sUser, string sTableName, Guid lockingGuid, int nId1, int nId2)
         {
-            throw new NotImplementedException("LockingService.GetLockState");
+            recordLocking = null;
+            using (DbCommand command = DbCommandHelper.Command(m_dbObjectFactory, null, "SELECT username, db_username, session_guid FROM record_locking WHERE table_name = @p0 AND id1 = @p1 AND id2 = @p2", sTableName, nId1, nId2))
+            using (command.Connection)
+            using (DbDataReader reader = command.ExecuteReader())
+            {
+                if (!reader.Read())
+                {
+                    return LockingState.NotLocked;
+                }
+                recordLocking = new RecordLocking { Username = reader.IsDBNull(0) ? null : reader.GetString(0), DbUsername = reader.IsDBNull(1) ? null : reader.GetString(1) };
+                return recordLocking.Username == sUser && !reader.IsDBNull(2) && reader.GetString(2) == lockingGuid.ToString() ? LockingState.Self : LockingState.Locked;
+            }
         }
 
         public void Lock(string sUser, string sBenutzerBez, string sTableName, Guid lockingGuid, int nId1, int nId2)

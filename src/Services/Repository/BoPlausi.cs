@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using Concevis.Data.Common;
+using EVSARA.Services.Plausibilisierung;
 
 namespace EVSARA.Services.Repository
 {
@@ -17,9 +18,26 @@ namespace EVSARA.Services.Repository
             IntraBetriebsrechnung = PLAUSEX
         }
 
+        /// <summary>
+        /// The local plausibility check of one dossier version (PlausiService) in a transaction of its own; the
+        /// editor passes no variable (sVariableNr empty): all rules run.
+        /// </summary>
         public static bool ExecutePlausis(int nMutUsr, int nShDossierId, int nVersion, string sVariableNr, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoPlausi.ExecutePlausis");
+            using (DbConnection connection = dbObjectFactory.CreateConnection())
+            {
+                connection.Open();
+                using (DbTransaction transaction = connection.BeginTransaction())
+                {
+                    if (!new PlausiService(dbObjectFactory, transaction).ExecutePlausis(nMutUsr, nShDossierId, nVersion))
+                    {
+                        transaction.Rollback();
+                        return false;
+                    }
+                    transaction.Commit();
+                    return true;
+                }
+            }
         }
 
         public static ePlausiSource GetLatestPlausiSource(CDbObjectFactory dbObjectFactory, int nShDossierId, int nVersion)

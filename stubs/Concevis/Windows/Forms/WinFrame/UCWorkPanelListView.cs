@@ -280,10 +280,35 @@ namespace Concevis.Windows.Forms.WinFrame
             return CDbRowDeleter.Delete(DbObjectFactory, m_sTopicTable, listViewMainTopic.SelectedKeys, this);
         }
 
-        // the framework has no filter dialog of its own; the topics open theirs
+        // the filter search: a stored filter of the topic (FilterDlg) on the filter stack; without drill-down it
+        // replaces the filters and the received transfer
         protected virtual void OnFilterSearch()
         {
-            throw new NotImplementedException("UCWorkPanelListView.OnFilterSearch");
+            if (m_FilterStack == null)
+            {
+                m_FilterStack = new CFilterStack(TopicName, m_sTopicTable, m_sTopicKeys);
+            }
+            using (FilterDlg filterDlg = new FilterDlg(DbObjectFactory, TopicName, ParentSplitContainer == null ? string.Empty : ParentSplitContainer.UserConfigKeyName))
+            {
+                filterDlg.Renderer = Renderer;
+                filterDlg.SpracheId = SpracheId;
+                filterDlg.DrillDown = m_FilterStack.Count > 0;
+                if (filterDlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                if (!filterDlg.DrillDown)
+                {
+                    m_FilterStack.ClearStack();
+                    if (m_TransferSelectionManager != null)
+                    {
+                        m_TransferSelectionManager.Delete();
+                        m_TransferSelectionManager = null;
+                    }
+                }
+                m_FilterStack.PushFilter(filterDlg.GetFilter().SqlFrom, filterDlg.GetFilter().SqlWhere, filterDlg.GetFilterInfo().FilterAnzeige);
+            }
+            ApplyFilterStack();
         }
 
         // another user logged in: the commands' states follow the new rights

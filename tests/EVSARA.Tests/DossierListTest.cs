@@ -1,0 +1,253 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Concevis.Data.Common;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Forms.WinFrame;
+using EVSARA.Forms;
+using EVSARA.Properties;
+using EVSARA.Services;
+using EVSARA.Services.Administration;
+using EVSARA.Services.Klassieren;
+using EVSARA.Services.Repository;
+using EVSARA.WorkPanels;
+using Xunit;
+
+namespace EVSARA.Tests
+{
+    // The commands of the dossier list: filter search, processed flag, delete, local plausibility check,
+    // classification and takeover, through the work panel, the progress dialogs and the services they call.
+    [Collection("db")]
+    public class DossierListTest : IDisposable
+    {
+        private readonly CDbObjectFactory m_Factory = Db.Factory();
+        private readonly List<int> m_Dossiers = new List<int>();
+
+        public DossierListTest()
+        {
+            Program.s_dbObjectFactory = m_Factory;
+            Program.s_dbConnectedBenutzerNr.Value = 1;
+            Program.s_UserPermissions = new UserPermissionService(1, false, m_Factory);
+            CDbListView.SpracheId = 1;
+        }
+
+        public void Dispose()
+        {
+            foreach (int nId in m_Dossiers)
+            {
+                Db.Execute(SqlStatementsDossier.DeleteShDossier(nId));
+            }
+        }
+
+        // the stored filter "Dossiers des Erhebungsjahres" with the year 2031 lists the dossier of 2031, not the one of 2032
+        [Fact]
+        public void StoredFilterNarrowsDossierList()
+        {
+            int nDossier2031 = InsertDossier(2031, new DateTime(1970, 1, 1));
+            int nDossier2032 = InsertDossier(2032, new DateTime(1970, 1, 1));
+            WithDossierPanel((splitContainer, listView) =>
+            {
+                Assert.Contains(nDossier2032, Listed(listView));
+                WhenShown<FilterDlg>(dlg =>
+                {
+                    ListBox listBox = dlg.Controls.OfType<ListBox>().Single();
+                    listBox.SelectedItem = listBox.Items.Cast<object>().Single(f => f.ToString() == "Dossiers des Erhebungsjahres");
+                    dlg.Controls.OfType<Panel>().Single().Controls.OfType<TextBox>().Single().Text = "2031";
+                    dlg.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                });
+                splitContainer.OnWorkPanelCommand(Resources.IDS_TOPIC_NAME_DOSSIERS, Resources.IDS_COMMAND_NAME_FILTERSEARCH);
+                Assert.Contains(nDossier2031, Listed(listView));
+                Assert.DoesNotContain(nDossier2032, Listed(listView));
+            });
+        }
+
+        // the context menu's "bearbeitet" sets the flag of the selected dossier and shows its image; the next click clears it
+        [Fact]
+        public void BearbeitetCommandTogglesFlag()
+        {
+            int nDossier = InsertDossier(2026, new DateTime(1970, 1, 1));
+            WithDossierPanel((splitContainer, listView) =>
+            {
+                for (int nExpected = 1; nExpected >= 0; nExpected--)
+                {
+                    ListViewItem item = listView.Items.Cast<ListViewItem>().Single(i => Id(i) == nDossier);
+                    listView.SelectedItems.Clear();
+                    item.Selected = true;
+                    listView.ContextMenuStrip.Items.Find(Resources.IDS_COMMAND_NAME_DOSSIER_BEARBEITET, false).Single().PerformClick();
+
+                    Assert.Equal(nExpected, Convert.ToInt32(Db.Scalar("SELECT b_bearbeitet FROM sh_dossier WHERE version = 0 AND sh_dossier_id = " + nDossier)));
+                    item = listView.Items.Cast<ListViewItem>().Single(i => Id(i) == nDossier);
+                    Assert.Equal(nExpected == 1 ? 4 : 0, listView.GetSubItemImage(item.Index, 0));
+                }
+            });
+        }
+
+        // deleting the current version deletes every version of the dossier with its rows and its address
+        [Fact]
+        public void DeleteRemovesEveryVersion()
+        {
+            int nDossier = InsertDossier(2026, new DateTime(1970, 1, 1));
+            Assert.True(new DossierClassifyService(m_Factory).Classify(Dossier(nDossier, 0), 132026, true));
+            int nAdresse = Convert.ToInt32(Db.Scalar("SELECT adresse_id FROM sh_dossier_adresse WHERE version = 0 AND sh_dossier_id = " + nDossier));
+
+            Assert.Equal(DialogResult.OK, new DossierDeleteProgressDlg(new List<CDbKey> { Key(nDossier, 0) }).ShowDialog());
+
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier WHERE sh_dossier_id = " + nDossier));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM antragsteller WHERE sh_dossier_id = " + nDossier));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM adresse WHERE adresse_id = " + nAdresse));
+        }
+
+        // a dossier that can't be found stops the deletion: the dossiers deleted before it are back
+        [Fact]
+        public void DeleteRollsBackOnFailure()
+        {
+            int nDossier = InsertDossier(2026, new DateTime(1970, 1, 1));
+
+            Assert.Equal(DialogResult.Cancel, new DossierDeleteProgressDlg(new List<CDbKey> { Key(nDossier, 0), Key(-1, 0) }).ShowDialog());
+
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier WHERE sh_dossier_id = " + nDossier));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_adresse WHERE sh_dossier_id = " + nDossier));
+        }
+
+        // the local check writes the message "birth date missing" for the dossier without a birth date, none for the other
+        [Fact]
+        public void LocalPlausiRunWritesMessageOfBrokenRule()
+        {
+            int nOhneGeburt = InsertDossier(2026, null);
+            int nMitGeburt = InsertDossier(2026, new DateTime(1970, 1, 1));
+
+            Assert.Equal(DialogResult.OK, new PlausiProgressDlg(new List<CDbKey> { Key(nOhneGeburt, 0), Key(nMitGeburt, 0) }).ShowDialog());
+
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_plausi WHERE plausimeldung_id = 1 AND version = 0 AND sh_dossier_id = " + nOhneGeburt));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_plausi WHERE sh_dossier_id = " + nMitGeburt));
+        }
+
+        // classifying writes the month version 32026 and the cut-off 132026 with the dependent rows; declassifying the
+        // cut-off puts it back as version 0 and removes it
+        [Fact]
+        public void ClassifyWritesVersionAndDeclassifyRemovesIt()
+        {
+            int nDossier = InsertDossier(2026, new DateTime(1970, 1, 1));
+            Db.Execute("INSERT INTO ue_person (sh_dossier_id, version, ue_person_id, nachname) VALUES (@p0, 0, 1, 'Kind')", nDossier);
+            DossierClassifyService service = new DossierClassifyService(m_Factory);
+
+            foreach (int nVersion in new[] { 32026, 132026 })
+            {
+                Assert.True(service.Classify(Dossier(nDossier, 0), nVersion, true));
+                foreach (string sTable in new[] { "sh_dossier", "sh_dossier_adresse", "antragsteller", "ue_person" })
+                {
+                    Assert.Equal(1L, Db.Scalar(string.Format("SELECT COUNT(*) FROM {0} WHERE sh_dossier_id = {1} AND version = {2}", sTable, nDossier, nVersion)));
+                }
+            }
+
+            Db.Execute("UPDATE sh_dossier SET jahr = 2027 WHERE version = 0 AND sh_dossier_id = @p0", nDossier);
+            Assert.True(service.Declassify(Dossier(nDossier, 132026)));
+
+            Assert.Equal(new[] { 0, 32026 }, BoDossier.GetDossierVersions(nDossier, m_Factory));
+            Assert.Equal(2026, Convert.ToInt32(Db.Scalar("SELECT jahr FROM sh_dossier WHERE version = 0 AND sh_dossier_id = " + nDossier)));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM ue_person WHERE version = 0 AND sh_dossier_id = " + nDossier));
+        }
+
+        // the takeover of the year 2003 transfers the user's two dossiers of that year into sh_klientel and says so
+        [Fact]
+        public void TakeoverCountsTransferredDossiers()
+        {
+            int[] naDossiers = { InsertDossier(2003, new DateTime(1970, 1, 1)), InsertDossier(2003, new DateTime(1970, 1, 1)) };
+
+            using (DossierUebernahmeDlg dlg = new DossierUebernahmeDlg())
+            {
+                dlg.Show();
+                dlg.Controls.Find("textBoxExportjahr", true).Single().Text = "2003";
+                Button buttonClose = (Button)dlg.Controls.Find("buttonClose", true).Single();
+                ((Button)dlg.Controls.Find("buttonWorkStart", true).Single()).PerformClick();
+                DateTime dtEnd = DateTime.Now.AddSeconds(60);
+                while (!buttonClose.Enabled && DateTime.Now < dtEnd)
+                {
+                    Application.DoEvents();
+                }
+
+                Assert.Equal(string.Format(Resources.IDS_DOSSIER_UEBERNAHME_CONFIRMED, 2), dlg.Controls.Find("labelInfo", true).Single().Text);
+            }
+            Assert.Equal(2L, Db.Scalar(string.Format("SELECT COUNT(*) FROM sh_klientel WHERE jahr = 2003 AND sh_dossier_id IN ({0}, {1})", naDossiers[0], naDossiers[1])));
+        }
+
+        // a current dossier (version 0) of user 1 with its address and applicant
+        private int InsertDossier(int nJahr, DateTime? dtGeburt)
+        {
+            CDbKey key = new CDbKey();
+            key.AddKeyElement("id", typeof(int));
+            Assert.True(key.QueryNewKey("sh_dossier", m_Factory));
+            int nId = (int)key.GetDbValue(0).Value;
+            Assert.True(key.QueryNewKey("adresse", m_Factory));
+            int nAdresse = (int)key.GetDbValue(0).Value;
+            m_Dossiers.Add(nId);
+
+            Db.Execute("INSERT INTO adresse (adresse_id, nachname, vorname, mut_usr) VALUES (@p0, 'Test', 'Dossierliste', 1)", nAdresse);
+            Db.Execute("INSERT INTO sh_dossier (sh_dossier_id, version, dossiernummer, jahr, sh_leistungsart_id, anz_personen_hh, anz_personen_ue, dat_aufnahme, mut_usr) " +
+                "VALUES (@p0, 0, @p0, @p1, 1, 1, 1, '2020-01-01', 1)", nId, nJahr);
+            Db.Execute("INSERT INTO sh_dossier_adresse (sh_dossier_id, version, adresse_id) VALUES (@p0, 0, @p1)", nId, nAdresse);
+            Db.Execute("INSERT INTO antragsteller (sh_dossier_id, version, dat_geburt) VALUES (@p0, 0, @p1)", nId, dtGeburt);
+            return nId;
+        }
+
+        private static ShDossierEx Dossier(int nId, int nVersion)
+        {
+            return new ShDossierEx(false) { ShDossierId = nId, Version = nVersion };
+        }
+
+        private static CDbKey Key(int nId, int nVersion)
+        {
+            CDbKey key = new CDbKey();
+            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", nId));
+            key.AddKeyElement(new CDbValueInt32("version", nVersion));
+            return key;
+        }
+
+        private static int Id(ListViewItem item)
+        {
+            return (int)((CDbKey)item.Tag).GetDbValue(0).Value;
+        }
+
+        private static IEnumerable<int> Listed(CDbListView listView)
+        {
+            return listView.Items.Cast<ListViewItem>().Select(Id).ToList();
+        }
+
+        // the Dossiers topic in the shell, shown in a form
+        private void WithDossierPanel(Action<CWinFrameSplitContainer, CDbListView> test)
+        {
+            using (Form form = new Form())
+            using (CWinFrameSplitContainer splitContainer = new CWinFrameSplitContainer() { Dock = DockStyle.Fill, UserConfigKeyName = Program.s_sUserConfigKeyName })
+            {
+                UCNavigationPanel navigationPanel = new UCNavigationPanel();
+                splitContainer.NavigationPanel = navigationPanel;
+                form.Controls.Add(splitContainer);
+                form.Show();
+                UCWorkPanelDossiers workPanel = new UCWorkPanelDossiers();
+                navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, Resources.IDS_TOPIC_TITLE_DOSSIERS, Resources.IDS_TOPIC_TITLE_DOSSIERS, null, workPanel, new UCSubNavigationPanelToolStrip()));
+                workPanel.DbObjectFactory = m_Factory;
+                workPanel.SpracheId = Program.s_SpracheId;
+                navigationPanel.SelectTopic(workPanel.TopicName);
+                splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
+                test(splitContainer, (CDbListView)workPanel.Controls.Find("listViewMainTopic", true).Single());
+            }
+        }
+
+        // drives the dialog of type T once it is shown (modally)
+        private static void WhenShown<T>(Action<T> drive) where T : Form
+        {
+            Timer timer = new Timer() { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null)
+                {
+                    timer.Dispose();
+                    drive(form);
+                }
+            };
+            timer.Start();
+        }
+    }
+}
