@@ -1,8 +1,11 @@
-using System;
 using System.Windows.Forms;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Controls
 {
+    /// <summary>
+    /// The users (Benutzer) to choose the SAS collaborator from, shown by their login name.
+    /// </summary>
     public class ComboBoxSASUser : ComboBox
     {
         public ComboBoxSASUser()
@@ -11,7 +14,9 @@ namespace EVSARA.Controls
 
         public void QueryItemsSAS()
         {
-            throw new NotImplementedException("ComboBoxSASUser.QueryItemsSAS");
+            Items.Clear();
+            DisplayMember = "BenutzerBez";
+            Items.AddRange(BoAdmin.GetBenutzer(Program.s_dbObjectFactory).ToArray());
         }
     }
 }
