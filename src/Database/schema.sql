@@ -112,7 +112,8 @@ create table aufenthaltsstatus (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  b_aktiv_wbsl integer not null default 1
 );
 create table aufenthaltsstatus_bez (
   aufenthaltsstatus_id integer not null,
@@ -235,7 +236,8 @@ create table antragsart (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  sh_leistungsklasse_id integer
 );
 create table antragsart_bez (
   antragsart_id integer not null,
@@ -360,6 +362,8 @@ create table beruf_bez (
   beruf_id varchar(20) not null,
   sprache_id integer not null,
   bezeichnung varchar(255),
+  bezeichnung_m varchar(255),
+  bezeichnung_w varchar(255),
   primary key (beruf_id, sprache_id)
 );
 create view v_beruf as select * from beruf;
@@ -388,7 +392,8 @@ create table beschaeftigungsgrad (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  sh_leistungsklasse_id integer
 );
 create table beschaeftigungsgrad_bez (
   beschaeftigungsgrad_id integer not null,
@@ -439,7 +444,8 @@ create table erwerbsituation (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  sh_leistungsklasse_id integer
 );
 create table erwerbsituation_bez (
   erwerbsituation_id integer not null,
@@ -491,7 +497,8 @@ create table sh_wohnsituation (
   b_aktiv integer not null default 1,
   sortierung integer,
   dat_von timestamp,
-  dat_bis timestamp
+  dat_bis timestamp,
+  leistungsfilter_id integer
 );
 create table sh_wohnsituation_bez (
   sh_wohnsituation_id integer not null,
@@ -757,7 +764,8 @@ create table benutzer_benutzergruppe (
 );
 create table recht (
   recht_id integer primary key,
-  name varchar(100) not null
+  name varchar(100) not null,
+  b_dalrivik integer not null default 0
 );
 create table recht_bez (
   recht_id integer not null,
@@ -796,14 +804,24 @@ create table sh_zustaendigkeit (
   sh_zustaendigkeit_id integer primary key,
   sozialleistungstraeger_id integer not null,
   gemeinde_id integer not null,
-  sh_leistungstyp_id integer not null,
+  sh_leistungstyp_id integer,
   dat_von timestamp,
   dat_bis timestamp,
   ins_dat timestamp,
   mut_dat timestamp,
   mut_usr integer
 );
-create view v_sh_zustaendigkeit as select * from sh_zustaendigkeit;
+-- administration: sh_zustaendigkeit holds the assignments that this installation took over from the master data's
+-- (v_sh_zustaendigkeit) or added by hand (an exception: no benefit type, no period)
+create table zustaendigkeit (
+  zustaendigkeit_id integer primary key,
+  sozialleistungstraeger_id integer not null,
+  gemeinde_id integer not null,
+  sh_leistungstyp_id integer not null,
+  dat_von timestamp,
+  dat_bis timestamp
+);
+create view v_sh_zustaendigkeit as select * from zustaendigkeit;
 create table fachstelle (
   fachstelle_id integer primary key,
   name varchar(100),
@@ -1369,7 +1387,7 @@ create table str_filterfarbe (
   primary key (feldnr, leistungsfilter_id)
 );
 create table str_label (
-  varno varchar(20) not null,
+  varno varchar(100) not null,
   sprache_id integer not null,
   bezeichnung varchar(1000),
   primary key (varno, sprache_id)
@@ -1377,10 +1395,16 @@ create table str_label (
 create table str_tabsprung (
   leistungsfilter_id integer not null,
   von_variable varchar(20) not null,
-  von_sektion_id integer not null,
+  von_sektion_id integer,
   nach_variable_nr varchar(20),
   nach_sektion_id integer,
-  primary key (leistungsfilter_id, von_variable, von_sektion_id)
+  unique (leistungsfilter_id, von_variable, von_sektion_id)
+);
+-- GED document groups and their sub-groups (Dalrivik dossier information)
+create table ged_dokumenttyp (
+  typ varchar(100) not null,
+  subtyp varchar(100) not null,
+  primary key (typ, subtyp)
 );
 create table sektion (
   sektion_id integer primary key,
@@ -1480,3 +1504,34 @@ begin
   execute v_sql into v_rows using primarykeyvalue, version;
   result := '0x' || upper(md5(coalesce(v_rows, '')));
 end $$;
+
+-- dossier editor: the sections that a benefit class leaves out (greyed in the editor)
+create table sektion_inaktiv (
+  sh_leistungsklasse_id integer not null,
+  sektion_id integer not null,
+  primary key (sh_leistungsklasse_id, sektion_id)
+);
+-- dossier editor: columns that the dossier entities carry besides those above
+alter table sh_dossier
+  add column vermoegensfreibetrag numeric(12,2),
+  add column guthaben_pensionskasse numeric(12,2),
+  add column b_wohneigentum integer,
+  add column b_ergaenzung_bund integer,
+  add column betrag_zugesprochen_el_bund numeric(12,2),
+  add column betrag_ausbezahlt_el_bund numeric(12,2),
+  add column b_beihilfe_kanton integer,
+  add column betrag_zugespr_beihilfe_kanton numeric(12,2),
+  add column betrag_ausbez_beihilfe_kanton numeric(12,2),
+  add column b_zuschuss_gemeinde integer,
+  add column betrag_zugespr_zuschuss_gem numeric(12,2),
+  add column betrag_ausbez_zuschuss_gem numeric(12,2),
+  add column ue_monatssozialversleistungen numeric(12,2),
+  add column ue_monatsleistungen_bedarf numeric(12,2),
+  add column ue_monats_zusatzeinkommen numeric(12,2);
+alter table antragsteller
+  add column zuzug_kant_kanton_id integer,
+  add column hilflosigkeitsgrad_id integer,
+  add column invaliditaetsgrad_id integer;
+alter table ue_person
+  add column hilflosigkeitsgrad_id integer,
+  add column invaliditaetsgrad_id integer;
