@@ -71,9 +71,47 @@ reg_set "$KEY\\features" StammdatenWebservice int 1
 # the master-data web service (its stand-in below) and the days between two updates
 reg_set "$KEY\\stammdaten" WebserviceUrl string "http://localhost:8734/EVSARAStammdaten/"
 reg_set "$KEY\\stammdaten" WaitDays int 7 ifabsent
-# the sedex adapter's addresses where none are kept yet (the options need valid ones to save)
-reg_set "$KEY\\sedex\\common" MonitoringUrl string "http://localhost:8736/sedex/monitoring" ifabsent
-reg_set "$KEY\\sedex\\sync" UrlBase string "http://localhost:8736/sedex/webproxy/" ifabsent
+# the sedex adapter (its stand-in stubs/Sedex, which also answers for the central plausibility service): its home
+# folder under the data folder with bin/sedex-client-start.bat and -stop.bat (shell scripts under the names that
+# EVSARA starts) and the folders outbox, inbox, receipts; its monitoring URL and web service on localhost:8736; the
+# profile "sedex" that an installation has, where none is kept yet (both ways inactive until ticked in the options)
+SEDEX_HOME="$DATA/sedex"
+SEDEX_URL=http://localhost:8736/sedex/
+mkdir -p "$SEDEX_HOME/bin" "$SEDEX_HOME/outbox" "$SEDEX_HOME/inbox" "$SEDEX_HOME/receipts"
+cat > "$SEDEX_HOME/bin/sedex-client-start.bat" <<EOF
+#!/bin/sh
+# starts the sedex adapter (stand-in) of this home folder unless it runs
+H="$SEDEX_HOME"
+[ -f "\$H/adapter.pid" ] && grep -q SedexAdapter "/proc/\$(cat "\$H/adapter.pid")/cmdline" 2>/dev/null && exit 0
+cd "\$H" && nohup mono "$ROOT/stubs/Sedex/bin/Release/net48/SedexAdapter.exe" "\$H" "$SEDEX_URL" >> "\$H/adapter.log" 2>&1 &
+EOF
+cat > "$SEDEX_HOME/bin/sedex-client-stop.bat" <<EOF
+#!/bin/sh
+# stops the sedex adapter of this home folder
+H="$SEDEX_HOME"
+[ -f "\$H/adapter.pid" ] && grep -q SedexAdapter "/proc/\$(cat "\$H/adapter.pid")/cmdline" 2>/dev/null && kill "\$(cat "\$H/adapter.pid")"
+rm -f "\$H/adapter.pid"
+EOF
+chmod +x "$SEDEX_HOME/bin/sedex-client-start.bat" "$SEDEX_HOME/bin/sedex-client-stop.bat"
+reg_set "$KEY\\sedex\\common" SenderId string T6-EVSARA-1 ifabsent
+reg_set "$KEY\\sedex\\common" MessageIdPrefix int 1 ifabsent
+reg_set "$KEY\\sedex\\common" RetryLimit int 2 ifabsent
+reg_set "$KEY\\sedex\\common" RetryDelay int 2 ifabsent
+reg_set "$KEY\\sedex\\common" MonitoringUrl string "${SEDEX_URL}monitoring" ifabsent
+reg_set "$KEY\\sedex\\sync" Active int 0 ifabsent
+reg_set "$KEY\\sedex\\sync" UrlBase string "${SEDEX_URL}webproxy/" ifabsent
+reg_set "$KEY\\sedex\\sync" MessageType int 2101 ifabsent
+reg_set "$KEY\\sedex\\sync" ResponseTimeout int 60 ifabsent
+reg_set "$KEY\\sedex\\sync" ResponseTimeoutTest int 30 ifabsent
+reg_set "$KEY\\sedex\\async" Active int 0 ifabsent
+reg_set "$KEY\\sedex\\async" RecipientId string T6-PLAUSEX-1 ifabsent
+reg_set "$KEY\\sedex\\async" MessageType int 2102 ifabsent
+reg_set "$KEY\\sedex\\async" Home string "$SEDEX_HOME" ifabsent
+reg_set "$KEY\\sedex\\async" Outbox string "$SEDEX_HOME/outbox" ifabsent
+reg_set "$KEY\\sedex\\async" Inbox string "$SEDEX_HOME/inbox" ifabsent
+reg_set "$KEY\\sedex\\async" Receipt string "$SEDEX_HOME/receipts" ifabsent
+reg_set "$KEY\\sedex\\async" ResponseTimeout int 120 ifabsent
+reg_set "$KEY\\sedex\\async" ResponseTimeoutTest int 60 ifabsent
 # the autoupdate client's installation: active, its parameters per update kind, the service account's key
 # (HKEY_USERS, which Mono keeps in its machine store), the working folder
 AU='Software\Allador\Autoupdate\EVSARA'
@@ -109,4 +147,5 @@ for STANDIN in stubs/AutoupdateService/bin/Release/net48/AutoupdateService.exe \
     (cd "$DATA" && nohup mono "$ROOT/$STANDIN" >/dev/null 2>&1 &)
   fi
 done
+[ -f stubs/Sedex/bin/Release/net48/SedexAdapter.exe ] && "$SEDEX_HOME/bin/sedex-client-start.bat"
 MONO_IOMAP=all exec mono "$EXE"

@@ -1092,3 +1092,25 @@ insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemein
   (9, 5, 1061, 1, '2000-01-01', '2015-12-31'), (10, 5, 1058, 1, '2000-01-01', '2009-12-31');
 update key_generator set last_key = 5 where table_name = 'sozialleistungstraeger';
 insert into key_generator (table_name, last_key) values ('zustaendigkeit', 10);
+
+-- sedex (issue 13): captions of the options' sedex tab by label Tag, labels of the steps of the asynchronous mode
+insert into sedex_option_bez (sedex_option_id, sprache_id, bezeichnung) values
+  (1, 1, 'Sender-ID:'), (2, 1, 'Präfix der Nachrichten-ID:'), (3, 1, 'Anzahl Wiederholungen:'), (4, 1, 'Wartezeit (Sek.):'),
+  (5, 1, 'Monitoring-URL:'), (6, 1, 'Aktiv:'), (7, 1, 'Basis-URL:'), (8, 1, 'Nachrichtentyp:'), (9, 1, 'Antwort-Timeout (Sek.):'),
+  (10, 1, 'Aktiv:'), (11, 1, 'Empfänger-ID:'), (12, 1, 'Nachrichtentyp:'), (13, 1, 'Home-Verzeichnis:'), (14, 1, 'Ausgang (outbox):'),
+  (15, 1, 'Eingang (inbox):'), (16, 1, 'Quittungen (receipts):'), (18, 1, 'Antwort-Timeout (Sek.):'), (19, 1, 'Backup ausführen:'),
+  (1, 2, 'ID expéditeur :'), (2, 2, 'Préfixe de l''ID de message :'), (3, 2, 'Nombre de répétitions :'), (4, 2, 'Attente (sec.) :'),
+  (5, 2, 'URL de monitoring :'), (6, 2, 'Actif :'), (7, 2, 'URL de base :'), (8, 2, 'Type de message :'), (9, 2, 'Délai de réponse (sec.) :'),
+  (10, 2, 'Actif :'), (11, 2, 'ID destinataire :'), (12, 2, 'Type de message :'), (13, 2, 'Répertoire home :'), (14, 2, 'Sortie (outbox) :'),
+  (15, 2, 'Entrée (inbox) :'), (16, 2, 'Quittances (receipts) :'), (18, 2, 'Délai de réponse (sec.) :'), (19, 2, 'Exécuter la sauvegarde :'),
+  (1, 3, 'ID mittente:'), (2, 3, 'Prefisso dell''ID messaggio:'), (3, 3, 'Numero di ripetizioni:'), (4, 3, 'Attesa (sec.):'),
+  (5, 3, 'URL di monitoraggio:'), (6, 3, 'Attivo:'), (7, 3, 'URL di base:'), (8, 3, 'Tipo di messaggio:'), (9, 3, 'Timeout di risposta (sec.):'),
+  (10, 3, 'Attivo:'), (11, 3, 'ID destinatario:'), (12, 3, 'Tipo di messaggio:'), (13, 3, 'Cartella home:'), (14, 3, 'Uscita (outbox):'),
+  (15, 3, 'Entrata (inbox):'), (16, 3, 'Ricevute (receipts):'), (18, 3, 'Timeout di risposta (sec.):'), (19, 3, 'Eseguire il backup:');
+insert into sedex_step_bez (sedex_step_typ_id, step_nr, sprache_id, bezeichnung) values
+  (1, 1, 1, 'Nachricht erstellt'), (1, 2, 1, 'Nachricht in den Ausgang gestellt'), (1, 3, 1, 'Nachricht vom sedex-Adapter übernommen'),
+  (1, 4, 1, 'Quittung des sedex-Adapters erhalten'), (1, 5, 1, 'Antwort der zentralen Plausibilisierung erhalten'), (1, 6, 1, 'Antwort eingelesen'),
+  (1, 1, 2, 'Message créé'), (1, 2, 2, 'Message déposé dans la sortie'), (1, 3, 2, 'Message pris en charge par l''adaptateur sedex'),
+  (1, 4, 2, 'Quittance de l''adaptateur sedex reçue'), (1, 5, 2, 'Réponse du contrôle central reçue'), (1, 6, 2, 'Réponse importée'),
+  (1, 1, 3, 'Messaggio creato'), (1, 2, 3, 'Messaggio messo in uscita'), (1, 3, 3, 'Messaggio preso in carico dall''adattatore sedex'),
+  (1, 4, 3, 'Ricevuta dell''adattatore sedex ricevuta'), (1, 5, 3, 'Risposta del controllo centrale ricevuta'), (1, 6, 3, 'Risposta importata');

@@ -1718,10 +1718,10 @@ namespace EVSARA.Forms
             // from closing while the test dialog is awaited.
             this.ControlBox = false;
 
-            // Only results other than Erfolgreich and Canceled update the status label and flag. A
-            // successful or cancelled test leaves the previous status shown.
+            // A test that did not run (invalid settings) or was cancelled leaves the previous status
+            // shown.
             OpResult opResult = await TestAsyncUT();
-            if (opResult.Result != eResult.Erfolgreich && opResult.Result != eResult.Canceled)
+            if (opResult.Result != eResult.Canceled)
             {
                 this.labelAdapterStatus.Text = opResult.Result == eResult.Fehler_aufgetreten ? Properties.Resources.IDS_OFF : Properties.Resources.IDS_ON;
                 this.labelAdapterStatus.ForeColor = opResult.Result == eResult.Fehler_aufgetreten ? Color.Red : Color.Green;
@@ -1758,7 +1758,7 @@ namespace EVSARA.Forms
             this.ControlBox = false;
 
             OpResult opResult = await TestSyncUT();
-            if (opResult.Result != eResult.Erfolgreich && opResult.Result != eResult.Canceled)
+            if (opResult.Result != eResult.Canceled)
             {
                 this.labelWebserviceProxyStatus.Text = opResult.Result == eResult.Fehler_aufgetreten ? Properties.Resources.IDS_OFF : Properties.Resources.IDS_ON;
                 this.labelWebserviceProxyStatus.ForeColor = opResult.Result == eResult.Fehler_aufgetreten ? Color.Red : Color.Green;
@@ -1956,7 +1956,7 @@ namespace EVSARA.Forms
         {
             OpResult opResult = new OpResult()
             {
-                Result = eResult.Erfolgreich,
+                Result = eResult.Canceled,
                 MessageId = string.Empty
             };
 
@@ -1995,7 +1995,7 @@ namespace EVSARA.Forms
                 else
                 {
                     // Validation failures are listed in a single message. The result stays
-                    // Erfolgreich, so the caller leaves the status unchanged.
+                    // Canceled, so the caller leaves the status unchanged.
                     if (!string.IsNullOrWhiteSpace(sErrorMsg))
                     {
                         MessageBox.Show(sErrorMsg);
@@ -2016,7 +2016,7 @@ namespace EVSARA.Forms
         {
             OpResult opResult = new OpResult
             {
-                Result = eResult.Erfolgreich
+                Result = eResult.Canceled
             };
             try
             {

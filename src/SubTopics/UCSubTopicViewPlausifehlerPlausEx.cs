@@ -330,6 +330,11 @@ namespace EVSARA.SubTopics
             this.components = new System.ComponentModel.Container();
             this.toolTipPlausi = new System.Windows.Forms.ToolTip(this.components);
             this.SuspendLayout();
+            this.listViewSubTopic.OwnerDraw = true;
+            this.listViewSubTopic.DrawColumnHeader += new System.Windows.Forms.DrawListViewColumnHeaderEventHandler(this.listViewSubTopic_DrawColumnHeader);
+            this.listViewSubTopic.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.listViewSubTopic_DrawItem);
+            this.listViewSubTopic.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.listViewSubTopic_DrawSubItem);
+            this.listViewSubTopic.ItemMouseHover += new System.Windows.Forms.ListViewItemMouseHoverEventHandler(this.listViewSubTopic_ItemMouseHover);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

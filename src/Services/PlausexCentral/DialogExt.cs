@@ -1,4 +1,3 @@
-using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
@@ -6,9 +5,17 @@ namespace EVSARA.Services.PlausexCentral
 {
     public static class DialogExt
     {
-        public static Task ShowDialogAsync(this Form form)
+        /// <summary>
+        /// Shows the form modally once the caller's awaiting code has returned to the message loop; the task ends
+        /// when the form is closed.
+        /// </summary>
+        public static async Task ShowDialogAsync(this Form form)
         {
-            throw new NotImplementedException("DialogExt.ShowDialogAsync");
+            await Task.Yield();
+            if (!form.IsDisposed)
+            {
+                form.ShowDialog();
+            }
         }
     }
 }

@@ -1,7 +1,11 @@
+using System.Threading.Tasks;
+
 namespace EVSARA.Services.PlausexCentral
 {
     public interface IPlausexCentralSynchronTest
     {
         string ErrorMessage { get; }
+
+        Task<eResult> ExecuteTest();
     }
 }

@@ -20,8 +20,21 @@ namespace EVSARA.Services.PlausexCentral
         /// </summary>
         public Dictionary<int, string> GetSedexOptionBez(int nSpracheId)
         {
+            return Read("SELECT sedex_option_id, bezeichnung FROM sedex_option_bez WHERE sprache_id = @p0", nSpracheId);
+        }
+
+        /// <summary>
+        /// The labels of the steps of a sedex mode (sedex_step_bez) in the language, by step number.
+        /// </summary>
+        public Dictionary<int, string> GetSedexStepsLabels(int nSpracheId, SedexStepTyp stepTyp)
+        {
+            return Read("SELECT step_nr, bezeichnung FROM sedex_step_bez WHERE sprache_id = @p0 AND sedex_step_typ_id = @p1", nSpracheId, (int)stepTyp);
+        }
+
+        private Dictionary<int, string> Read(string sSql, params object[] values)
+        {
             Dictionary<int, string> dictBez = new Dictionary<int, string>();
-            using (DbCommand command = DbCommandHelper.Command(m_dbObjectFactory, null, "SELECT sedex_option_id, bezeichnung FROM sedex_option_bez WHERE sprache_id = @p0", nSpracheId))
+            using (DbCommand command = DbCommandHelper.Command(m_dbObjectFactory, null, sSql, values))
             using (command.Connection)
             {
                 using (DbDataReader reader = command.ExecuteReader())
@@ -33,11 +46,6 @@ namespace EVSARA.Services.PlausexCentral
                 }
             }
             return dictBez;
-        }
-
-        public Dictionary<int, string> GetSedexStepsLabels(int nSpracheId, SedexStepTyp stepTyp)
-        {
-            throw new NotImplementedException("SedexRepository.GetSedexStepsLabels");
         }
     }
 }
