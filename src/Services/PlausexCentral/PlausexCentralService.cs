@@ -149,10 +149,9 @@ namespace EVSARA.Services.PlausexCentral
         }
 
         /// <summary>
-        /// Checks the adapter's receipts of the messages that went through the outbox and still wait for their answer
-        /// (board entries "transmitted"): a message that was not delivered marks its board entry faulty with the
-        /// receipt's text, a delivered one has its first steps done. A checked receipt is deleted. Without a receipt
-        /// folder there is nothing to check.
+        /// Checks the adapter's receipts of the messages that went through the outbox: a message that was not delivered
+        /// marks its board entry faulty with the receipt's text, a delivered one that waits for its answer has its first
+        /// step done. A checked receipt is deleted. Without a receipt folder there is nothing to check.
         /// </summary>
         public void CheckOutbox()
         {
@@ -357,31 +356,29 @@ namespace EVSARA.Services.PlausexCentral
             return null;
         }
 
-        // false if the receipt says that the message of a board entry "transmitted" was not delivered
+        // false if the receipt says that the message was not delivered: its board entry is then faulty; a delivered
+        // message that still waits for its answer has its first step done. The receipt of a message without board entry
+        // (a test) stays.
         private bool CheckReceipt(string sReceiptFile)
         {
             SedexReceipt receipt = SedexFile.Load<SedexReceipt>(sReceiptFile);
             bool bDelivered = receipt.StatusCode == SedexReceipt.StatusDelivered;
-            bool bChecked = false;
+            object boardId = null;
             RunInTransaction(transaction =>
             {
-                object boardId = DbCommandHelper.Scalar(null, transaction, "SELECT board_id FROM board WHERE export_id = @p0 AND board_status_id = @p1", receipt.MessageId, c_nBoardStatusUebermittelt);
-                if (boardId == null)
+                boardId = DbCommandHelper.Scalar(null, transaction, "SELECT board_id FROM board WHERE export_id = @p0", receipt.MessageId);
+                if (boardId != null && bDelivered)
                 {
-                    return;
+                    DbCommandHelper.Execute(null, transaction, "INSERT INTO etappe (board_id, phase_nr, etappe_nr, etappe_status, meldung, mut_dat) " +
+                        "SELECT board_id, 2, 1, 1, @p1, GETDATE() FROM board WHERE board_id = @p0 AND board_status_id = @p2 " +
+                        "AND NOT EXISTS (SELECT 1 FROM etappe WHERE etappe.board_id = board.board_id AND phase_nr = 2)", boardId, receipt.StatusInfo, c_nBoardStatusUebermittelt);
                 }
-                if (bDelivered)
-                {
-                    DbCommandHelper.Execute(null, transaction, "DELETE FROM etappe WHERE board_id = @p0 AND phase_nr = 2", boardId);
-                    DbCommandHelper.Execute(null, transaction, "INSERT INTO etappe (board_id, phase_nr, etappe_nr, etappe_status, meldung, mut_dat) VALUES (@p0, 2, 1, 1, @p1, GETDATE())", boardId, receipt.StatusInfo);
-                }
-                else
+                else if (boardId != null)
                 {
                     DbCommandHelper.Execute(null, transaction, "UPDATE board SET board_status_id = @p0, rueckmeldung = @p1, mut_dat = GETDATE() WHERE board_id = @p2", c_nBoardStatusFehlerhaft, receipt.StatusInfo, boardId);
                 }
-                bChecked = true;
             });
-            if (bChecked)
+            if (boardId != null)
             {
                 File.Delete(sReceiptFile);
             }
