@@ -68,6 +68,8 @@ reg_set "$KEY\\features" Autoupdate int 0
 reg_set "$KEY\\features" Board int 1
 reg_set "$KEY\\features" SedexOption int 1
 reg_set "$KEY\\features" StammdatenWebservice int 0
+# the mail client's outbox (its stand-in, CMapiWrapper in stubs/Concevis/Office, writes each mail there as .eml)
+reg_set 'Software\Concevis\Mapi' Outbox string "$DATA/Mail"
 # the variant's database, and the last-used login values where none are kept yet (the login dialog keeps them)
 reg_set "$KEY\\login" InitialCatalog string "$DB"
 reg_set "$KEY\\login" DataSource string localhost ifabsent

@@ -10,9 +10,10 @@ namespace EVSARA.Entities
 
         public CDbKey DbKey { get; set; }
 
+        // the row's new key from its table's key generator (CDbKey.QueryNewKey)
         public bool QueryNewKey()
         {
-            throw new NotImplementedException("RowBase.QueryNewKey");
+            return DbKey.QueryNewKey(DbRow.TableName, DbRow.DbObjectFactory);
         }
 
         public void EnableOptimisticLocking(string sTableName, string sColumnName)

@@ -1,7 +1,19 @@
+using Concevis.Data.Common;
+
 namespace EVSARA.Entities.BasisEntities
 {
+    /// <summary>
+    /// A task (table termin, key termin_id): ins_usr is its sender, mut_usr its recipient.
+    /// </summary>
     public class Pendenz : RowBase
     {
+        public Pendenz()
+        {
+            DbKey = new CDbKey();
+            DbKey.AddKeyElement("termin_id", typeof(int));
+            DbRow = new CDbRow("termin", DbKey, Program.s_dbObjectFactory);
+        }
+
         public static class ColNames
         {
             public const string Betreff = "betreff";
@@ -16,6 +28,6 @@ namespace EVSARA.Entities.BasisEntities
             public const string BGelesen = "b_gelesen";
         }
 
-        public int? InsUsr { get; set; }
+        public int? InsUsr { get { return (int?)GetDbValue(ColNames.InsUsr).Value; } set { GetDbValue(ColNames.InsUsr).Value = value; } }
     }
 }

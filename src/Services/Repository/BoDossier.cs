@@ -13,9 +13,22 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoDossier.DeleteDossier");
         }
 
+        // true if the dossier has this version (a row in sh_dossier)
         public static bool DossierVersionExists(int nShDossierId, int nVersion, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.DossierVersionExists");
+            using (DbCommand command = dbObjectFactory.CreateCommand("SELECT COUNT(*) FROM sh_dossier WHERE sh_dossier_id = @sh_dossier_id AND version = @version"))
+            using (command.Connection)
+            {
+                DbParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "sh_dossier_id";
+                parameter.Value = nShDossierId;
+                command.Parameters.Add(parameter);
+                parameter = command.CreateParameter();
+                parameter.ParameterName = "version";
+                parameter.Value = nVersion;
+                command.Parameters.Add(parameter);
+                return Convert.ToInt32(command.ExecuteScalar()) > 0;
+            }
         }
 
         public static int GetDossierCount(CDbObjectFactory dbObjectFactory)

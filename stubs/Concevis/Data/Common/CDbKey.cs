@@ -31,9 +31,11 @@ namespace Concevis.Data.Common
             return DbValues.FirstOrDefault(v => CDbRow.ColumnName(v.AttributeName) == CDbRow.ColumnName(sAttributeName));
         }
 
-        // the first key element gets the table's next key
+        // the first empty key element (the first element if none is empty) gets the table's next key; the others
+        // (e.g. the dossier of a note) are given
         public bool QueryNewKey(string sTableName, CDbObjectFactory dbObjectFactory)
         {
+            CDbValueBase newKey = DbValues.FirstOrDefault(v => v.IsNull) ?? DbValues[0];
             using (DbCommand command = dbObjectFactory.CreateCommand("SELECT next_key(@table_name)"))
             using (command.Connection)
             {
@@ -41,8 +43,8 @@ namespace Concevis.Data.Common
                 parameter.ParameterName = "table_name";
                 parameter.Value = sTableName;
                 command.Parameters.Add(parameter);
-                DbValues[0].Value = command.ExecuteScalar();
-                return !DbValues[0].IsNull;
+                newKey.Value = command.ExecuteScalar();
+                return !newKey.IsNull;
             }
         }
 

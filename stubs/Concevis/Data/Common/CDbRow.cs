@@ -13,6 +13,7 @@ namespace Concevis.Data.Common
     {
         public const string c_sMutDat = "mut_dat";
         private readonly List<CDbValueBase> m_DbValues = new List<CDbValueBase>();
+        private bool m_bColumnsRead;
 
         public CDbRow()
         {
@@ -51,11 +52,36 @@ namespace Concevis.Data.Common
             {
                 dbValue = DbKey.GetDbValue(sColumn);
             }
+            if (dbValue == null && !m_bColumnsRead && DbObjectFactory != null && TableName != null)
+            {
+                ReadColumns();
+                return GetDbValue(sAttributeName);
+            }
             if (dbValue == null)
             {
                 throw new ArgumentException("Column " + sAttributeName + " is not in table " + TableName);
             }
             return dbValue;
+        }
+
+        // a row that was not read yet (a new row) gets its table's columns, empty
+        private void ReadColumns()
+        {
+            m_bColumnsRead = true;
+            Run(null, "SELECT * FROM " + TableName + " WHERE 1 = 0", command =>
+            {
+                using (DbDataReader reader = command.ExecuteReader())
+                {
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        if (!HasDbValue(reader.GetName(i)))
+                        {
+                            m_DbValues.Add(CDbValueFactory.CreateDbValue(reader.GetName(i), reader.GetFieldType(i), true));
+                        }
+                    }
+                }
+                return true;
+            });
         }
 
         public void AddDbValue(CDbValueBase dbValue)
@@ -91,6 +117,7 @@ namespace Concevis.Data.Common
                         LastErrorMessage = "No row in " + TableName + " for key " + DbKey;
                         return false;
                     }
+                    m_bColumnsRead = true;
                     for (int i = 0; i < reader.FieldCount; i++)
                     {
                         string sColumn = reader.GetName(i);

@@ -80,35 +80,78 @@ namespace Concevis.Windows.Controls.Db
 
         public string GetSelectStatement()
         {
+            return GetSelectStatement(DbWhereClause);
+        }
+
+        private string GetSelectStatement(string sWhereClause)
+        {
             string sSql = "SELECT " + DbAttributes + " FROM " + DbTables;
-            if (!string.IsNullOrWhiteSpace(DbWhereClause))
+            if (!string.IsNullOrWhiteSpace(sWhereClause))
             {
-                sSql += " WHERE " + DbWhereClause;
+                sSql += " WHERE " + sWhereClause;
             }
             return sSql.Replace("#sprache_id#", SpracheId.ToString(CultureInfo.InvariantCulture));
         }
 
         public void FillData(CDbObjectFactory dbObjectFactory)
         {
-            List<ListViewItem> items = new List<ListViewItem>();
+            List<ListViewItem> items;
             using (DbCommand command = dbObjectFactory.CreateCommand(GetSelectStatement()))
-            using (command.Connection)
             {
-                using (DbDataReader reader = command.ExecuteReader())
-                {
-                    while ((MaxLines <= 0 || items.Count < MaxLines) && reader.Read())
-                    {
-                        object[] values = new object[reader.FieldCount];
-                        reader.GetValues(values);
-                        items.Add(CreateItem(values));
-                    }
-                }
+                items = ReadItems(command);
             }
             BeginUpdate();
             Items.Clear();
             Items.AddRange(items.ToArray());
             EndUpdate();
             SortItems();
+        }
+
+        // reads the row of this key anew (as FillData shows it) into the item at nIndex, or as a new last item
+        // (nIndex -1); the item's index, -1 if the list's query does not give the row
+        public int FillItem(CDbObjectFactory dbObjectFactory, CDbKey dbKey, int nIndex)
+        {
+            CColumnDescriptorEx[] keyColumns = m_ColumnDescriptors.Where(c => c.IsKey).ToArray();
+            string sKeyWhere = string.Join(" AND ", keyColumns.Select((c, i) => c.SqlAttributeName + " = @k" + i));
+            string sWhereClause = string.IsNullOrWhiteSpace(DbWhereClause) ? sKeyWhere : "(" + DbWhereClause + ") AND " + sKeyWhere;
+            List<ListViewItem> items;
+            using (DbCommand command = dbObjectFactory.CreateCommand(GetSelectStatement(sWhereClause)))
+            {
+                for (int i = 0; i < keyColumns.Length; i++)
+                {
+                    DbParameter parameter = command.CreateParameter();
+                    parameter.ParameterName = "k" + i;
+                    parameter.Value = dbKey.GetDbValue(keyColumns[i].SqlAttributeName).Value;
+                    command.Parameters.Add(parameter);
+                }
+                items = ReadItems(command);
+            }
+            if (items.Count == 0)
+            {
+                return -1;
+            }
+            if (nIndex < 0 || nIndex >= Items.Count)
+            {
+                return Items.Add(items[0]).Index;
+            }
+            Items[nIndex] = items[0];
+            return nIndex;
+        }
+
+        private List<ListViewItem> ReadItems(DbCommand command)
+        {
+            List<ListViewItem> items = new List<ListViewItem>();
+            using (command.Connection)
+            using (DbDataReader reader = command.ExecuteReader())
+            {
+                while ((MaxLines <= 0 || items.Count < MaxLines) && reader.Read())
+                {
+                    object[] values = new object[reader.FieldCount];
+                    reader.GetValues(values);
+                    items.Add(CreateItem(values));
+                }
+            }
+            return items;
         }
 
         // the image index shown in a column of an item (-1: none)

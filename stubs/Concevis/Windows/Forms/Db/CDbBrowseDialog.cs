@@ -1,6 +1,6 @@
 // Stand-in for the vendor framework Concevis (data dialogs): CDbBrowseDialog, a CDbDialog on the rows of a CDbListView
 // (each item's Tag is the row's CDbKey): it edits the selected row (DbKey) and pages through the list with the browse
-// bar (first, previous, next, last); after a save it reloads the list and selects the saved row.
+// bar (first, previous, next, last); after a save it shows the saved row anew in the list and selects it.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -141,7 +141,7 @@ namespace Concevis.Windows.Forms.Db
             labelPosition.Text = Operation == DbOperation.New || m_nIndex < 0 ? "Neu" : (m_nIndex + 1) + " / " + ItemCount;
         }
 
-        // the saved row is shown anew in the list (the list is read again) and stays selected
+        // the saved row is shown anew in the list (its row is read again, a new row is added) and is selected
         protected override bool SaveDb()
         {
             bool bNew = Operation == DbOperation.New;
@@ -162,30 +162,23 @@ namespace Concevis.Windows.Forms.Db
 
         protected void UpdateRow(int nIndex)
         {
-            ReloadList();
+            ShowRow(nIndex);
         }
 
         protected void AppendRow()
         {
-            ReloadList();
+            ShowRow(-1);
         }
 
-        private void ReloadList()
+        private void ShowRow(int nIndex)
         {
-            string sKey = m_DbRow.DbKey.ToString();
-            DbListView.FillData(DbObjectFactory);
-            m_nIndex = -1;
-            for (int i = 0; i < ItemCount; i++)
+            m_nIndex = DbListView.FillItem(DbObjectFactory, m_DbRow.DbKey, nIndex);
+            if (m_nIndex >= 0)
             {
-                CDbKey dbKey = DbListView.Items[i].Tag as CDbKey;
-                if (dbKey != null && dbKey.ToString() == sKey)
-                {
-                    m_nIndex = i;
-                    DbKey = dbKey;
-                    DbListView.Items[i].Selected = true;
-                    DbListView.Items[i].Focused = true;
-                    break;
-                }
+                DbKey = (CDbKey)DbListView.Items[m_nIndex].Tag;
+                DbListView.SelectedIndices.Clear();
+                DbListView.Items[m_nIndex].Selected = true;
+                DbListView.Items[m_nIndex].Focused = true;
             }
             EnableBrowseButtons();
             DisplayPosition();

@@ -82,10 +82,7 @@ namespace Concevis.Windows.Forms.Db
             panelOkCancel.Dock = DockStyle.Bottom;
             panelOkCancel.Height = 40;
             panelOkCancel.Width = 400;
-            PlaceButton(buttonCancel, 1);
-            PlaceButton(buttonOk, 2);
-            PlaceButton(buttonSaveAndEdit, 3);
-            PlaceButton(buttonSaveAndNew, 4);
+            panelOkCancel.Layout += (sender, e) => PlaceButtons();
             buttonSaveAndEdit.Visible = false;
             buttonSaveAndNew.Visible = false;
             panelOkCancel.Controls.Add(buttonSaveAndNew);
@@ -122,11 +119,15 @@ namespace Concevis.Windows.Forms.Db
 
         public bool HasWritePermission { get; set; }
 
-        private void PlaceButton(Button button, int nFromRight)
+        // the buttons side by side at the right of the bar: Cancel, OK, SaveAndEdit, SaveAndNew (from the right)
+        private void PlaceButtons()
         {
-            button.Size = new Size(85, 23);
-            button.Location = new Point(panelOkCancel.Width - nFromRight * 92, 9);
-            button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            int nRight = panelOkCancel.ClientSize.Width - 7;
+            foreach (Button button in new[] { buttonCancel, buttonOk, buttonSaveAndEdit, buttonSaveAndNew })
+            {
+                button.Bounds = new Rectangle(nRight - 85, 9, 85, 23);
+                nRight -= 92;
+            }
         }
 
         // the row is read (or prepared) before the form's Load handlers run
