@@ -1,5 +1,3 @@
-using Concevis.Data.Common;
-
 namespace EVSARA.Entities.BasisEntities
 {
     /// <summary>
@@ -8,10 +6,8 @@ namespace EVSARA.Entities.BasisEntities
     public class Pendenz : RowBase
     {
         public Pendenz()
+            : base("termin", "termin_id")
         {
-            DbKey = new CDbKey();
-            DbKey.AddKeyElement("termin_id", typeof(int));
-            DbRow = new CDbRow("termin", DbKey, Program.s_dbObjectFactory);
         }
 
         public static class ColNames
@@ -28,6 +24,6 @@ namespace EVSARA.Entities.BasisEntities
             public const string BGelesen = "b_gelesen";
         }
 
-        public int? InsUsr { get { return (int?)GetDbValue(ColNames.InsUsr).Value; } set { GetDbValue(ColNames.InsUsr).Value = value; } }
+        public int? InsUsr { get { return Get<int?>(ColNames.InsUsr); } set { Set(ColNames.InsUsr, value); } }
     }
 }

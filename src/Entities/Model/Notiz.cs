@@ -1,5 +1,3 @@
-using Concevis.Data.Common;
-
 namespace EVSARA.Entities.Model
 {
     /// <summary>
@@ -8,14 +6,10 @@ namespace EVSARA.Entities.Model
     public class Notiz : RowBase
     {
         public Notiz()
+            : base("notiz", "sh_dossier_id", "version", "notiz_id")
         {
-            DbKey = new CDbKey();
-            DbKey.AddKeyElement("sh_dossier_id", typeof(int));
-            DbKey.AddKeyElement("version", typeof(int));
-            DbKey.AddKeyElement("notiz_id", typeof(int));
-            DbRow = new CDbRow("notiz", DbKey, Program.s_dbObjectFactory);
         }
 
-        public int? MutUsr { get { return (int?)GetDbValue("mut_usr").Value; } set { GetDbValue("mut_usr").Value = value; } }
+        public int? MutUsr { get { return Get<int?>("mut_usr"); } set { Set("mut_usr", value); } }
     }
 }

@@ -138,7 +138,8 @@ namespace Concevis.Data.Common
             {
                 SetDbValue(c_sMutDat, Now());
             }
-            List<CDbValueBase> values = KeyValues().Concat(m_DbValues.Where(v => DbKey == null || DbKey.GetDbValue(ColumnName(v.AttributeName)) == null)).ToList();
+            // a NULL value is left out, so that the column gets its default
+            List<CDbValueBase> values = KeyValues().Concat(m_DbValues.Where(v => !v.IsNull && (DbKey == null || DbKey.GetDbValue(ColumnName(v.AttributeName)) == null))).ToList();
             string sSql = "INSERT INTO " + TableName + " (" + string.Join(", ", values.Select(v => ColumnName(v.AttributeName))) + ") VALUES (" +
                 string.Join(", ", values.Select((v, i) => "@v" + i)) + ")";
             return Run(transaction, sSql, command =>
