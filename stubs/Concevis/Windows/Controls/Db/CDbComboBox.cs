@@ -110,5 +110,18 @@ namespace Concevis.Windows.Controls.Db
         {
             return !NoUserInput && SelectedItem != m_ShownItem;
         }
+
+        // an owner-drawn list (DrawMode OwnerDrawFixed) shows the items' texts
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                Color color = (e.State & DrawItemState.Selected) != 0 ? SystemColors.HighlightText : ForeColor;
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, color, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 }
