@@ -57,6 +57,9 @@ namespace Concevis.Office
                 {
                     throw new InvalidOperationException("Es ist kein Mailprogramm eingerichtet.");
                 }
+                // written beside the outbox first, so that the outbox only ever holds whole mails
+                string sDraft = Path.Combine(Path.GetTempPath(), "mapi-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(sDraft);
                 Directory.CreateDirectory(sOutbox);
                 using (MailMessage message = new MailMessage())
                 using (SmtpClient client = new SmtpClient("localhost"))
@@ -73,9 +76,14 @@ namespace Concevis.Office
                         message.Attachments.Add(new Attachment(sFileName));
                     }
                     client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
-                    client.PickupDirectoryLocation = sOutbox;
+                    client.PickupDirectoryLocation = sDraft;
                     client.Send(message);
                 }
+                foreach (string sFile in Directory.GetFiles(sDraft))
+                {
+                    File.Move(sFile, Path.Combine(sOutbox, Path.GetFileName(sFile)));
+                }
+                Directory.Delete(sDraft);
                 LastErrorCode = 0;
                 LastErrorMessage = string.Empty;
             }

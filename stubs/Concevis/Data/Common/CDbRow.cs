@@ -114,7 +114,7 @@ namespace Concevis.Data.Common
                 {
                     if (!reader.Read())
                     {
-                        LastErrorMessage = "No row in " + TableName + " for key " + DbKey;
+                        LastErrorMessage = "Kein Datensatz in " + TableName + " mit dem Schlüssel " + DbKey + ".";
                         return false;
                     }
                     m_bColumnsRead = true;
@@ -191,7 +191,7 @@ namespace Concevis.Data.Common
             {
                 return true;
             }
-            LastErrorMessage = "The row of " + TableName + " with key " + DbKey + " was changed or deleted by another user.";
+            LastErrorMessage = "Der Datensatz (" + TableName + ", " + DbKey + ") wurde inzwischen von einem anderen Benutzer geändert oder gelöscht.";
             return false;
         }
 

@@ -1,0 +1,285 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Concevis.Data.Common;
+using Concevis.Office;
+using Concevis.Windows.Controls.Db;
+using Concevis.Windows.Forms.Db;
+using Concevis.Windows.Forms.WinFrame;
+using EVSARA.DbControls;
+using EVSARA.Forms;
+using EVSARA.Properties;
+using EVSARA.Services.Administration;
+using EVSARA.SubTopics;
+using EVSARA.WorkPanels;
+using Microsoft.Win32;
+using Xunit;
+
+namespace EVSARA.Tests
+{
+    // Addresses, notes and tasks through their detail dialogs (shown without a modal loop; OK clicked) and the lists
+    // of their topics; the mail client's stand-in.
+    [Collection("db")]
+    public class AddressNoteTaskTest
+    {
+        private readonly CDbObjectFactory m_Factory = Db.Factory();
+
+        public AddressNoteTaskTest()
+        {
+            Program.s_dbObjectFactory = m_Factory;
+            CDbListView.SpracheId = 1;
+            LogIn(1);
+        }
+
+        private void LogIn(int nBenutzerNr)
+        {
+            Program.s_dbConnectedBenutzerNr.Value = nBenutzerNr;
+            Program.s_UserPermissions = new UserPermissionService(nBenutzerNr, false, m_Factory);
+        }
+
+        private static T Find<T>(Control parent, string sName) where T : Control
+        {
+            return (T)parent.Controls.Find(sName, true).Single();
+        }
+
+        // clicks OK; a message box that the save shows is closed and counted
+        private static int ClickOk(CDbDialog dlg)
+        {
+            int nMessages = 0;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f != dlg && f.Modal).ToList())
+                    {
+                        nMessages++;
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                Find<Button>(dlg, "buttonOk").PerformClick();
+            }
+            return nMessages;
+        }
+
+        private static void Choose(CDbComboBox comboBox, object value)
+        {
+            comboBox.SelectedItem = comboBox.Items.Cast<CDbComboBox.CDbComboBoxItem>().First(i => i.DbValue != null && (value == null || Equals(i.DbValue.Value, value)));
+        }
+
+        private static int NewKey(string sTable)
+        {
+            CDbKey key = new CDbKey();
+            key.AddKeyElement("id", typeof(int));
+            Assert.True(key.QueryNewKey(sTable, Program.s_dbObjectFactory));
+            return (int)key.GetDbValue(0).Value;
+        }
+
+        [Fact]
+        public void AddressEditWithStaleMutDatIsRefused()
+        {
+            int nId = NewKey("adresse");
+            Db.Execute("INSERT INTO adresse (adresse_id, adressgruppe_id, nachname, vorname, mut_dat, mut_usr) VALUES (@p0, 2, 'Keller', 'Anna', @p1, 1)", nId, DateTime.Now.AddMinutes(-5));
+            try
+            {
+                CDbKey dbKey = new CDbKey();
+                dbKey.AddKeyElement("adresse.adresse_id", typeof(int));
+                dbKey.GetDbValue(0).Value = nId;
+                using (AdresseDetailDlg dlg = new AdresseDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.Edit, DbKey = dbKey })
+                {
+                    dlg.Show();
+                    Assert.Equal("Behörde", Find<TextBox>(dlg, "textBoxAdressgruppe").Text);
+                    Db.Execute("UPDATE adresse SET vorname = 'Berta', mut_dat = @p1 WHERE adresse_id = @p0", nId, DateTime.Now);
+
+                    Find<TextBox>(dlg, "textBoxVorname").Text = "Anna Maria";
+                    Assert.Equal(1, ClickOk(dlg));
+                    Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+                    Assert.Equal("Berta", Db.Scalar("SELECT vorname FROM adresse WHERE adresse_id = " + nId));
+                }
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM adresse WHERE adresse_id = @p0", nId);
+            }
+        }
+
+        [Fact]
+        public void NewNoteForDossierAppearsInItsNotizenTab()
+        {
+            int nId = NewKey("sh_dossier");
+            Db.Execute("INSERT INTO adresse (adresse_id, nachname) VALUES (@p0, 'Notiztest')", nId);
+            Db.Execute("INSERT INTO sh_dossier (sh_dossier_id, version, dossiernummer, jahr, sh_leistungsart_id) VALUES (@p0, 0, @p0, 2024, 1)", nId);
+            Db.Execute("INSERT INTO sh_dossier_adresse (sh_dossier_id, version, adresse_id) VALUES (@p0, 0, @p0)", nId);
+            Db.Execute("INSERT INTO antragsteller (sh_dossier_id, version) VALUES (@p0, 0)", nId);
+            try
+            {
+                using (CWinFrameSplitContainer splitContainer = new CWinFrameSplitContainer())
+                {
+                    UCNavigationPanel navigationPanel = new UCNavigationPanel();
+                    splitContainer.NavigationPanel = navigationPanel;
+                    UCWorkPanelDossiers workPanel = new UCWorkPanelDossiers();
+                    navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, Resources.IDS_TOPIC_TITLE_DOSSIERS, Resources.IDS_TOPIC_TITLE_DOSSIERS, null, workPanel, new UCSubNavigationPanelToolStrip()));
+                    workPanel.DbObjectFactory = m_Factory;
+                    workPanel.SpracheId = Program.s_SpracheId;
+                    navigationPanel.SelectTopic(workPanel.TopicName);
+                    splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
+                    CDbListView dossiers = Find<CDbListView>(workPanel, "listViewMainTopic");
+                    ListViewItem dossier = dossiers.Items.Cast<ListViewItem>().Single(i => (int)((CDbKey)i.Tag).GetDbValue(0).Value == nId);
+                    Assert.NotEqual(IntPtr.Zero, dossiers.Handle); // a list view's selection needs its window
+                    dossier.Selected = true;
+                    workPanel.OnSelectionChanged();
+
+                    UCSubTopicViewNotizen notizen = workPanel.Controls.Find("tab" + Resources.IDS_SUBTOPIC_NAME_NOTIZEN, true).Single().Controls.OfType<UCSubTopicViewNotizen>().Single();
+                    CDbListView notes = Find<CDbListView>(notizen, "listViewSubTopic");
+                    notizen.OnRefresh();
+                    Assert.Empty(notes.Items);
+                    using (NotizDetailDlg dlg = new NotizDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.New, DbListView = notes, DbKeyDossier = (CDbKey)dossier.Tag })
+                    {
+                        dlg.Show();
+                        Find<TextBox>(dlg, "textBoxBetreff").Text = "Erstgespräch";
+                        Choose(Find<CDbEvsaraComboBox>(dlg, "comboBoxNotiztyp"), 2);
+                        Assert.Equal(0, ClickOk(dlg));
+                        Assert.Equal(DialogResult.OK, dlg.DialogResult);
+                    }
+
+                    notes.Items.Clear();
+                    notizen.OnRefresh();
+                    ListViewItem note = notes.Items.Cast<ListViewItem>().Single();
+                    Assert.Equal(nId, ((CDbKey)note.Tag).GetDbValue(0).Value);
+                    Assert.Equal(new[] { "Erstgespräch", "Telefonat", "admin" }, note.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(3).Take(4).Where((s, i) => i != 2).Select(s => s.Text));
+                }
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM notiz WHERE sh_dossier_id = @p0", nId);
+                foreach (string sTable in new[] { "sh_dossier_adresse", "antragsteller", "sh_dossier" })
+                {
+                    Db.Execute("DELETE FROM " + sTable + " WHERE sh_dossier_id = @p0", nId);
+                }
+                Db.Execute("DELETE FROM adresse WHERE adresse_id = @p0", nId);
+            }
+        }
+
+        [Fact]
+        public void TaskForAnotherUserIsListedForThatUserOnly()
+        {
+            int nRecipient = NewKey("benutzer"), nThird = NewKey("benutzer");
+            foreach (int nBenutzerNr in new[] { nRecipient, nThird })
+            {
+                // in no group: without the right ViewAll
+                Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez, b_aktiv) VALUES (@p0, @p1, 1)", nBenutzerNr, "test" + nBenutzerNr);
+            }
+            try
+            {
+                CDbListView tasks;
+                using (UCWorkPanelPendenzen workPanel = OpenPendenzen(out tasks))
+                using (PendenzDetailDlg dlg = new PendenzDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.New, DbListView = tasks })
+                {
+                    dlg.Show();
+                    Find<TextBox>(dlg, "textBoxBetreff").Text = "Rückruf an test" + nRecipient;
+                    Choose(Find<CDbEvsaraComboBox>(dlg, "comboBoxEmpfaenger"), nRecipient);
+                    foreach (string sComboBox in new[] { "comboBoxPendenztyp", "comboBoxPrioritaet", "comboBoxPendenzStatus" })
+                    {
+                        Choose(Find<CDbEvsaraComboBox>(dlg, sComboBox), null);
+                    }
+                    Assert.Equal(0, ClickOk(dlg));
+                }
+                Assert.Equal(1, Db.Scalar("SELECT ins_usr FROM termin WHERE mut_usr = " + nRecipient));
+
+                LogIn(nRecipient);
+                using (OpenPendenzen(out tasks))
+                {
+                    Assert.Contains(tasks.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
+                }
+                LogIn(nThird);
+                using (OpenPendenzen(out tasks))
+                {
+                    Assert.DoesNotContain(tasks.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
+                }
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM termin WHERE mut_usr = @p0", nRecipient);
+                Db.Execute("DELETE FROM benutzer WHERE benutzer_nr IN (@p0, @p1)", nRecipient, nThird);
+            }
+        }
+
+        private UCWorkPanelPendenzen OpenPendenzen(out CDbListView tasks)
+        {
+            CWinFrameSplitContainer splitContainer = new CWinFrameSplitContainer();
+            UCNavigationPanel navigationPanel = new UCNavigationPanel();
+            splitContainer.NavigationPanel = navigationPanel;
+            UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen();
+            navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, Resources.IDS_TOPIC_TITLE_PENDENZEN, Resources.IDS_TOPIC_TITLE_PENDENZEN, null, workPanel, new UCSubNavigationPanelToolStrip()));
+            workPanel.DbObjectFactory = m_Factory;
+            workPanel.SpracheId = Program.s_SpracheId;
+            navigationPanel.SelectTopic(workPanel.TopicName);
+            tasks = Find<CDbListView>(workPanel, "listViewMainTopic");
+            return workPanel;
+        }
+
+        // as the export dialog mails its files: the .eml in the outbox holds recipient and attachment; without an
+        // outbox the caller hears of it through SendMailError
+        [Fact]
+        public void MailIsWrittenWithRecipientAndAttachment()
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "evsara-mail-" + Guid.NewGuid().ToString("N"));
+            string sAttachment = Path.Combine(sFolder + "-export", "export.exp");
+            Directory.CreateDirectory(Path.GetDirectoryName(sAttachment));
+            File.WriteAllText(sAttachment, "Exportdaten");
+            object oldOutbox;
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(CMapiWrapper.c_sRegistryKey))
+            {
+                oldOutbox = key.GetValue(CMapiWrapper.c_sOutboxValue);
+                key.SetValue(CMapiWrapper.c_sOutboxValue, sFolder);
+            }
+            try
+            {
+                CMapiWrapper mapi = new CMapiWrapper();
+                mapi.AddRecipientTo("fachstelle@example.ch");
+                mapi.AddAttachment(sAttachment);
+                mapi.SendMailPopupAsynch("Exportdatei", string.Empty);
+                string sEml = null;
+                for (int i = 0; i < 100 && sEml == null; i++)
+                {
+                    Thread.Sleep(100);
+                    sEml = Directory.Exists(sFolder) ? Directory.GetFiles(sFolder, "*.eml").FirstOrDefault() : null;
+                }
+                Assert.NotNull(sEml);
+                string sText = File.ReadAllText(sEml);
+                Assert.Contains("To: fachstelle@example.ch", sText);
+                Assert.Contains("export.exp", sText);
+                Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("Exportdaten")), sText);
+
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(CMapiWrapper.c_sRegistryKey))
+                {
+                    key.DeleteValue(CMapiWrapper.c_sOutboxValue);
+                }
+                ManualResetEvent failed = new ManualResetEvent(false);
+                mapi = new CMapiWrapper();
+                mapi.SendMailError += (sender, e) => failed.Set();
+                mapi.AddRecipientTo("fachstelle@example.ch");
+                mapi.SendMailPopupAsynch("Exportdatei", string.Empty);
+                Assert.True(failed.WaitOne(10000));
+                Assert.True(mapi.LastErrorCode > 1);
+            }
+            finally
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(CMapiWrapper.c_sRegistryKey))
+                {
+                    if (oldOutbox != null)
+                    {
+                        key.SetValue(CMapiWrapper.c_sOutboxValue, oldOutbox);
+                    }
+                }
+                Directory.Delete(Path.GetDirectoryName(sAttachment), true);
+                if (Directory.Exists(sFolder))
+                {
+                    Directory.Delete(sFolder, true);
+                }
+            }
+        }
+    }
+}
