@@ -751,11 +751,12 @@ insert into kanton_bez (kanton_id, sprache_id, bezeichnung) values (10, 1, 'Frei
   (18, 1, 'Graubünden'), (18, 2, 'Grisons'), (18, 3, 'Grigioni'), (19, 1, 'Aargau'), (19, 2, 'Argovie'), (19, 3, 'Argovia'),
   (20, 1, 'Thurgau'), (20, 2, 'Thurgovie'), (20, 3, 'Turgovia'), (23, 1, 'Wallis'), (23, 2, 'Valais'), (23, 3, 'Vallese');
 insert into gemeinde (gemeinde_id, name, kanton_id, gmf_status_id, dat_von) values (355, 'Köniz', 2, 'A', '1960-01-01'),
-  (4001, 'Aarau', 19, 'A', '1960-01-01'), (2196, 'Fribourg', 10, 'A', '1960-01-01'), (4566, 'Frauenfeld', 20, 'A', '1960-01-01');
+  (4001, 'Aarau', 19, 'A', '1960-01-01'), (2196, 'Fribourg', 10, 'A', '1960-01-01'), (2206, 'Granges-Paccot', 10, 'A', '1960-01-01'), (4566, 'Frauenfeld', 20, 'A', '1960-01-01');
 insert into plz (plz_id, plz, ort, gemeinde_id, dat_von) values (11, '8004', 'Zürich', 261, '1960-01-01'), (12, '8404', 'Winterthur', 230, '1960-01-01'),
   (13, '8408', 'Winterthur', 230, '1960-01-01'), (14, '3098', 'Köniz', 355, '1960-01-01'), (15, '3098', 'Schliern b. Köniz', 355, '1960-01-01'),
-  (16, '5000', 'Aarau', 4001, '1960-01-01'), (17, '1700', 'Fribourg', 2196, '1960-01-01'), (18, '8500', 'Frauenfeld', 4566, '1960-01-01');
-update key_generator set last_key = 18 where table_name = 'plz';
+  (16, '5000', 'Aarau', 4001, '1960-01-01'), (17, '1700', 'Fribourg', 2196, '1960-01-01'), (18, '8500', 'Frauenfeld', 4566, '1960-01-01'),
+  (19, '1700', 'Granges-Paccot', 2206, '1960-01-01');
+update key_generator set last_key = 19 where table_name = 'plz';
 update beruf_bez set bezeichnung_m = 'Kaufmann', bezeichnung_w = 'Kauffrau' where beruf_id = '1' and sprache_id = 1;
 update beruf_bez set bezeichnung_m = 'employé de commerce', bezeichnung_w = 'employée de commerce' where beruf_id = '1' and sprache_id = 2;
 update beruf_bez set bezeichnung_m = 'Koch', bezeichnung_w = 'Köchin' where beruf_id = '2' and sprache_id = 1;
@@ -781,9 +782,9 @@ insert into sh_leistungsart_bez (sh_leistungsart_id, sprache_id, bezeichnung) va
   (40, 1, 'Sozialhilfe im Flüchtlingsbereich'), (40, 2, 'Aide sociale dans le domaine des réfugiés'), (40, 3, 'Aiuto sociale nel settore dei rifugiati'),
   (50, 1, 'Sozialhilfe im Asylbereich'), (50, 2, 'Aide sociale dans le domaine de l''asile'), (50, 3, 'Aiuto sociale nel settore dell''asilo');
 insert into ged_dokumenttyp (typ, subtyp) values ('Décisions', 'Décision SSR'), ('Décisions', 'Recours'), ('Correspondance', 'Courrier entrant'), ('Correspondance', 'Courrier sortant');
--- dossier editor metadata (issue 8): categories (1-10) and sections (101-127) with titles and help, captions and variables
+-- dossier editor metadata (issue 8): categories (1-10) and sections (101-130) with titles and help, captions and variables
 -- of the sections, help texts, filter colours and tab jumps per Leistungsfilter (1 WSH, 2 refugees, 3 asylum, 4 ALBV)
-insert into sektion (sektion_id, help_id) values (1, 1), (2, 2), (3, 3), (4, 4), (5, 5), (6, 6), (7, 7), (8, 8), (9, 9), (10, 10), (101, 101), (102, 102), (103, 103), (104, 104), (105, 105), (106, 106), (107, 107), (108, 108), (109, 109), (110, 110), (111, 111), (112, 112), (113, 113), (114, 114), (115, 115), (116, 116), (117, 117), (118, 118), (119, 119), (120, 120), (121, 121), (122, 122), (123, 123), (124, 124), (125, 125), (126, 126), (127, 127);
+insert into sektion (sektion_id, help_id) values (1, 1), (2, 2), (3, 3), (4, 4), (5, 5), (6, 6), (7, 7), (8, 8), (9, 9), (10, 10), (101, 101), (102, 102), (103, 103), (104, 104), (105, 105), (106, 106), (107, 107), (108, 108), (109, 109), (110, 110), (111, 111), (112, 112), (113, 113), (114, 114), (115, 115), (116, 116), (117, 117), (118, 118), (119, 119), (120, 120), (121, 121), (122, 122), (123, 123), (124, 124), (125, 125), (126, 126), (127, 127), (128, 128), (129, 129), (130, 130);
 insert into sektion_bez (sektion_id, sprache_id, bezeichnung) values
   (1, 1, 'Identifikation'), (1, 2, 'Identification'), (1, 3, 'Identificazione'),
   (2, 1, 'Demographie'), (2, 2, 'Démographie'), (2, 3, 'Demografia'),
@@ -821,7 +822,10 @@ insert into sektion_bez (sektion_id, sprache_id, bezeichnung) values
   (124, 1, 'Detaillierung der Integrationszulagen'), (124, 2, 'Détail des suppléments d''intégration'), (124, 3, 'Dettaglio dei supplementi d''integrazione'),
   (125, 1, 'Bedarf'), (125, 2, 'Besoins'), (125, 3, 'Fabbisogno'),
   (126, 1, 'Betrag der Integrationszulage'), (126, 2, 'Montant du supplément d''intégration'), (126, 3, 'Importo del supplemento d''integrazione'),
-  (127, 1, 'Integrationsbemühungen der Mitglieder'), (127, 2, 'Efforts d''intégration des membres'), (127, 3, 'Sforzi d''integrazione dei membri');
+  (127, 1, 'Integrationsbemühungen der Mitglieder'), (127, 2, 'Efforts d''intégration des membres'), (127, 3, 'Sforzi d''integrazione dei membri'),
+  (128, 1, 'Einnahmen der Unterstützungseinheit'), (128, 2, 'Revenus de l''unité d''assistance'), (128, 3, 'Entrate dell''unità di sostegno'),
+  (129, 1, 'Einnahmen der antragstellenden Person'), (129, 2, 'Revenus du requérant'), (129, 3, 'Entrate del richiedente'),
+  (130, 1, 'Vermögen'), (130, 2, 'Fortune'), (130, 3, 'Sostanza');
 insert into str_help_text (help_id, sprache_id, bezeichnung, help_text) values
   (101, 1, 'Identifikation der antragstellenden Person', '<html><head><title>Identifikation der antragstellenden Person</title></head><body><h3>Identifikation der antragstellenden Person</h3><p>Angaben zur antragstellenden Person und zum Dossier: Leistungsart, Erhebungsjahr, Zuständigkeit, Name und Wohnsitz.</p></body></html>'),
   (101, 2, 'Identification du requérant', '<html><head><title>Identification du requérant</title></head><body><h3>Identification du requérant</h3><p>Données sur le requérant et le dossier : type de prestation, année d''enquête, compétence, nom et domicile.</p></body></html>'),
@@ -996,6 +1000,12 @@ insert into str_label (varno, sprache_id, bezeichnung) values
   ('V40.0.12', 1, 'Datum erste Zahlung (mm.jjjj)'), ('V40.0.13', 1, 'Gesamter Auszahlungsbetrag seit Jahresbeginn'), ('V40.0.14', 1, 'Hat die Person für den Monat Dezember eine Zahlung erhalten'),
   ('V40.0.15', 1, 'Datum letzte Zahlung (mm.jjjj)'), ('V99.01', 1, 'Evsara benutzende Person'), ('V99.10', 1, 'Total Einnahmen aller weiteren Mitglieder der Unterstützungseinheit'),
   ('V99.12', 1, 'Total Einkommen UE'), ('V99.13', 1, 'Total'), ('V99.14', 1, 'Geburtsjahr');
+-- income kinds 1-8 of the members of the support unit (answer 1, amount 2)
+insert into str_datenkatalog (feldnr, varno) values ('V11.p.011', '11.p.011'), ('V11.p.021', '11.p.021'), ('V11.p.022', '11.p.022'), ('V11.p.031', '11.p.031'), ('V11.p.032', '11.p.032'), ('V11.p.041', '11.p.041'), ('V11.p.042', '11.p.042'), ('V11.p.051', '11.p.051'), ('V11.p.052', '11.p.052'), ('V11.p.061', '11.p.061'), ('V11.p.062', '11.p.062'), ('V11.p.071', '11.p.071'), ('V11.p.072', '11.p.072'), ('V11.p.081', '11.p.081'), ('V11.p.082', '11.p.082');
+insert into str_label (varno, sprache_id, bezeichnung) values ('V11.p.012', 1, 'Erwerbseinkommen'), ('V11.p.022', 1, 'Renten der AHV/IV'), ('V11.p.032', 1, 'Leistungen der Arbeitslosenversicherung'), ('V11.p.042', 1, 'Ergänzungsleistungen'), ('V11.p.052', 1, 'Alimente und Unterhaltsbeiträge'), ('V11.p.062', 1, 'Kinder- und Familienzulagen'), ('V11.p.072', 1, 'Taggelder bei Krankheit oder Unfall'), ('V11.p.082', 1, 'Weitere Einkommen');
+-- measures of the involved services (V14)
+insert into str_datenkatalog (feldnr, varno) values ('V14.01', '14.01'), ('V14.02', '14.02'), ('V14.03', '14.03'), ('V14.04', '14.04'), ('V14.05', '14.05'), ('V14.06', '14.06'), ('V14.07', '14.07'), ('V14.08', '14.08'), ('V14.09', '14.09'), ('V14.10', '14.10'), ('V14.11', '14.11'), ('V14.12', '14.12'), ('V14.13', '14.13'), ('V14.14', '14.14'), ('V14.15', '14.15'), ('V14.16', '14.16'), ('V14.17', '14.17'), ('V14.18', '14.18'), ('V14.19', '14.19'), ('V14.20', '14.20'), ('V14.21', '14.21'), ('V14.22', '14.22'), ('V14.23', '14.23'), ('V14.24', '14.24'), ('V14.25', '14.25'), ('V14.26', '14.26'), ('V14.29', '14.29'), ('V14.30', '14.30'), ('V14.31', '14.31');
+insert into str_label (varno, sprache_id, bezeichnung) values ('V14.01', 1, 'Amtsvormundschaft'), ('V14.02', 1, 'Jugendanwaltschaft'), ('V14.03', 1, 'Jugendamt'), ('V14.04', 1, 'Bewährungshilfe'), ('V14.05', 1, 'Spitex'), ('V14.06', 1, 'Wohnungsvermittlung'), ('V14.07', 1, 'Vermittlung'), ('V14.08', 1, 'Sozialberatung'), ('V14.09', 1, 'Jugendberatung'), ('V14.10', 1, 'Eheberatung'), ('V14.11', 1, 'Familienberatung'), ('V14.12', 1, 'Ausländerberatung'), ('V14.13', 1, 'Rechtsberatung'), ('V14.14', 1, 'Materielle Leistungen'), ('V14.15', 1, 'Schuldenberatung'), ('V14.16', 1, 'Budgetberatung'), ('V14.17', 1, 'Kinderbetreuung'), ('V14.18', 1, 'Opferhilfeberatung'), ('V14.19', 1, 'Berufsberatung'), ('V14.20', 1, 'Weiterbildungsmassnahme'), ('V14.21', 1, 'Gesundheitsberatung'), ('V14.22', 1, 'Alkoholberatung'), ('V14.23', 1, 'Drogenberatung'), ('V14.24', 1, 'Psychiatrische Dienste'), ('V14.25', 1, 'Beschäftigungsmassnahme des RAV'), ('V14.26', 1, 'Beschäftigungsmassnahme der Gemeinde'), ('V14.29', 1, 'Unterbringung der antragstellenden Person'), ('V14.30', 1, 'Unterbringung eines Mitglieds der Unterstützungseinheit'), ('V14.31', 1, 'Unterbringung einer Person im Haushalt');
 update str_datenkatalog set help_id = h.help_id from (values ('V01.00', 1001), ('V01.01;j', 1002), ('V02.01', 1003), ('V02.06', 1004), ('V04.01', 1005), ('V04.02', 1006), ('V07.09', 1007), ('V07.10', 1008)) h (feldnr, help_id) where str_datenkatalog.feldnr = h.feldnr;
 insert into str_filterfarbe (feldnr, leistungsfilter_id, filterfarbe) values
   ('V01.00', 1, 'rot'), ('V01.01;gem_slt', 1, 'rot'), ('V01.01;j', 1, 'rot'), ('V01.02', 1, 'rot'),

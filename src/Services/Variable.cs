@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Concevis.Windows.Controls.Db;
+using EVSARA.DbControls;
 
 namespace EVSARA.Services
 {
@@ -74,7 +75,7 @@ namespace EVSARA.Services
             {
                 foreach (SectionDbControl sectionDbControl in SectionDbControlList)
                 {
-                    SetBackColor((Control)sectionDbControl.DbControl, color);
+                    SetBackColor(sectionDbControl.DbControl, color);
                 }
             }
             finally
@@ -83,30 +84,32 @@ namespace EVSARA.Services
             }
         }
 
-        private static void SetBackColor(Control control, Color color)
+        // the control's normal colour; shown at once unless the control shows an error
+        private static void SetBackColor(IDbControl dbControl, Color color)
         {
-            if (control is CDbTextBox)
+            Color normalColor = color.IsEmpty ? SystemColors.Window : color;
+            if (dbControl is CDbTextBox)
             {
-                CDbTextBox textBox = (CDbTextBox)control;
-                textBox.NormalBackColor = color.IsEmpty ? SystemColors.Window : color;
-                if (!textBox.ErrorState && !textBox.ReadOnly)
-                {
-                    textBox.BackColor = textBox.NormalBackColor;
-                }
+                ((CDbTextBox)dbControl).NormalBackColor = normalColor;
             }
-            else if (control is CDbComboBox)
+            else if (dbControl is CDbComboBox)
             {
-                CDbComboBox comboBox = (CDbComboBox)control;
-                comboBox.NormalBackColor = color.IsEmpty ? SystemColors.Window : color;
-                if (!comboBox.ErrorState)
-                {
-                    comboBox.BackColor = comboBox.NormalBackColor;
-                }
+                ((CDbComboBox)dbControl).NormalBackColor = normalColor;
+            }
+            else if (dbControl is CDbMaskedTextBox)
+            {
+                ((CDbMaskedTextBox)dbControl).NormalBackColor = normalColor;
+            }
+            else if (dbControl is CDbDateControl)
+            {
+                ((CDbDateControl)dbControl).NormalBackColor = normalColor;
             }
             else
             {
-                control.BackColor = color;
+                ((Control)dbControl).BackColor = color;
+                return;
             }
+            dbControl.ErrorState = dbControl.ErrorState;
         }
 
         private static Color GetColor(FilterValue filterValue)
