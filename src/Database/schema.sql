@@ -1489,6 +1489,13 @@ create table sektion_inaktiv (
   sektion_id integer not null,
   primary key (sh_leistungsklasse_id, sektion_id)
 );
+-- dossier editor: an AHV number (Versichertennummer) is 756 and ten digits, the last the EAN-13 check digit
+create function dbo.fc_versichertennummer_gueltig(p_nummer varchar) returns boolean
+  language sql immutable as $$
+  select case when p_nummer ~ '^756[0-9]{10}$'
+    then (10 - (select sum(cast(substr(p_nummer, i, 1) as integer) * (case when i % 2 = 0 then 3 else 1 end)) from generate_series(1, 12) i) % 10) % 10
+         = cast(substr(p_nummer, 13, 1) as integer)
+    else false end $$;
 -- dossier editor: columns that the dossier entities carry besides those above
 alter table sh_dossier
   add column vermoegensfreibetrag numeric(12,2),

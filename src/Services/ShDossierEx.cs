@@ -530,19 +530,41 @@ namespace EVSARA.Services
             return hhPerson;
         }
 
+        /// <summary>
+        /// Gross need less the support unit's income, as the budget computes it; 0 for a WBSL benefit type.
+        /// </summary>
         public double CalcNettobedarf()
         {
-            throw new NotImplementedException("ShDossierEx.CalcNettobedarf");
+            return BoDossier.IsWbsl(ShLeistungsartId, Program.s_dbObjectFactory) ? 0 : CalcBruttoBedarf() - GetEinkommenUeTotal(BerSkos2005 == 1);
         }
 
+        /// <summary>
+        /// The needs of the budget: with SKOS 2005 the needs 4, 5, 8-13, 15, 16 and 18 less the sanction (14), else the
+        /// needs 1-12; the income allowance (17) is no need.
+        /// </summary>
         public double CalcBruttoBedarf()
         {
-            throw new NotImplementedException("ShDossierEx.CalcBruttoBedarf");
+            int[] needs = BerSkos2005 == 1 ? new[] { 4, 5, 8, 9, 10, 11, 12, 13, 15, 16, 18 } : Enumerable.Range(1, 12).ToArray();
+            return needs.Sum(n => Betrag(ShBedarfeDbRow[n])) - (BerSkos2005 == 1 ? Betrag(ShBedarfeDbRow[14]) : 0);
         }
 
+        /// <summary>
+        /// The incomes that the applicant and, if the support unit has further incomes, its members have (answer 1);
+        /// with SKOS 2005 less the income allowance (need 17).
+        /// </summary>
         public double GetEinkommenUeTotal(bool bBerSkos2005)
         {
-            throw new NotImplementedException("ShDossierEx.GetEinkommenUeTotal");
+            IEnumerable<CDbRow> incomes = AntragstellerEinkommenList.Select(e => e.DbRow);
+            if (WeitereUeEinkommen == 1)
+            {
+                incomes = incomes.Concat(UePersonList.Where(p => !p.Deleted).SelectMany(p => p.UePersonEinkommen).Select(e => e.DbRow));
+            }
+            return incomes.Where(r => Equals(r.GetDbValue("b_in_abklaerung").Value, 1)).Sum(Betrag) - (bBerSkos2005 ? Betrag(ShBedarfeDbRow[17]) : 0);
+        }
+
+        private static double Betrag(CDbRow dbRow)
+        {
+            return (double?)dbRow.GetDbValue("betrag").Value ?? 0;
         }
 
         public double GetTotalMIZ_SSR()

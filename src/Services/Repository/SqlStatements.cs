@@ -48,9 +48,10 @@ namespace EVSARA.Services.Repository
             return new CDbValueString { Value = sPlz }.ToString();
         }
 
+        // true if the number is a valid AHV number (756, nine digits, EAN-13 check digit)
         public static string GetVersicherungsnummerValidateCommand(CDbObjectFactory dbObjectFactory, string sVersicherungsnummer)
         {
-            throw new NotImplementedException("SqlStatements.GetVersicherungsnummerValidateCommand");
+            return "SELECT dbo.fc_versichertennummer_gueltig(" + new CDbValueString { Value = sVersicherungsnummer }.ToString() + ")";
         }
     }
 }
