@@ -600,13 +600,13 @@ insert into recht_bez (recht_id, sprache_id, bezeichnung) values (5, 1, 'Allgeme
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (5, 2, 'Droits généraux');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (5, 3, 'Diritti generali');
 insert into recht (recht_id, name) values (10, 'A');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 1, 'Dossiers bearbeiten');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 2, 'Modifier les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 3, 'Modificare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 1, 'Export, Backup und Import');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 2, 'Export, sauvegarde et import');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (10, 3, 'Esportazione, backup e importazione');
 insert into recht (recht_id, name) values (11, 'AA');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 1, 'Dossiers löschen');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 2, 'Supprimer les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 3, 'Cancellare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 1, 'Dossiers kopieren');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 2, 'Copier les dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (11, 3, 'Copiare i dossier');
 insert into recht (recht_id, name) values (12, 'AB');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (12, 1, 'Alle Dossiers sehen');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (12, 2, 'Voir tous les dossiers');
@@ -624,17 +624,17 @@ insert into recht_bez (recht_id, sprache_id, bezeichnung) values (15, 1, 'Klassi
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (15, 2, 'Compléter la classification');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (15, 3, 'Completare la classificazione');
 insert into recht (recht_id, name) values (16, 'I');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 1, 'Dossiers erfassen');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 2, 'Saisir des dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 3, 'Registrare dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 1, 'Dossiers bearbeiten');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 2, 'Modifier les dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (16, 3, 'Modificare i dossier');
 insert into recht (recht_id, name) values (17, 'J');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 1, 'Dossiers exportieren');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 2, 'Exporter les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 3, 'Esportare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 1, 'Dossiers erfassen');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 2, 'Saisir des dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (17, 3, 'Registrare dossier');
 insert into recht (recht_id, name) values (18, 'L');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 1, 'Dossiers importieren');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 2, 'Importer les dossiers');
-insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 3, 'Importare i dossier');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 1, 'Dossiers löschen');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 2, 'Supprimer les dossiers');
+insert into recht_bez (recht_id, sprache_id, bezeichnung) values (18, 3, 'Cancellare i dossier');
 insert into recht (recht_id, name) values (19, 'DossierWechseln');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (19, 1, 'Dossier wechseln');
 insert into recht_bez (recht_id, sprache_id, bezeichnung) values (19, 2, 'Changer de dossier');
@@ -737,6 +737,7 @@ insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benut
 -- dossier editor: social assistance (class 1) has no ALBV and no ZL ZH administration, ALBV (class 2) no budget,
 -- no social-assistance administration and no ZL ZH administration
 insert into sektion_inaktiv (sh_leistungsklasse_id, sektion_id) values (1, 115), (1, 116), (2, 113), (2, 114), (2, 116);
+
 -- dossier editor metadata (issue 8): search data (countries, cantons, municipalities, postcodes, occupations,
 -- institutions), kinds of benefit and their filters
 insert into land (land_id, code, sortierung) values (8999, '8999', 99);
@@ -780,3 +781,261 @@ insert into sh_leistungsart_bez (sh_leistungsart_id, sprache_id, bezeichnung) va
   (40, 1, 'Sozialhilfe im Flüchtlingsbereich'), (40, 2, 'Aide sociale dans le domaine des réfugiés'), (40, 3, 'Aiuto sociale nel settore dei rifugiati'),
   (50, 1, 'Sozialhilfe im Asylbereich'), (50, 2, 'Aide sociale dans le domaine de l''asile'), (50, 3, 'Aiuto sociale nel settore dell''asilo');
 insert into ged_dokumenttyp (typ, subtyp) values ('Décisions', 'Décision SSR'), ('Décisions', 'Recours'), ('Correspondance', 'Courrier entrant'), ('Correspondance', 'Courrier sortant');
+-- dossier editor metadata (issue 8): categories (1-10) and sections (101-127) with titles and help, captions and variables
+-- of the sections, help texts, filter colours and tab jumps per Leistungsfilter (1 WSH, 2 refugees, 3 asylum, 4 ALBV)
+insert into sektion (sektion_id, help_id) values (1, 1), (2, 2), (3, 3), (4, 4), (5, 5), (6, 6), (7, 7), (8, 8), (9, 9), (10, 10), (101, 101), (102, 102), (103, 103), (104, 104), (105, 105), (106, 106), (107, 107), (108, 108), (109, 109), (110, 110), (111, 111), (112, 112), (113, 113), (114, 114), (115, 115), (116, 116), (117, 117), (118, 118), (119, 119), (120, 120), (121, 121), (122, 122), (123, 123), (124, 124), (125, 125), (126, 126), (127, 127);
+insert into sektion_bez (sektion_id, sprache_id, bezeichnung) values
+  (1, 1, 'Identifikation'), (1, 2, 'Identification'), (1, 3, 'Identificazione'),
+  (2, 1, 'Demographie'), (2, 2, 'Démographie'), (2, 3, 'Demografia'),
+  (3, 1, 'Wohnsituation'), (3, 2, 'Logement'), (3, 3, 'Alloggio'),
+  (4, 1, 'Arbeit und Ausbildung'), (4, 2, 'Travail et formation'), (4, 3, 'Lavoro e formazione'),
+  (5, 1, 'Gesundheit'), (5, 2, 'Santé'), (5, 3, 'Salute'),
+  (6, 1, 'Finanzielle Situation'), (6, 2, 'Situation financière'), (6, 3, 'Situazione finanziaria'),
+  (7, 1, 'Involvierte Fachstellen'), (7, 2, 'Services spécialisés impliqués'), (7, 3, 'Servizi specializzati coinvolti'),
+  (8, 1, 'Sozialleistung'), (8, 2, 'Prestation sociale'), (8, 3, 'Prestazione sociale'),
+  (9, 1, 'Zusatzfragen Kanton Zürich'), (9, 2, 'Questions supplémentaires canton de Zurich'), (9, 3, 'Domande supplementari Cantone di Zurigo'),
+  (10, 1, 'Gesetzlicher Unterhalt'), (10, 2, 'Entretien légal'), (10, 3, 'Mantenimento legale'),
+  (101, 1, 'Identifikation der antragstellenden Person'), (101, 2, 'Identification du requérant'), (101, 3, 'Identificazione del richiedente'),
+  (102, 1, 'Demographie der antragstellenden Person'), (102, 2, 'Démographie du requérant'), (102, 3, 'Demografia del richiedente'),
+  (103, 1, 'Weitere Mitglieder der Unterstützungseinheit'), (103, 2, 'Autres membres de l''unité d''assistance'), (103, 3, 'Altri membri dell''unità di sostegno'),
+  (104, 1, 'Weitere Mitglieder des Haushalts'), (104, 2, 'Autres membres du ménage'), (104, 3, 'Altri membri dell''economia domestica'),
+  (105, 1, 'Wohnsituation'), (105, 2, 'Logement'), (105, 3, 'Alloggio'),
+  (106, 1, 'Arbeit und Ausbildung'), (106, 2, 'Travail et formation'), (106, 3, 'Lavoro e formazione'),
+  (107, 1, 'Gesundheit'), (107, 2, 'Santé'), (107, 3, 'Salute'),
+  (108, 1, 'Einnahmen weiterer Mitglieder'), (108, 2, 'Revenus des autres membres'), (108, 3, 'Entrate degli altri membri'),
+  (109, 1, 'Belastungen'), (109, 2, 'Charges'), (109, 3, 'Oneri'),
+  (110, 1, 'Finanzen, Arbeit und Familie'), (110, 2, 'Finances, travail et famille'), (110, 3, 'Finanze, lavoro e famiglia'),
+  (111, 1, 'Gesundheit und Wohnen'), (111, 2, 'Santé et logement'), (111, 3, 'Salute e alloggio'),
+  (112, 1, 'Soziales und stationäre Einrichtung'), (112, 2, 'Social et établissement'), (112, 3, 'Sociale e istituto'),
+  (113, 1, 'Budget'), (113, 2, 'Budget'), (113, 3, 'Budget'),
+  (114, 1, 'Verwaltung der Leistungen'), (114, 2, 'Gestion des prestations'), (114, 3, 'Gestione delle prestazioni'),
+  (115, 1, 'Verwaltung der Leistungen (ALBV)'), (115, 2, 'Gestion des prestations (AVPA)'), (115, 3, 'Gestione delle prestazioni (AA)'),
+  (116, 1, 'Verwaltung der Leistungen (ZL ZH)'), (116, 2, 'Gestion des prestations (PC ZH)'), (116, 3, 'Gestione delle prestazioni (PC ZH)'),
+  (117, 1, 'Merkmale (Seite 1)'), (117, 2, 'Caractéristiques (page 1)'), (117, 3, 'Caratteristiche (pagina 1)'),
+  (118, 1, 'Merkmale (Seite 2)'), (118, 2, 'Caractéristiques (page 2)'), (118, 3, 'Caratteristiche (pagina 2)'),
+  (119, 1, 'Merkmale (Seite 3)'), (119, 2, 'Caractéristiques (page 3)'), (119, 3, 'Caratteristiche (pagina 3)'),
+  (120, 1, 'Merkmale (Seite 4)'), (120, 2, 'Caractéristiques (page 4)'), (120, 3, 'Caratteristiche (pagina 4)'),
+  (121, 1, 'Informationen zum Dossier'), (121, 2, 'Informations sur le dossier'), (121, 3, 'Informazioni sull''incarto'),
+  (122, 1, 'Integrationsbemühungen'), (122, 2, 'Efforts d''intégration'), (122, 3, 'Sforzi d''integrazione'),
+  (123, 1, 'Integrationszulagen'), (123, 2, 'Suppléments d''intégration'), (123, 3, 'Supplementi d''integrazione'),
+  (124, 1, 'Detaillierung der Integrationszulagen'), (124, 2, 'Détail des suppléments d''intégration'), (124, 3, 'Dettaglio dei supplementi d''integrazione'),
+  (125, 1, 'Bedarf'), (125, 2, 'Besoins'), (125, 3, 'Fabbisogno'),
+  (126, 1, 'Betrag der Integrationszulage'), (126, 2, 'Montant du supplément d''intégration'), (126, 3, 'Importo del supplemento d''integrazione'),
+  (127, 1, 'Integrationsbemühungen der Mitglieder'), (127, 2, 'Efforts d''intégration des membres'), (127, 3, 'Sforzi d''integrazione dei membri');
+insert into str_help_text (help_id, sprache_id, bezeichnung, help_text) values
+  (101, 1, 'Identifikation der antragstellenden Person', '<html><head><title>Identifikation der antragstellenden Person</title></head><body><h3>Identifikation der antragstellenden Person</h3><p>Angaben zur antragstellenden Person und zum Dossier: Leistungsart, Erhebungsjahr, Zuständigkeit, Name und Wohnsitz.</p></body></html>'),
+  (101, 2, 'Identification du requérant', '<html><head><title>Identification du requérant</title></head><body><h3>Identification du requérant</h3><p>Données sur le requérant et le dossier : type de prestation, année d''enquête, compétence, nom et domicile.</p></body></html>'),
+  (101, 3, 'Identificazione del richiedente', '<html><head><title>Identificazione del richiedente</title></head><body><h3>Identificazione del richiedente</h3><p>Dati sul richiedente e sull''incarto: tipo di prestazione, anno di rilevazione, competenza, nome e domicilio.</p></body></html>'),
+  (102, 1, 'Demographie der antragstellenden Person', '<html><head><title>Demographie der antragstellenden Person</title></head><body><h3>Demographie der antragstellenden Person</h3><p>Geburtsdatum, Geschlecht, Zivilstand, Nationalität und Aufenthaltsstatus der antragstellenden Person sowie die Grösse von Haushalt und Unterstützungseinheit.</p></body></html>'),
+  (102, 2, 'Démographie du requérant', '<html><head><title>Démographie du requérant</title></head><body><h3>Démographie du requérant</h3><p>Date de naissance, sexe, état civil, nationalité et statut de séjour du requérant ainsi que la taille du ménage et de l''unité d''assistance.</p></body></html>'),
+  (102, 3, 'Demografia del richiedente', '<html><head><title>Demografia del richiedente</title></head><body><h3>Demografia del richiedente</h3><p>Data di nascita, sesso, stato civile, nazionalità e statuto di soggiorno del richiedente e grandezza dell''economia domestica e dell''unità di sostegno.</p></body></html>'),
+  (103, 1, 'Weitere Mitglieder der Unterstützungseinheit', '<html><head><title>Weitere Mitglieder der Unterstützungseinheit</title></head><body><h3>Weitere Mitglieder der Unterstützungseinheit</h3><p>Alle weiteren Personen, die zur Unterstützungseinheit gehören. Mit «Neues Mitglied» wird eine Person hinzugefügt.</p></body></html>'),
+  (103, 2, 'Autres membres de l''unité d''assistance', '<html><head><title>Autres membres de l''unité d''assistance</title></head><body><h3>Autres membres de l''unité d''assistance</h3><p>Toutes les autres personnes qui font partie de l''unité d''assistance. «Nouveau membre» ajoute une personne.</p></body></html>'),
+  (103, 3, 'Altri membri dell''unità di sostegno', '<html><head><title>Altri membri dell''unità di sostegno</title></head><body><h3>Altri membri dell''unità di sostegno</h3><p>Tutte le altre persone che fanno parte dell''unità di sostegno. «Nuovo membro» aggiunge una persona.</p></body></html>'),
+  (104, 1, 'Weitere Mitglieder des Haushalts', '<html><head><title>Weitere Mitglieder des Haushalts</title></head><body><h3>Weitere Mitglieder des Haushalts</h3><p>Personen, die im Haushalt leben, aber nicht zur Unterstützungseinheit gehören.</p></body></html>'),
+  (104, 2, 'Autres membres du ménage', '<html><head><title>Autres membres du ménage</title></head><body><h3>Autres membres du ménage</h3><p>Personnes qui vivent dans le ménage sans faire partie de l''unité d''assistance.</p></body></html>'),
+  (104, 3, 'Altri membri dell''economia domestica', '<html><head><title>Altri membri dell''economia domestica</title></head><body><h3>Altri membri dell''economia domestica</h3><p>Persone che vivono nell''economia domestica senza far parte dell''unità di sostegno.</p></body></html>'),
+  (105, 1, 'Wohnsituation', '<html><head><title>Wohnsituation</title></head><body><h3>Wohnsituation</h3><p>Wohnstatus, Wohnungsgrösse und Mietkosten.</p></body></html>'),
+  (105, 2, 'Logement', '<html><head><title>Logement</title></head><body><h3>Logement</h3><p>Statut du logement, taille du logement et loyer.</p></body></html>'),
+  (105, 3, 'Alloggio', '<html><head><title>Alloggio</title></head><body><h3>Alloggio</h3><p>Statuto dell''alloggio, grandezza dell''alloggio e pigione.</p></body></html>'),
+  (106, 1, 'Arbeit und Ausbildung', '<html><head><title>Arbeit und Ausbildung</title></head><body><h3>Arbeit und Ausbildung</h3><p>Erwerbssituation, Beruf und Ausbildung der antragstellenden Person.</p></body></html>'),
+  (106, 2, 'Travail et formation', '<html><head><title>Travail et formation</title></head><body><h3>Travail et formation</h3><p>Situation professionnelle, profession et formation du requérant.</p></body></html>'),
+  (106, 3, 'Lavoro e formazione', '<html><head><title>Lavoro e formazione</title></head><body><h3>Lavoro e formazione</h3><p>Situazione professionale, professione e formazione del richiedente.</p></body></html>'),
+  (107, 1, 'Gesundheit', '<html><head><title>Gesundheit</title></head><body><h3>Gesundheit</h3><p>Krankenversicherung und Pflege im Haushalt.</p></body></html>'),
+  (107, 2, 'Santé', '<html><head><title>Santé</title></head><body><h3>Santé</h3><p>Assurance-maladie et soins dans le ménage.</p></body></html>'),
+  (107, 3, 'Salute', '<html><head><title>Salute</title></head><body><h3>Salute</h3><p>Assicurazione malattie e cure nell''economia domestica.</p></body></html>'),
+  (114, 1, 'Verwaltung der Leistungen', '<html><head><title>Verwaltung der Leistungen</title></head><body><h3>Verwaltung der Leistungen</h3><p>Antrag, Auszahlungen und Abschluss der Leistung. Diese Sektion gilt nicht für die Alimentenbevorschussung.</p></body></html>'),
+  (114, 2, 'Gestion des prestations', '<html><head><title>Gestion des prestations</title></head><body><h3>Gestion des prestations</h3><p>Demande, versements et clôture de la prestation. Cette section ne s''applique pas aux avances sur pensions alimentaires.</p></body></html>'),
+  (114, 3, 'Gestione delle prestazioni', '<html><head><title>Gestione delle prestazioni</title></head><body><h3>Gestione delle prestazioni</h3><p>Domanda, versamenti e chiusura della prestazione. Questa sezione non vale per l''anticipo alimenti.</p></body></html>'),
+  (115, 1, 'Verwaltung der Leistungen (ALBV)', '<html><head><title>Verwaltung der Leistungen (ALBV)</title></head><body><h3>Verwaltung der Leistungen (ALBV)</h3><p>Antrag, Auszahlungen und Abschluss der Alimentenbevorschussung, je Person.</p></body></html>'),
+  (115, 2, 'Gestion des prestations (AVPA)', '<html><head><title>Gestion des prestations (AVPA)</title></head><body><h3>Gestion des prestations (AVPA)</h3><p>Demande, versements et clôture des avances sur pensions alimentaires, par personne.</p></body></html>'),
+  (115, 3, 'Gestione delle prestazioni (AA)', '<html><head><title>Gestione delle prestazioni (AA)</title></head><body><h3>Gestione delle prestazioni (AA)</h3><p>Domanda, versamenti e chiusura dell''anticipo alimenti, per persona.</p></body></html>'),
+  (1001, 1, 'Leistungsart', '<html><head><title>V1.00 Leistungsart</title></head><body><h3>Leistungsart</h3><p>Art der Sozialleistung, die das Dossier beschreibt. Sie bestimmt, welche Sektionen und Felder gelten; ein Wechsel ist nur innerhalb derselben Leistungsklasse möglich.</p><p>Var 1.00</p></body></html>'),
+  (1001, 2, 'Type de prestation', '<html><head><title>V1.00 Type de prestation</title></head><body><h3>Type de prestation</h3><p>Type de prestation sociale décrite par le dossier. Il détermine les sections et champs applicables ; un changement n''est possible qu''au sein de la même classe de prestations.</p><p>Var 1.00</p></body></html>'),
+  (1001, 3, 'Tipo di prestazione', '<html><head><title>V1.00 Tipo di prestazione</title></head><body><h3>Tipo di prestazione</h3><p>Tipo di prestazione sociale descritta dall''incarto. Determina le sezioni e i campi applicabili; un cambiamento è possibile solo all''interno della stessa classe di prestazioni.</p><p>Var 1.00</p></body></html>'),
+  (1002, 1, 'Erhebungsjahr', '<html><head><title>V1.01 Erhebungsjahr</title></head><body><h3>Erhebungsjahr</h3><p>Jahr, für das die Angaben des Dossiers erhoben werden.</p><p>Var 1.01</p></body></html>'),
+  (1002, 2, 'Année d''enquête', '<html><head><title>V1.01 Année d''enquête</title></head><body><h3>Année d''enquête</h3><p>Année pour laquelle les données du dossier sont relevées.</p><p>Var 1.01</p></body></html>'),
+  (1002, 3, 'Anno di rilevazione', '<html><head><title>V1.01 Anno di rilevazione</title></head><body><h3>Anno di rilevazione</h3><p>Anno per il quale sono rilevati i dati dell''incarto.</p><p>Var 1.01</p></body></html>'),
+  (1003, 1, 'Name', '<html><head><title>V2.01 Name</title></head><body><h3>Name</h3><p>Familienname der antragstellenden Person.</p><p>Var 2.01</p></body></html>'),
+  (1003, 2, 'Nom', '<html><head><title>V2.01 Nom</title></head><body><h3>Nom</h3><p>Nom de famille du requérant.</p><p>Var 2.01</p></body></html>'),
+  (1003, 3, 'Cognome', '<html><head><title>V2.01 Cognome</title></head><body><h3>Cognome</h3><p>Cognome del richiedente.</p><p>Var 2.01</p></body></html>'),
+  (1004, 1, 'Postleitzahl', '<html><head><title>V2.06 Postleitzahl</title></head><body><h3>Postleitzahl</h3><p>Postleitzahl des zivilrechtlichen Wohnsitzes. Ort und politische Gemeinde werden aus der Postleitzahl bestimmt; die Suche listet die Orte des Erhebungsjahres.</p><p>Var 2.06</p></body></html>'),
+  (1004, 2, 'Numéro postal', '<html><head><title>V2.06 Numéro postal</title></head><body><h3>Numéro postal</h3><p>Numéro postal du domicile civil. La localité et la commune politique sont déterminées à partir du numéro postal ; la recherche liste les localités de l''année d''enquête.</p><p>Var 2.06</p></body></html>'),
+  (1004, 3, 'Numero postale', '<html><head><title>V2.06 Numero postale</title></head><body><h3>Numero postale</h3><p>Numero postale del domicilio civile. La località e il comune politico sono determinati dal numero postale; la ricerca elenca le località dell''anno di rilevazione.</p><p>Var 2.06</p></body></html>'),
+  (1005, 1, 'Geburtsdatum', '<html><head><title>V4.01 Geburtsdatum</title></head><body><h3>Geburtsdatum</h3><p>Geburtsdatum der antragstellenden Person (tt.mm.jjjj).</p><p>Var 4.01</p></body></html>'),
+  (1005, 2, 'Date de naissance', '<html><head><title>V4.01 Date de naissance</title></head><body><h3>Date de naissance</h3><p>Date de naissance du requérant (jj.mm.aaaa).</p><p>Var 4.01</p></body></html>'),
+  (1005, 3, 'Data di nascita', '<html><head><title>V4.01 Data di nascita</title></head><body><h3>Data di nascita</h3><p>Data di nascita del richiedente (gg.mm.aaaa).</p><p>Var 4.01</p></body></html>'),
+  (1006, 1, 'Geschlecht', '<html><head><title>V4.02 Geschlecht</title></head><body><h3>Geschlecht</h3><p>Geschlecht der antragstellenden Person.</p><p>Var 4.02</p></body></html>'),
+  (1006, 2, 'Sexe', '<html><head><title>V4.02 Sexe</title></head><body><h3>Sexe</h3><p>Sexe du requérant.</p><p>Var 4.02</p></body></html>'),
+  (1006, 3, 'Sesso', '<html><head><title>V4.02 Sesso</title></head><body><h3>Sesso</h3><p>Sesso del richiedente.</p><p>Var 4.02</p></body></html>'),
+  (1007, 1, 'Erlernter Beruf', '<html><head><title>V7.09 Erlernter Beruf</title></head><body><h3>Erlernter Beruf</h3><p>Zuletzt erlernter Beruf; über die Suche wählbar. «Keinen», wenn kein Beruf erlernt wurde.</p><p>Var 7.09</p></body></html>'),
+  (1007, 2, 'Profession apprise', '<html><head><title>V7.09 Profession apprise</title></head><body><h3>Profession apprise</h3><p>Dernière profession apprise ; à choisir par la recherche. «Aucune» si aucune profession n''a été apprise.</p><p>Var 7.09</p></body></html>'),
+  (1007, 3, 'Professione appresa', '<html><head><title>V7.09 Professione appresa</title></head><body><h3>Professione appresa</h3><p>Ultima professione appresa; da scegliere con la ricerca. «Nessuna» se non è stata appresa alcuna professione.</p><p>Var 7.09</p></body></html>'),
+  (1008, 1, 'Berufliche Tätigkeit', '<html><head><title>V7.10 Berufliche Tätigkeit</title></head><body><h3>Berufliche Tätigkeit</h3><p>Letzte oder gegenwärtige berufliche Tätigkeit; über die Suche wählbar.</p><p>Var 7.10</p></body></html>'),
+  (1008, 2, 'Activité professionnelle', '<html><head><title>V7.10 Activité professionnelle</title></head><body><h3>Activité professionnelle</h3><p>Dernière activité professionnelle ou activité actuelle ; à choisir par la recherche.</p><p>Var 7.10</p></body></html>'),
+  (1008, 3, 'Attività professionale', '<html><head><title>V7.10 Attività professionale</title></head><body><h3>Attività professionale</h3><p>Ultima attività professionale o attività attuale; da scegliere con la ricerca.</p><p>Var 7.10</p></body></html>');
+insert into str_datenkatalog (feldnr, varno) values
+  ('V01.00', '1.00'), ('V01.01;gem_slt', '1.01'), ('V01.01;j', '1.01'), ('V01.02', '1.02'), ('V01.03', '1.03'),
+  ('V01.04', '1.04'), ('V01.05', '1.05'), ('V02.01', '2.01'), ('V02.02', '2.02'), ('V02.03', '2.03'),
+  ('V02.04', '2.04'), ('V02.05', '2.05'), ('V02.06', '2.06'), ('V02.07;ort', '2.07'), ('V03.01', '3.01'),
+  ('V03.02;ort', '3.02'), ('V03.03', '3.03'), ('V03.04;ort', '3.04'), ('V03.05', '3.05'), ('V03.05;chk', '3.05'),
+  ('V03.06', '3.06'), ('V03.06;chk', '3.06'), ('V03.07', '3.07'), ('V03.08', '3.08'), ('V03.08;chk', '3.08'),
+  ('V03.09', '3.09'), ('V03.10', '3.10'), ('V03.10;chk', '3.10'), ('V03.11', '3.11'), ('V03.12', '3.12'),
+  ('V04.01', '4.01'), ('V04.02', '4.02'), ('V04.03', '4.03'), ('V04.04', '4.04'), ('V04.05', '4.05'),
+  ('V04.06', '4.06'), ('V04.06;chk', '4.06'), ('V04.07', '4.07'), ('V04.08', '4.08'), ('V04.09', '4.09'),
+  ('V04.10', '4.10'), ('V04.11', '4.11'), ('V05.i.1', '5.i.1'), ('V05.i.10', '5.i.10'), ('V05.i.11', '5.i.11'),
+  ('V05.i.12', '5.i.12'), ('V05.i.2', '5.i.2'), ('V05.i.3', '5.i.3'), ('V05.i.4', '5.i.4'), ('V05.i.5', '5.i.5'),
+  ('V05.i.6', '5.i.6'), ('V05.i.7', '5.i.7'), ('V05.i.8', '5.i.8'), ('V05.i.9', '5.i.9'), ('V05.p.01', '5.p.01'),
+  ('V05.p.02', '5.p.02'), ('V05.p.03', '5.p.03'), ('V05.p.03;1', '5.p.03'), ('V05.p.04', '5.p.04'), ('V05.p.05', '5.p.05'),
+  ('V05.p.06', '5.p.06'), ('V05.p.07', '5.p.07'), ('V05.p.07;chk', '5.p.07'), ('V05.p.08', '5.p.08'), ('V05.p.09', '5.p.09'),
+  ('V05.p.101', '5.p.101'), ('V05.p.102', '5.p.102'), ('V05.p.103', '5.p.103'), ('V05.p.104', '5.p.104'), ('V05.p.11', '5.p.11'),
+  ('V05.p.12', '5.p.12'), ('V05.p.13', '5.p.13'), ('V05.p.14', '5.p.14'), ('V05.p.15', '5.p.15'), ('V05.p.16', '5.p.16'),
+  ('V06.01', '6.01'), ('V06.02', '6.02'), ('V06.03', '6.03'), ('V06.04', '6.04'), ('V07.011', '7.011'),
+  ('V07.012', '7.012'), ('V07.013', '7.013'), ('V07.014', '7.014'), ('V07.021', '7.021'), ('V07.022', '7.022'),
+  ('V07.03', '7.03'), ('V07.04', '7.04'), ('V07.05', '7.05'), ('V07.06', '7.06'), ('V07.07', '7.07'),
+  ('V07.08', '7.08'), ('V07.09', '7.09'), ('V07.09;chk', '7.09'), ('V07.10', '7.10'), ('V07.10;chk', '7.10'),
+  ('V07.11', '7.11'), ('V07.12', '7.12'), ('V07.13', '7.13'), ('V07.14', '7.14'), ('V07.15', '7.15'),
+  ('V08.01', '8.01'), ('V08.02', '8.02'), ('V08.03', '8.03'), ('V09.01', '9.01'), ('V09.02', '9.02'),
+  ('V09.04', '9.04'), ('V09.05', '9.05'), ('V09.061', '9.061'), ('V09.062', '9.062'), ('V10.012', '10.012'),
+  ('V10.20', '10.20'), ('V10.211', '10.211'), ('V10.212', '10.212'), ('V10.213', '10.213'), ('V10.221', '10.221'),
+  ('V10.222', '10.222'), ('V10.223', '10.223'), ('V10.231', '10.231'), ('V10.232', '10.232'), ('V10.30', '10.30'),
+  ('V11.p.012', '11.p.012'), ('V11.p.211', '11.p.211'), ('V11.p.212', '11.p.212'), ('V11.p.221', '11.p.221'), ('V11.p.222', '11.p.222'),
+  ('V11.p.231', '11.p.231'), ('V11.p.232', '11.p.232'), ('V12.20', '12.20'), ('V12.21', '12.21'), ('V13.011', '13.011'),
+  ('V13.012', '13.012'), ('V13.021', '13.021'), ('V13.022', '13.022'), ('V13.03', '13.03'), ('V13.041', '13.041'),
+  ('V13.042', '13.042'), ('V14.27', '14.27'), ('V14.28', '14.28'), ('V15.01', '15.01'), ('V15.02', '15.02'),
+  ('V15.03', '15.03'), ('V15.04', '15.04'), ('V15.0401', '15.0401'), ('V15.0402', '15.0402'), ('V15.0403', '15.0403'),
+  ('V15.0404', '15.0404'), ('V15.0405', '15.0405'), ('V15.0406', '15.0406'), ('V15.0407', '15.0407'), ('V15.0408', '15.0408'),
+  ('V15.0409', '15.0409'), ('V15.0410', '15.0410'), ('V15.0411', '15.0411'), ('V15.0412', '15.0412'), ('V15.0413', '15.0413'),
+  ('V15.0414', '15.0414'), ('V15.0415', '15.0415'), ('V15.0416', '15.0416'), ('V15.0417', '15.0417'), ('V15.0418', '15.0418'),
+  ('V15.051', '15.051'), ('V15.052', '15.052'), ('V15.06', '15.06'), ('V15.08', '15.08'), ('V15.09', '15.09'),
+  ('V15.11', '15.11'), ('V15.12', '15.12'), ('V15.13', '15.13'), ('V15.14', '15.14'), ('V15.15', '15.15'),
+  ('V15.16', '15.16'), ('V15.17', '15.17'), ('V15.18', '15.18'), ('V15.19', '15.19'), ('V15.20', '15.20'),
+  ('V15.21', '15.21'), ('V15.22', '15.22'), ('V16.01', '16.01'), ('V16.02', '16.02'), ('V16.03', '16.03'),
+  ('V16.04', '16.04'), ('V16.05', '16.05'), ('V40.0.1', '40.0.1'), ('V40.0.11', '40.0.11'), ('V40.0.12', '40.0.12'),
+  ('V40.0.13', '40.0.13'), ('V40.0.14', '40.0.14'), ('V40.0.15', '40.0.15'), ('V40.p.1', '40.p.1'), ('V40.p.11', '40.p.11'),
+  ('V40.p.12', '40.p.12'), ('V40.p.13', '40.p.13'), ('V40.p.14', '40.p.14'), ('V40.p.15', '40.p.15'), ('V99.01', '99.01'),
+  ('V99.02', '99.02'), ('V99.03', '99.03'), ('V99.04', '99.04'), ('V99.06;chk', '99.06'), ('V99.07', '99.07'),
+  ('V99.10', '99.10'), ('V99.12', '99.12'), ('V99.13', '99.13'), ('V99.14', '99.14'), ('V99.19', '99.19'),
+  ('V99.20', '99.20'), ('V99.p.03', '99.p.03'), ('V99.p.06;chk', '99.p.06');
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('BUTTON_ALLE_BEMUEHUNGEN_LOESCHEN', 1, 'Alle Bemühungen löschen'), ('BUTTON_ALLE_ZULAGEN_LOESCHEN', 1, 'Alle Zulagen löschen'), ('BUTTON_ANFANGSZUSTAND_JETZT_KLASSIEREN', 1, 'Anfangszustand jetzt klassieren'),
+  ('BUTTON_BETRAEGE_LOESCHEN', 1, 'Beträge löschen'), ('BUTTON_MITGLIED_LOESCHEN', 1, 'Mitglied löschen'), ('BUTTON_NEUES_MITGLIED', 1, 'Neues Mitglied'),
+  ('BUTTON_TOTAL_UEBERTRAGEN', 1, 'Total übertragen in Gesamter Auszahlungsbetrag'), ('BUTTON_UPI', 1, 'UPI'), ('LABEL_ALLE_MITGLIEDER_DES_HAUSHALTES', 1, 'Alle Mitglieder des Haushaltes'),
+  ('LABEL_AM_STICHTAG_ZU_BEANTWORTEN', 1, 'Am Stichtag oder bei Abschluss des Dossiers zu beantworten'), ('LABEL_ANDERE_UND_ZWAR', 1, 'Andere, und zwar:'), ('LABEL_ANTRAGSTELLENDE_PERSON', 1, 'Antragstellende Person'),
+  ('LABEL_ARBEIT_UND_AUSBILDUNG', 1, 'Arbeit und Ausbildung'), ('LABEL_AUFENTHALTSORT', 1, 'Aufenthaltsort, wenn anders als Wohnsitz'), ('LABEL_BETRAG', 1, 'Betrag:'),
+  ('LABEL_BUDGET', 1, 'Budget'), ('LABEL_EINKOMMEN_TOTAL', 1, 'Einkommen Total'), ('LABEL_EINNAHMEN_WEITERE_MITGLIEDER', 1, 'Einnahmen weiterer Mitglieder der UE'),
+  ('LABEL_FINANZIELLE_BELASTUNGEN', 1, 'Finanzielle Belastungen der UE'), ('LABEL_FINANZ_BERUF_FAMILIE', 1, 'Finanz / Beruf / Familie'), ('LABEL_GESUNDHEIT', 1, 'Gesundheit'),
+  ('LABEL_GESUNDHEIT_WOHNEN', 1, 'Gesundheit / Unterkunft'), ('LABEL_INTEGRATIONSZULAGEN', 1, 'Integrationszulagen'), ('LABEL_KEINE_LEISTUNG', 1, 'Keine Leistung:'),
+  ('LABEL_KOSTEN_KRANKENVERSICHERUNG_GESAMTE_UE', 1, 'Kosten Krankenversicherung (gesamte UE):'), ('LABEL_KRANKENVERSICHERUNG_ANTRAGSTELLENDEN_PERSON', 1, 'Krankenversicherung der antragstellenden Person:'), ('LABEL_LETZTES_MUTATIONSDATUM', 1, 'Letztes Mutationsdatum:'),
+  ('LABEL_LETZTE_SPEICHERNDE_PERSON', 1, 'Letzte speichernde Person:'), ('LABEL_MATERIELLE_GRUNDSICHERUNG', 1, 'Materielle Grundsicherung'), ('LABEL_MONATLICHER_BRUTTOBEDARF', 1, 'Monatlicher Bruttobedarf'),
+  ('LABEL_MONATLICHER_BRUTTOBEDARF_TOTAL', 1, 'Monatlicher Bruttobedarf Total'), ('LABEL_MONATLICHE_ZAHLUNGEN', 1, 'Monatliche Zahlungen'), ('LABEL_NUR_WENN_AUSZAHLUNG_LAENGER_ALS_6_MONATE', 1, 'Nur wenn letzte Auszahlung länger als 6 Monate zurückliegt:'),
+  ('LABEL_SFR', 1, 'Sfr.'), ('LABEL_SITUATIONSBEDINGTE_LEISTUNGEN', 1, 'Situationsbedingte Leistungen'), ('LABEL_SONSTIGES', 1, 'Sonstiges'),
+  ('LABEL_SOZIALE_GRUENDE_ODER_MASSNAHMEN', 1, 'Soziale Gründe oder Massnahmen'), ('LABEL_SOZIALES_STATIONAERE_EINRICHTUNG', 1, 'Soziales / stationäre Einrichtung'), ('LABEL_SUMME_INTEGRATIONSZULAGE_PLUS_EINKOMMENSBETR', 1, 'Summe Integrationszulage plus Einkommensfreibetrag:'), ('LABEL_TOTAL', 1, 'Total:'),
+  ('LABEL_TOTAL_UE', 1, 'Total Erwerbseinkommen der Unterstützungseinheit:'), ('LABEL_UNTERSTUETZUNGSWOHNSITZ', 1, 'Unterstützungswohnsitz, wenn anders als Wohnsitz'), ('LABEL_UPI_ERLAEUTERUNG', 1, 'Ist die Sozialversicherungsnummer nicht angegeben, müssen folgende Felder für die Suche ausgefüllt sein: Name, Vorname, Geburtsdatum, Nationalität, Geburtsort und Geburtsland.'),
+  ('LABEL_VERWALTUNG_LEISTUNGEN', 1, 'Verwaltung Leistungen'), ('LABEL_VERWALTUNG_LEISTUNGEN_ALBV', 1, 'Verwaltung Leistungen ALBV'), ('LABEL_WEITERE_MITGLIEDER_DES_HAUSHALTES', 1, 'Weitere Mitglieder des Haushaltes (ausserhalb der UE)'),
+  ('LABEL_WEITERE_MITGLIEDER_IN_DER_UE', 1, 'Weitere Mitglieder der Unterstützungseinheit (UE)'), ('LABEL_WOHNSITUATION', 1, 'Wohnsituation'), ('LABEL_ZIVILRECHTLICHER_WOHNSITZ', 1, 'Zivilrechtlicher Wohnsitz'),
+  ('TAB_ANTRAGSTELLENDE_PERSON', 1, '1. Antragstellende Person'), ('TAB_ARBEIT', 1, '2. Arbeit'), ('TAB_DEMOGRAFIE_WEITERER_MITGLIEDER', 1, 'Demografie weiterer Mitglieder der UE'),
+  ('TAB_FAMILIE', 1, '3. Familie'), ('TAB_FINANZEN', 1, '1. Finanzen'), ('TAB_GESUNDHEIT', 1, '1. Gesundheit'),
+  ('TAB_NUR_PERSONEN_UEBER_14_JAHRE', 1, 'Nur Personen über 14 Jahre'), ('TAB_SONSTIGES', 1, '3. Sonstiges'), ('TAB_SOZIALER_BEREICH', 1, '1. Sozialer Bereich/Diverse'),
+  ('TAB_VERMITTLUNG_ZUR_UNTERBRINGUNG', 1, '2. Vermittlung zur Unterbringung in eine stationäre Einrichtung'), ('TAB_WOHNEN', 1, '2. Wohnen'), ('TAB_WOHNSITZ', 1, '2. Wohnsitz'),
+  ('V01.00', 1, 'Leistungsart'), ('V01.01;gem_slt', 1, 'Gemeindecode/Institutionscode'), ('V01.01;j', 1, 'Erhebungsjahr'),
+  ('V01.02', 1, 'Aufnahmedatum'), ('V01.03', 1, 'Kennnummer der antragstellenden Person (AHV-Nummer)'), ('V01.04', 1, 'Datum des Beginns der Anspruchberechtigung'),
+  ('V01.05', 1, 'Sozialversicherungsnummer der antragstellenden Person (neue AHV-Nummer)'), ('V02.01', 1, 'Name'), ('V02.02', 1, 'Vorname'),
+  ('V02.03', 1, 'Früherer Name'), ('V02.04', 1, 'Strasse, Nummer'), ('V02.06', 1, 'Postleitzahl'),
+  ('V02.07;ort', 1, 'Name / Politischer Name / Kanton'), ('V03.01', 1, 'Postleitzahl'), ('V03.02;ort', 1, 'Name / Politischer Name / Kanton'),
+  ('V03.03', 1, 'Postleitzahl'), ('V03.04;ort', 1, 'Name / Politischer Name / Kanton'), ('V03.05', 1, 'Bürgerort bzw. Ausländer/in'),
+  ('V03.05;chk', 1, 'Ausland'), ('V03.06', 1, 'Wohnhaft in der Gemeinde seit (Jahr)'), ('V03.06;chk', 1, 'In Gemeinde seit mehr als 2 Jahren'),
+  ('V03.07', 1, 'Tag/Monat'), ('V03.08', 1, 'Zuzug in die Gemeinde von (Gemeinde)'), ('V03.08;chk', 1, 'Zuzug aus Ausland'),
+  ('V03.09', 1, 'Zuzug in die Gemeinde von (Land)'), ('V03.10', 1, 'Wohnhaft im Kanton seit (Jahr)'), ('V03.10;chk', 1, 'Im Kanton seit mehr als 2 Jahren'),
+  ('V03.11', 1, 'Tag/Monat'), ('V03.12', 1, 'Zuzug in den Kanton von'), ('V04.01', 1, 'Geburtsdatum (tt.mm.jjjj)'),
+  ('V04.02', 1, 'Geschlecht'), ('V04.03', 1, 'Zivilstand'), ('V04.04', 1, 'Nationalität'),
+  ('V04.05', 1, 'Aufenthaltsstatus'), ('V04.06', 1, 'In der Schweiz seit wann'), ('V04.06;chk', 1, 'Seit Geburt'),
+  ('V04.07', 1, 'Lebt im Haushalt allein'), ('V04.08', 1, 'Personen im gesamten Haushalt'), ('V04.09', 1, 'Personen in Unterstützungseinheit'),
+  ('V04.10', 1, 'Geburtsort'), ('V04.11', 1, 'Geburtsland'), ('V05.i.1', 1, 'Beziehungstyp zur antragstellenden Person'),
+  ('V05.i.10', 1, 'Nationalität'), ('V05.i.11', 1, 'Geburtsort'), ('V05.i.12', 1, 'Geburtsland'),
+  ('V05.i.2', 1, 'Separate Unterstützung (eigenes Dossier)'), ('V05.i.3', 1, 'Kennnummer des HH-Mitglieds (AHV-Nummer)'), ('V05.i.4', 1, 'Sozialversicherungsnummer des HH-Mitglieds (neue AHV-Nummer)'),
+  ('V05.i.5', 1, 'Name'), ('V05.i.6', 1, 'Vorname'), ('V05.i.7', 1, 'Früherer Name'),
+  ('V05.i.8', 1, 'Geschlecht'), ('V05.i.9', 1, 'Geburtsdatum (tt.mm.jjjj)'), ('V05.p.01', 1, 'Beziehungstyp zur antragstellenden Person'),
+  ('V05.p.02', 1, 'Geschlecht'), ('V05.p.03', 1, 'Geburtsjahr'), ('V05.p.03;1', 1, 'Tag und Monat'),
+  ('V05.p.04', 1, 'Zivilstand'), ('V05.p.05', 1, 'Nationalität'), ('V05.p.06', 1, 'Aufenthaltsstatus'),
+  ('V05.p.07', 1, 'In der Schweiz seit wann'), ('V05.p.07;chk', 1, 'Seit Geburt'), ('V05.p.08', 1, 'Sozialversicherungsnummer (neue AHV-Nummer)'),
+  ('V05.p.09', 1, 'Höchste abgeschlossene Ausbildung'), ('V05.p.101', 1, 'Erwerbsituation'), ('V05.p.102', 1, 'Erwerbsituation'),
+  ('V05.p.103', 1, 'Erwerbsituation'), ('V05.p.104', 1, 'Erwerbsituation'), ('V05.p.11', 1, 'Beschäftigungsgrad'),
+  ('V05.p.12', 1, 'Name'), ('V05.p.13', 1, 'Vorname'), ('V05.p.14', 1, 'Früherer Name'),
+  ('V05.p.15', 1, 'Geburtsort'), ('V05.p.16', 1, 'Geburtsland'), ('V06.01', 1, 'Wohnstatus'),
+  ('V06.02', 1, 'Wohnungsgrösse gesamt'), ('V06.03', 1, 'Mietkosten ganze Wohnung'), ('V06.04', 1, 'Mietkosten anteilsmässig'),
+  ('V07.011', 1, 'Erwerbsituation'), ('V07.012', 1, 'Erwerbsituation'), ('V07.013', 1, 'Erwerbsituation'),
+  ('V07.014', 1, 'Erwerbsituation'), ('V07.021', 1, 'Normalarbeitszeit pro Woche'), ('V07.022', 1, 'Keine regelmassige Arbeitszeit'),
+  ('V07.03', 1, 'Beschäftigungsgrad'), ('V07.04', 1, 'Hauptgrund für Teilzeit'), ('V07.05', 1, 'Weiterer Grund für Teilzeit'),
+  ('V07.06', 1, 'Stempelbeginn (tt.mm.jjjj)'), ('V07.07', 1, 'Ausgesteuert'), ('V07.08', 1, 'Ausgesteuert seit (tt.mm.jjjj)'),
+  ('V07.09', 1, 'Erlernter Beruf'), ('V07.09;chk', 1, 'Keinen'), ('V07.10', 1, 'Letzte oder gegenwärtige berufliche Tätigkeit'),
+  ('V07.10;chk', 1, 'Keine'), ('V07.11', 1, 'Branche'), ('V07.12', 1, 'Wie oft in den letzten drei Jahren arbeitslos'),
+  ('V07.13', 1, 'Höchste abgeschlossene Ausbildung'), ('V07.14', 1, 'Eine Ausbildung vor dem Abschluss abgebrochen'), ('V07.15', 1, 'Letzte abgebrochene Ausbildung'),
+  ('V08.01', 1, 'IV-Eingliederungsmassnahmen'), ('V08.02', 1, 'Pflegebedürftige Personen im Haushalt insgesamt'), ('V08.03', 1, 'Pflege oder Betreuung durch'),
+  ('V09.01', 1, 'Krankenversicherung Grundversicherung'), ('V09.02', 1, 'Krankenversicherung Zusatzversicherung'), ('V09.04', 1, 'Krankenkasse Name'),
+  ('V09.05', 1, 'Krankenversicherungsprämie ganze UE'), ('V09.061', 1, 'Krankenkassenprämienzuschuss (IPV) ganze UE'), ('V10.012', 1, 'Erwerbs-einkommen'),
+  ('V10.20', 1, 'Anwendung SKOS-Richtlinien 2005'), ('V10.211', 1, 'Integrationszulage mit Hindernis (MIZ)'), ('V10.213', 1, 'Grund der Massnahme'),
+  ('V10.221', 1, 'Integrationszulage ohne Hindernis (IZU)'), ('V10.223', 1, 'Grund der Massnahme'), ('V10.231', 1, 'Einkommensfreibetrag (EFB)'),
+  ('V10.30', 1, 'Erhalten weitere Mitglieder der Unterstützungseinheit Erwerbseinkommen, Sozialversicherungsleistung oder Unterhaltsbeiträge?'), ('V13.011', 1, 'Weitere Versicherungsprämien'), ('V13.021', 1, 'Schuldenbelastung inkl. Steuerschulden (Schätzung)'),
+  ('V13.03', 1, 'Einkommenspfändung'), ('V13.041', 1, 'Unterhaltsbeitrag an Ehepartner bzw. Kinder'), ('V15.01', 1, 'Antrag'),
+  ('V15.02', 1, 'Frühere Unterstützung'), ('V15.03', 1, 'Dauer der letzten Unterstützung'), ('V15.04', 1, 'Bruttobedarf der Unterstützungseinheit'),
+  ('V15.0401', 1, 'Grundbedarf I'), ('V15.0402', 1, 'Zuschlag zum Grundbedarf I'), ('V15.0403', 1, 'Grundbedarf II'),
+  ('V15.0404', 1, 'Angerechnete Miet-/Wohnkosten'), ('V15.0405', 1, 'Medizinische Grundversorgung'), ('V15.0406', 1, 'Allgemeine Erwerbsunkosten (Pauschale)'),
+  ('V15.0407', 1, 'Spezielle Erwerbsunkosten'), ('V15.0408', 1, 'Kosten für Kinderbetreuung'), ('V15.0409', 1, 'Schule und Erstausbildung'),
+  ('V15.0410', 1, 'Therapie-, Klinik- oder Heimkosten'), ('V15.0411', 1, 'Pauschale für Personen in stationären Einrichtungen (Sackgeld)'), ('V15.0412', 1, 'Weitere sonstige Leistungen'),
+  ('V15.0413', 1, 'Grundbedarf'), ('V15.0414', 1, 'Minus: Sanktion'), ('V15.0415', 1, 'Total der Minimalen Integrationszulagen'),
+  ('V15.0416', 1, 'Total der Integrationszulagen für Nichterwerbstätige'), ('V15.0417', 1, 'Total der Einkommensfreibeträge EFB'), ('V15.0418', 1, 'Effektive Erwerbsunkosten'),
+  ('V15.051', 1, 'Berechneter Nettobedarf gemäss SKOS'), ('V15.052', 1, 'Zugesprochene Leistung'), ('V15.06', 1, 'Datum der ersten Auszahlung (mm.jjjj)'),
+  ('V15.08', 1, 'Gesamter Auszahlungsbetrag seit Jahresbeginn'), ('V15.09', 1, 'Gesamter Auszahlungsbetrag seit Jahresbeginn Krankheitskosten'), ('V15.11', 1, 'Januar'),
+  ('V15.12', 1, 'Februar'), ('V15.13', 1, 'März'), ('V15.14', 1, 'April'),
+  ('V15.15', 1, 'Mai'), ('V15.16', 1, 'Juni'), ('V15.17', 1, 'Juli'),
+  ('V15.18', 1, 'August'), ('V15.19', 1, 'September'), ('V15.20', 1, 'Oktober'),
+  ('V15.21', 1, 'November'), ('V15.22', 1, 'Dezember'), ('V16.01', 1, 'Hat die UE für den Monat Dezember eine Zahlung erhalten'),
+  ('V16.02', 1, 'Datum der letzten Auszahlung (mm.jjjj)'), ('V16.03', 1, 'Auszahlungsbeträge als Überbrückung vorrangiger Leistungen gewährt'), ('V16.04', 1, 'Hauptgrund für die Beendigung der Unterstützungszahlung'),
+  ('V16.05', 1, 'Dossier abgeschlossen am (mm.jjjj)'), ('V40.0.1', 1, 'Antragsart'), ('V40.0.11', 1, 'Zugesprochene Leistung'),
+  ('V40.0.12', 1, 'Datum erste Zahlung (mm.jjjj)'), ('V40.0.13', 1, 'Gesamter Auszahlungsbetrag seit Jahresbeginn'), ('V40.0.14', 1, 'Hat die Person für den Monat Dezember eine Zahlung erhalten'),
+  ('V40.0.15', 1, 'Datum letzte Zahlung (mm.jjjj)'), ('V99.01', 1, 'Evsara benutzende Person'), ('V99.10', 1, 'Total Einnahmen aller weiteren Mitglieder der Unterstützungseinheit'),
+  ('V99.12', 1, 'Total Einkommen UE'), ('V99.13', 1, 'Total'), ('V99.14', 1, 'Geburtsjahr');
+update str_datenkatalog set help_id = h.help_id from (values ('V01.00', 1001), ('V01.01;j', 1002), ('V02.01', 1003), ('V02.06', 1004), ('V04.01', 1005), ('V04.02', 1006), ('V07.09', 1007), ('V07.10', 1008)) h (feldnr, help_id) where str_datenkatalog.feldnr = h.feldnr;
+insert into str_filterfarbe (feldnr, leistungsfilter_id, filterfarbe) values
+  ('V01.00', 1, 'rot'), ('V01.01;gem_slt', 1, 'rot'), ('V01.01;j', 1, 'rot'), ('V01.02', 1, 'rot'),
+  ('V01.04', 1, 'rotgelb'), ('V01.05', 1, 'rot'), ('V02.01', 1, 'rot'), ('V02.02', 1, 'rot'),
+  ('V02.06', 1, 'rot'), ('V03.05', 1, 'rot'), ('V04.01', 1, 'rot'), ('V04.02', 1, 'rot'),
+  ('V04.03', 1, 'rot'), ('V04.04', 1, 'rot'), ('V04.05', 1, 'rot'), ('V04.07', 1, 'rot'),
+  ('V04.08', 1, 'rot'), ('V04.09', 1, 'rot'), ('V04.10', 1, 'tuerkisgrau'), ('V06.01', 1, 'rot'),
+  ('V07.011', 1, 'rot'), ('V07.09', 1, 'rotgelb'), ('V07.10', 1, 'rotgelb'), ('V99.01', 1, 'rot'),
+  ('V01.00', 2, 'rot'), ('V01.01;gem_slt', 2, 'rot'), ('V01.01;j', 2, 'rot'), ('V01.02', 2, 'rot'),
+  ('V01.04', 2, 'rotgelb'), ('V01.05', 2, 'rot'), ('V02.01', 2, 'rot'), ('V02.02', 2, 'rot'),
+  ('V02.06', 2, 'rot'), ('V03.05', 2, 'grau'), ('V04.01', 2, 'rot'), ('V04.02', 2, 'rot'),
+  ('V04.03', 2, 'rot'), ('V04.04', 2, 'rot'), ('V04.05', 2, 'rot'), ('V04.07', 2, 'rot'),
+  ('V04.08', 2, 'rot'), ('V04.09', 2, 'rot'), ('V04.10', 2, 'tuerkisgrau'), ('V06.01', 2, 'rot'),
+  ('V07.011', 2, 'rot'), ('V07.09', 2, 'grau'), ('V07.10', 2, 'rotgelb'), ('V99.01', 2, 'rot'),
+  ('V01.00', 3, 'rot'), ('V01.01;gem_slt', 3, 'rot'), ('V01.01;j', 3, 'rot'), ('V01.02', 3, 'rot'),
+  ('V01.04', 3, 'grau'), ('V01.05', 3, 'rot'), ('V02.01', 3, 'rot'), ('V02.02', 3, 'rot'),
+  ('V02.06', 3, 'rot'), ('V03.05', 3, 'grau'), ('V04.01', 3, 'rot'), ('V04.02', 3, 'rot'),
+  ('V04.03', 3, 'rot'), ('V04.04', 3, 'rot'), ('V04.05', 3, 'rot'), ('V04.07', 3, 'rot'),
+  ('V04.08', 3, 'rot'), ('V04.09', 3, 'rot'), ('V04.10', 3, 'tuerkisgrau'), ('V06.01', 3, 'rot'),
+  ('V07.011', 3, 'rot'), ('V07.09', 3, 'grau'), ('V07.10', 3, 'grau'), ('V99.01', 3, 'rot'),
+  ('V01.00', 4, 'rot'), ('V01.01;gem_slt', 4, 'rot'), ('V01.01;j', 4, 'rot'), ('V01.02', 4, 'grau'),
+  ('V01.04', 4, 'rot'), ('V01.05', 4, 'rot'), ('V02.01', 4, 'rot'), ('V02.02', 4, 'rot'),
+  ('V02.06', 4, 'rot'), ('V03.05', 4, 'rot'), ('V04.01', 4, 'rot'), ('V04.02', 4, 'rot'),
+  ('V04.03', 4, 'grau'), ('V04.04', 4, 'rot'), ('V04.05', 4, 'grau'), ('V04.06', 4, 'grau'),
+  ('V04.07', 4, 'rot'), ('V04.08', 4, 'rot'), ('V04.09', 4, 'rot'), ('V04.10', 4, 'tuerkisgrau'),
+  ('V06.01', 4, 'grau'), ('V07.011', 4, 'grau'), ('V07.09', 4, 'grau'), ('V07.10', 4, 'grau'),
+  ('V99.01', 4, 'rot');
+insert into str_tabsprung (leistungsfilter_id, von_variable, von_sektion_id, nach_variable_nr, nach_sektion_id) values
+  (4, 'V01.01;gem_slt', 101, 'V01.04', 101), (4, 'V04.04', 102, 'V04.10', 102), (1, 'V02.03', 101, 'V02.04', 101), (1, 'V03.12', 101, 'V04.01', 102);
+
+-- administration (issue 14): the Dalrivik variant's rights; institutions with the master data's assignments
+-- (v_sh_zustaendigkeit) for Gemeinde-Institution einrichten; Littau, a municipality merged away (inactive)
+update recht set b_dalrivik = 1 where recht_id between 60 and 64;
+insert into gemeinde (gemeinde_id, name, kanton_id, gmf_status_id, dat_von, dat_bis) values (1058, 'Littau', 3, 'I', '1960-01-01', '2009-12-31');
+insert into sozialleistungstraeger (sozialleistungstraeger_id, name1, adresse1, plz, ort, dat_von, dat_bis, ins_dat, mut_dat, mut_usr) values
+  (4, 'Regionaler Sozialdienst Bern-Biel', 'Predigergasse 5', '3011', 'Bern', '2000-01-01', null, localtimestamp(0), localtimestamp(0), 1),
+  (5, 'Sozialamt Luzern-Littau', 'Obergrundstrasse 1', '6003', 'Luzern', '2000-01-01', '2015-12-31', localtimestamp(0), localtimestamp(0), 1);
+insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemeinde_id, sh_leistungstyp_id, dat_von, dat_bis) values
+  (1, 1, 230, 1, '2000-01-01', null), (2, 1, 230, 25, '2000-01-01', null), (3, 2, 261, 1, '2000-01-01', null), (4, 2, 261, 25, '2000-01-01', null),
+  (5, 3, 355, 1, '2000-01-01', null), (6, 4, 351, 1, '2000-01-01', null), (7, 4, 371, 1, '2000-01-01', '2019-12-31'), (8, 4, 351, 25, '2005-01-01', null),
+  (9, 5, 1061, 1, '2000-01-01', '2015-12-31'), (10, 5, 1058, 1, '2000-01-01', '2009-12-31');
+update key_generator set last_key = 5 where table_name = 'sozialleistungstraeger';
+insert into key_generator (table_name, last_key) values ('zustaendigkeit', 10);
