@@ -1039,3 +1039,104 @@ insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemein
   (9, 5, 1061, 1, '2000-01-01', '2015-12-31'), (10, 5, 1058, 1, '2000-01-01', '2009-12-31');
 update key_generator set last_key = 5 where table_name = 'sozialleistungstraeger';
 insert into key_generator (table_name, last_key) values ('zustaendigkeit', 10);
+
+-- dossier editor: the incomes of a member of the support unit (V11.p.0n1 has the income, V11.p.0n2 its amount per month)
+insert into str_datenkatalog (feldnr, varno) values ('V11.p.011', '11.p.011'), ('V11.p.021', '11.p.021'), ('V11.p.022', '11.p.022'), ('V11.p.031', '11.p.031'), ('V11.p.032', '11.p.032'), ('V11.p.041', '11.p.041'), ('V11.p.042', '11.p.042');
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('V11.p.011', 1, 'Erwerbseinkommen'),
+  ('V11.p.011', 2, 'Revenu d''une activité lucrative'),
+  ('V11.p.011', 3, 'Reddito da attività lucrativa'),
+  ('V11.p.012', 1, 'Erwerbseinkommen (Betrag pro Monat)'),
+  ('V11.p.012', 2, 'Revenu d''une activité lucrative (montant par mois)'),
+  ('V11.p.012', 3, 'Reddito da attività lucrativa (importo mensile)'),
+  ('V11.p.021', 1, 'Sozialversicherungsleistungen'),
+  ('V11.p.021', 2, 'Prestations des assurances sociales'),
+  ('V11.p.021', 3, 'Prestazioni delle assicurazioni sociali'),
+  ('V11.p.022', 1, 'Sozialversicherungsleistungen (Betrag pro Monat)'),
+  ('V11.p.022', 2, 'Prestations des assurances sociales (montant par mois)'),
+  ('V11.p.022', 3, 'Prestazioni delle assicurazioni sociali (importo mensile)'),
+  ('V11.p.031', 1, 'Bedarfsabhängige Leistungen'),
+  ('V11.p.031', 2, 'Prestations sous condition de ressources'),
+  ('V11.p.031', 3, 'Prestazioni legate al bisogno'),
+  ('V11.p.032', 1, 'Bedarfsabhängige Leistungen (Betrag pro Monat)'),
+  ('V11.p.032', 2, 'Prestations sous condition de ressources (montant par mois)'),
+  ('V11.p.032', 3, 'Prestazioni legate al bisogno (importo mensile)'),
+  ('V11.p.041', 1, 'Übrige Einkommen'),
+  ('V11.p.041', 2, 'Autres revenus'),
+  ('V11.p.041', 3, 'Altri redditi'),
+  ('V11.p.042', 1, 'Übrige Einkommen (Betrag pro Monat)'),
+  ('V11.p.042', 2, 'Autres revenus (montant par mois)'),
+  ('V11.p.042', 3, 'Altri redditi (importo mensile)')
+  on conflict do nothing;
+
+-- dossier editor: the measures of the sections Involvierte Fachstellen (V14.nn)
+insert into str_datenkatalog (feldnr, varno) values
+  ('V14.01', '14.01'),
+  ('V14.02', '14.02'),
+  ('V14.03', '14.03'),
+  ('V14.04', '14.04'),
+  ('V14.05', '14.05'),
+  ('V14.06', '14.06'),
+  ('V14.07', '14.07'),
+  ('V14.08', '14.08'),
+  ('V14.09', '14.09'),
+  ('V14.10', '14.10'),
+  ('V14.11', '14.11'),
+  ('V14.12', '14.12'),
+  ('V14.13', '14.13'),
+  ('V14.14', '14.14'),
+  ('V14.15', '14.15'),
+  ('V14.16', '14.16'),
+  ('V14.17', '14.17'),
+  ('V14.18', '14.18'),
+  ('V14.19', '14.19'),
+  ('V14.20', '14.20'),
+  ('V14.21', '14.21'),
+  ('V14.22', '14.22'),
+  ('V14.23', '14.23'),
+  ('V14.24', '14.24'),
+  ('V14.25', '14.25'),
+  ('V14.26', '14.26'),
+  ('V14.29', '14.29'),
+  ('V14.30', '14.30'),
+  ('V14.31', '14.31')
+  on conflict do nothing;
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('V14.01', 1, 'Amtsvormundschaft'),
+  ('V14.02', 1, 'Jugendanwaltschaft'),
+  ('V14.03', 1, 'Jugendamt'),
+  ('V14.04', 1, 'Bewährungshilfe'),
+  ('V14.05', 1, 'Spitex'),
+  ('V14.06', 1, 'Wohnungsvermittlung'),
+  ('V14.07', 1, 'Vermittlung'),
+  ('V14.08', 1, 'Sozialberatung'),
+  ('V14.09', 1, 'Jugendberatung'),
+  ('V14.10', 1, 'Eheberatung'),
+  ('V14.11', 1, 'Familienberatung'),
+  ('V14.12', 1, 'Ausländerberatung'),
+  ('V14.13', 1, 'Rechtsberatung'),
+  ('V14.14', 1, 'Materielle Leistungen'),
+  ('V14.15', 1, 'Schuldenberatung'),
+  ('V14.16', 1, 'Budgetberatung'),
+  ('V14.17', 1, 'Kinderbetreuung'),
+  ('V14.18', 1, 'Opferhilfeberatung'),
+  ('V14.19', 1, 'Berufsberatung'),
+  ('V14.20', 1, 'Weiterbildungsmassnahme'),
+  ('V14.21', 1, 'Gesundheitsberatung'),
+  ('V14.22', 1, 'Alkoholberatung'),
+  ('V14.23', 1, 'Drogenberatung'),
+  ('V14.24', 1, 'Psychiatrische Dienste'),
+  ('V14.25', 1, 'Beschäftigungsmassnahme des RAV'),
+  ('V14.26', 1, 'Beschäftigungsmassnahme der Gemeinde'),
+  ('V14.29', 1, 'Unterbringung der antragstellenden Person'),
+  ('V14.30', 1, 'Unterbringung eines Mitglieds der Unterstützungseinheit'),
+  ('V14.31', 1, 'Unterbringung einer Person im Haushalt')
+  on conflict do nothing;
+
+-- dossier editor: the sections of the incomes and the assets (their fields are not yet on screen)
+insert into sektion (sektion_id, help_id) values (128, null), (129, null), (130, null) on conflict do nothing;
+insert into sektion_bez (sektion_id, sprache_id, bezeichnung) values
+  (128, 1, 'Einnahmen der Unterstützungseinheit'), (128, 2, 'Revenus de l''unité d''assistance'), (128, 3, 'Entrate dell''unità di sostegno'),
+  (129, 1, 'Einnahmen antragstellende Person'), (129, 2, 'Revenus de la personne requérante'), (129, 3, 'Entrate della persona richiedente'),
+  (130, 1, 'Vermögen'), (130, 2, 'Fortune'), (130, 3, 'Patrimonio')
+  on conflict do nothing;

@@ -145,7 +145,7 @@ namespace EVSARA.EntityPanels
             {
                 int nTop = 34 + i * 27;
                 string sVarno = string.Format("V11.p.0{0}", m_Einkommensarten[i]);
-                labelEinkommen[i] = new Label { Name = "labelEinkommen" + m_Einkommensarten[i], Tag = sVarno + "2", Location = new Point(8, nTop + 3), Size = new Size(330, 18) };
+                labelEinkommen[i] = new Label { Name = "labelEinkommen" + m_Einkommensarten[i], Tag = sVarno + "1", Location = new Point(8, nTop + 3), Size = new Size(330, 18) };
                 comboBoxEinkommen[i] = new CDbEvsaraComboBox { Name = "comboBoxEinkommen" + m_Einkommensarten[i], Tag = sVarno + "1", Location = new Point(345, nTop), Size = new Size(90, 21), DropDownStyle = ComboBoxStyle.DropDownList, TabIndex = 2 * i };
                 textBoxBetrag[i] = new CDbTextBox { Name = "textBoxBetrag" + m_Einkommensarten[i], Tag = sVarno + "2", Location = new Point(445, nTop), Size = new Size(110, 20), TextAlign = HorizontalAlignment.Right, TabIndex = 2 * i + 1 };
                 comboBoxEinkommen[i].SelectedIndexChanged += OnEinkommenChanged;

@@ -32,8 +32,9 @@ namespace EVSARA.Services
         // additional fields: 109-112 canton ZH, the others Dalrivik
         private static readonly int[] s_ZusatzfeldIds = new[] { 1, 2, 3, 4, 20, 21, 25, 144 }.Concat(Enumerable.Range(109, 4)).Concat(Enumerable.Range(185, 59)).ToArray();
 
-        // kinds of income of the applicant and of each member of the support unit
-        internal static readonly int[] s_EinkommensartIds = Enumerable.Range(1, 8).ToArray();
+        // kinds of income of the applicant and of each member of the support unit: 1 earned income, 2 social insurance
+        // benefits, 3 means-tested benefits, 4 other income
+        internal static readonly int[] s_EinkommensartIds = { 1, 2, 3, 4 };
 
         private readonly bool m_bIsDalrivik;
 

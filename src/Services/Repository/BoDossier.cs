@@ -62,9 +62,12 @@ namespace EVSARA.Services.Repository
             throw new NotImplementedException("BoDossier.GetMutUser");
         }
 
+        /// <summary>
+        /// True if the dossier has an initial state: a version numbered with a year (the cut-off versions are 13YYYY).
+        /// </summary>
         public static bool HasAnfangszustand(int nShDossierId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoDossier.HasAnfangszustand");
+            return DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT 1 FROM sh_dossier WHERE sh_dossier_id = @p0 AND version BETWEEN 1000 AND 9999", nShDossierId) != null;
         }
 
         /// <summary>

@@ -40,12 +40,14 @@ namespace EVSARA.Services.Repository
         }
 
         /// <summary>
-        /// The name of the municipality (its id as text) valid in the survey year (any year if none); empty if there is none.
+        /// The place of the postcode (its plz_id as text, as the postcode search and lookup give it) valid in the survey year
+        /// (any year if none); empty if there is none.
         /// </summary>
         public static string GetGemeindeBezeichnung(string sPlzId, int? nErhebungsjahr, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            int nGemeindeId;
-            return int.TryParse(sPlzId, out nGemeindeId) ? GetBezeichnung(dbObjectFactory, "gemeinde", "t.gemeinde_id = @p0", nGemeindeId, spracheId.Value, nErhebungsjahr) : string.Empty;
+            int nPlzId;
+            return int.TryParse(sPlzId, out nPlzId) ? Convert.ToString(DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT ort FROM v_plz WHERE plz_id = @p0"
+                + " AND (@p1 = 0 OR ((dat_von IS NULL OR year(dat_von) <= @p1) AND (dat_bis IS NULL OR year(dat_bis) >= @p1)))", nPlzId, nErhebungsjahr ?? 0)) : string.Empty;
         }
 
         public static string GetGeschlechtBez(int? nGeschlechtId, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)

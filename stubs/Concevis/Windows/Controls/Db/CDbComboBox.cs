@@ -53,9 +53,22 @@ namespace Concevis.Windows.Controls.Db
 
         public Color NormalBackColor { get; set; }
 
+        // the selected item's value as text ("1"); empty if none is selected
         public string CurrentValueAsString
         {
-            get { return SelectedItem == null ? string.Empty : SelectedItem.ToString(); }
+            get { return GetSelectedValue() == null ? string.Empty : GetSelectedValue().GetString(); }
+        }
+
+        // an owner-drawn list draws its items' texts on the list's colours
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                TextRenderer.DrawText(e.Graphics, Items[e.Index].ToString(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
         }
 
         // the value of the selected item; null if none is selected

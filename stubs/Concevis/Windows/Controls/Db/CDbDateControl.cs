@@ -27,7 +27,8 @@ namespace Concevis.Windows.Controls.Db
             tbDate.Dock = DockStyle.Fill;
             btnShowEditor = new Button();
             btnShowEditor.Name = "btnShowEditor";
-            btnShowEditor.Text = "...";
+            btnShowEditor.Text = "…";
+            btnShowEditor.BackColor = SystemColors.Control;
             btnShowEditor.Dock = DockStyle.Right;
             btnShowEditor.Width = 20;
             Controls.Add(tbDate);
