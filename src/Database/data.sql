@@ -1140,3 +1140,10 @@ insert into sektion_bez (sektion_id, sprache_id, bezeichnung) values
   (129, 1, 'Einnahmen antragstellende Person'), (129, 2, 'Revenus de la personne requérante'), (129, 3, 'Entrate della persona richiedente'),
   (130, 1, 'Vermögen'), (130, 2, 'Fortune'), (130, 3, 'Patrimonio')
   on conflict do nothing;
+
+-- dossier editor: captions of the member lists (LABEL_MITGLIED_* numbered with the member's place)
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('HEADER_MITGLIED', 1, 'Mitglied'), ('HEADER_NACHNAME', 1, 'Nachname'), ('HEADER_VORNAME', 1, 'Vorname'),
+  ('HEADER_GESCHLECHT', 1, 'Geschlecht'), ('HEADER_BEZIEHUNGSTYP', 1, 'Beziehungstyp'),
+  ('LABEL_MITGLIED_UE', 1, 'Mitglied UE {0}'), ('LABEL_MITGLIED_HH', 1, 'Mitglied HH {0}')
+  on conflict do nothing;
