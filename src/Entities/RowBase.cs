@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Runtime.CompilerServices;
 using Concevis.Data.Common;
 using Concevis.Data.Common.Entities;
 
@@ -77,9 +78,16 @@ namespace EVSARA.Entities
             return (T)DbRow.GetDbValue(sColumn).Value;
         }
 
-        protected void Set(string sColumn, object value)
+        // a changed value is announced under the name of the property that sets it
+        protected void Set(string sColumn, object value, [CallerMemberName] string sPropertyName = null)
         {
-            DbRow.GetDbValue(sColumn).Value = value;
+            CDbValueBase dbValue = DbRow.GetDbValue(sColumn);
+            object oldValue = dbValue.Value;
+            dbValue.Value = value;
+            if (!Equals(oldValue, dbValue.Value))
+            {
+                OnPropertyChanged(sPropertyName);
+            }
         }
 
         public bool QueryNewKey()

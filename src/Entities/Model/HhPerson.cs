@@ -19,6 +19,8 @@ namespace EVSARA.Entities.Model
         public string Versichertennummer { get { return Get<string>("versichertennummer"); } set { Set("versichertennummer", value); } }
         public string AhvNr8 { get { return Get<string>("ahv_nr8"); } set { Set("ahv_nr8", value); } }
         public string AhvNr3 { get { return Get<string>("ahv_nr3"); } set { Set("ahv_nr3", value); } }
+        public int? GeschlechtId { get { return Get<int?>("geschlecht_id"); } set { Set("geschlecht_id", value); } }
+        public DateTime? DatGeburt { get { return Get<DateTime?>("dat_geburt"); } set { Set("dat_geburt", value); } }
         public string Geburtsort { get { return Get<string>("geburtsort"); } set { Set("geburtsort", value); } }
         public int? NationalitaetLandId { get { return Get<int?>("nationalitaet_land_id"); } set { Set("nationalitaet_land_id", value); } }
         public int? GeburtsortLandId { get { return Get<int?>("geburtsort_land_id"); } set { Set("geburtsort_land_id", value); } }

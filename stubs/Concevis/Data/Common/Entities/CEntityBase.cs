@@ -22,5 +22,10 @@ namespace Concevis.Data.Common.Entities
         {
             return DbRow.GetDbValue(sAttributeName);
         }
+
+        protected void OnPropertyChanged(string sPropertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(sPropertyName));
+        }
     }
 }
