@@ -1,10 +1,14 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Concevis.Diagnostics;
 using EVSARA.Factories;
 using EVSARA.Properties;
+using EVSARA.Services.Impex;
+using EVSARA.Services.Impex.Transformation;
 using EVSARA.Services.Infrastructure;
+using EVSARA.UIHelpers;
 using EVSARA.ViewModels;
 
 namespace EVSARA.Forms
@@ -53,7 +57,7 @@ namespace EVSARA.Forms
 
             m_viewModel.SetLastBackupText(textBoxLetztesBackup, labelBackupStatus);
 
-            m_viewModel.BackupPath = EVSARARegistryService.GetValue(Program.s_sUserConfigKeyName + @"\user", "BkUpFilePath");
+            m_viewModel.BackupPath = RegistryHelper.ReadBackupFilePath();
             textBoxPfad.Text = m_viewModel.BackupPath;
         }
 
@@ -88,10 +92,11 @@ namespace EVSARA.Forms
             m_viewModel.BackupPath = textBoxPfad.Text;
             EVSARARegistryService.SetValue(Program.s_sUserConfigKeyName + @"\user", "BkUpFilePath", m_viewModel.BackupPath);
 
-            DoBackup();
-
-            this.DialogResult = DialogResult.OK;
-            Close();
+            if (DoBackup())
+            {
+                this.DialogResult = DialogResult.OK;
+                Close();
+            }
         }
 
         private void buttonAbbrechen_Click(object sender, EventArgs e)
@@ -101,11 +106,46 @@ namespace EVSARA.Forms
         }
 
         /// <summary>
-        /// Writes the backup file and stores its date as the last backup.
+        /// Writes the backup file (each table of the backup specification as XML into the zip, encrypted with the
+        /// backup's public key) and stores its date as the last backup; a failure is shown and gives false.
         /// </summary>
-        private void DoBackup()
+        private bool DoBackup()
         {
-            throw new NotImplementedException("DossierBackupDlg.DoBackup");
+            bool bOk = false;
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                ExportService exportService = new ExportService(Program.s_dbObjectFactory, Program.s_sUserConfigKeyName, eExportTyp.TESTFALLANALYSE, (int)Program.s_SpracheId.Value);
+                XmlNodeList aktionList;
+                bOk = exportService.Init(out aktionList, m_viewModel.BackupPath);
+                for (int i = 0; bOk && i < aktionList.Count; i++)
+                {
+                    XmlNode aktion = aktionList[i];
+                    string sXmlFile = exportService.BackupPath + aktion.Attributes.GetNamedItem("xmlfile").InnerText;
+                    bOk = exportService.Backup(sXmlFile, exportService.SpecificationPath + aktion.Attributes.GetNamedItem("xslfile").InnerText, aktion.Attributes.GetNamedItem("sql").InnerText);
+                    if (bOk)
+                    {
+                        exportService.AddToZip(sXmlFile);
+                        File.Delete(sXmlFile);
+                    }
+                }
+                if (bOk)
+                {
+                    exportService.DoFinish();
+                    EVSARARegistryService.SetLastUpdateDate(Program.s_sUserConfigKeyName + @"\user", DateTime.Today);
+                }
+            }
+            catch (Exception ex)
+            {
+                bOk = false;
+                CTrace.TraceException(ex.StackTrace, ex.Message, string.Empty);
+            }
+            Cursor = Cursors.Default;
+            if (!bOk)
+            {
+                MessageBox.Show(this, string.Format(Resources.IDS_BACKUP_FEHLER_FMT, m_viewModel.BackupPath), Resources.IDS_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            return bOk;
         }
     }
 }

@@ -108,6 +108,12 @@ namespace EVSARA.Forms
 
             return bRet;
         }
+        /// <summary>
+        /// Runs after the export file was written (and mailed if chosen).
+        /// </summary>
+        protected virtual void OnExportCompleted(string sExportFileName)
+        {
+        }
         #endregion
 
         #region Button Eventhandler
@@ -203,6 +209,8 @@ namespace EVSARA.Forms
                             mapi.AddAttachment(Path.GetDirectoryName(sExportFileName) + @"\version.xml");
                             mapi.SendMailPopupAsynch("Exportdatei vom: " + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + @".", string.Empty); 
                         }
+
+                        OnExportCompleted(sExportFileName);
 
                         //Info über Exportdaten aufbauen
                         string sInfo = "";

@@ -373,6 +373,12 @@ namespace EVSARA.Properties {
             }
         }
         
+        internal static string IDS_BACKUP_FEHLER_FMT {
+            get {
+                return ResourceManager.GetString("IDS_BACKUP_FEHLER_FMT", resourceCulture);
+            }
+        }
+        
         internal static string IDS_BEARBEITET {
             get {
                 return ResourceManager.GetString("IDS_BEARBEITET", resourceCulture);

@@ -174,6 +174,46 @@ namespace EVSARA.UIHelpers
             return ReadProgramPath() + @"\Formular\" + ((int)Program.s_SpracheId.Value == (int)SpracheIdValue.__Enum.Französisch ? "français" : "deutsch");
         }
 
+        /// <summary>
+        /// The export file (K\user ExpFilePath), else the Options' default DATA\Export\export.exp.
+        /// </summary>
+        public static string ReadExportFilePath()
+        {
+            return ReadPathOrDefault(KeyUser, "ExpFilePath", ReadString(RegistryScope.eCurrentUser, KeyUser, "Data", string.Empty) + @"\Export\export.exp");
+        }
+
+        /// <summary>
+        /// The public key the export is encrypted with (K\allgemein ExpPubKey), else the Options' default PGM\Impex\Key\rsapub.key.
+        /// </summary>
+        public static string ReadExportPublicKeyPath()
+        {
+            return ReadPathOrDefault(KeyAllgemein, "ExpPubKey", ReadProgramPath() + @"\Impex\Key\rsapub.key");
+        }
+
+        /// <summary>
+        /// The backup file (K\user BkUpFilePath), else the Options' default DATA\Backup\evsara.bk2up.
+        /// </summary>
+        public static string ReadBackupFilePath()
+        {
+            return ReadPathOrDefault(KeyUser, "BkUpFilePath", ReadString(RegistryScope.eCurrentUser, KeyUser, "Data", string.Empty) + @"\Backup\evsara.bk2up");
+        }
+
+        /// <summary>
+        /// The key pair of the backup (K\user BkUpPubKey, BkUpPriKey), else the Options' defaults PGM\Impex\Key\rsabkup2pub.key
+        /// and rsabkup2pri.key.
+        /// </summary>
+        public static string ReadBackupKeyPath(bool bPrivate)
+        {
+            return bPrivate ? ReadPathOrDefault(KeyUser, "BkUpPriKey", ReadProgramPath() + @"\Impex\Key\rsabkup2pri.key")
+                            : ReadPathOrDefault(KeyUser, "BkUpPubKey", ReadProgramPath() + @"\Impex\Key\rsabkup2pub.key");
+        }
+
+        private static string ReadPathOrDefault(string sKeyName, string sValueName, string sDefault)
+        {
+            string sPath = ReadString(RegistryScope.eCurrentUser, sKeyName, sValueName, string.Empty);
+            return sPath == string.Empty ? sDefault : sPath;
+        }
+
         public static void ReadSedexSettings(string sProfileName, SedexSettings sedexSettings)
         {
             string sKey = Program.s_sUserConfigKeyName + "\\" + sProfileName;

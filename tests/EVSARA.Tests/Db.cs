@@ -19,6 +19,12 @@ namespace EVSARA.Tests
 
         public static void Execute(string sSql, params object[] values)
         {
+            Scalar(sSql, values);
+        }
+
+        // the first value of the result; the values are the parameters @p0, @p1, ...
+        public static object Scalar(string sSql, params object[] values)
+        {
             using (DbCommand command = Factory().CreateCommand(sSql))
             using (command.Connection)
             {
@@ -29,15 +35,6 @@ namespace EVSARA.Tests
                     parameter.Value = values[i] ?? DBNull.Value;
                     command.Parameters.Add(parameter);
                 }
-                command.ExecuteNonQuery();
-            }
-        }
-
-        public static object Scalar(string sSql)
-        {
-            using (DbCommand command = Factory().CreateCommand(sSql))
-            using (command.Connection)
-            {
                 return command.ExecuteScalar();
             }
         }

@@ -43,6 +43,16 @@ namespace EVSARA.Services.Infrastructure
             return null;
         }
 
+        /// <summary>
+        /// Stores the date of the last backup; the reminder's setting and interval stay (none stored: off, 0 days).
+        /// </summary>
+        public static void SetLastUpdateDate(string sKeyName, DateTime dtLastUpdate)
+        {
+            string[] saParts = GetBackupReminderParts(sKeyName) ?? new[] { "0", "0", string.Empty };
+            saParts[2] = dtLastUpdate.ToString(c_sBackupReminderDateFormat, CultureInfo.InvariantCulture);
+            SetValue(sKeyName, c_sBackupReminder, string.Join(",", saParts));
+        }
+
         public static string GetValue(string sKeyName, string sValueName)
         {
             return CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.CurrentUser, sKeyName, sValueName, string.Empty);

@@ -48,9 +48,34 @@ namespace EVSARA.Services.Repository
             command.Parameters.Add(parameter);
         }
 
+        /// <summary>
+        /// Keys (sh_dossier_id, version) of the current dossiers (version 0) of the survey year, of one institution or of
+        /// all (-1): those that the statistics export checks and classifies.
+        /// </summary>
         public static List<CDbKey> GetPlausiDossiersKeys(CDbObjectFactory dbObjectFactory, int nJahr, int nInstitutionId)
         {
-            throw new NotImplementedException("BoPlausi.GetPlausiDossiersKeys");
+            List<CDbKey> keys = new List<CDbKey>();
+            string sSql = "SELECT sh_dossier_id, version FROM sh_dossier WHERE version = 0 AND jahr = @jahr " +
+                "AND (@institution_id = -1 OR sozialleistungstraeger_id = @institution_id) ORDER BY sh_dossier_id";
+            using (DbCommand command = dbObjectFactory.CreateCommand(sSql))
+            using (command.Connection)
+            {
+                AddParameter(command, "jahr", nJahr);
+                AddParameter(command, "institution_id", nInstitutionId);
+                using (DbDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        CDbKey key = new CDbKey();
+                        key.AddKeyElement("sh_dossier.sh_dossier_id", typeof(int));
+                        key.AddKeyElement("sh_dossier.version", typeof(int));
+                        key.GetDbValue(0).Value = reader.GetInt32(0);
+                        key.GetDbValue(1).Value = reader.GetInt32(1);
+                        keys.Add(key);
+                    }
+                }
+            }
+            return keys;
         }
     }
 }
