@@ -9,8 +9,8 @@ namespace EVSARA.Services.Repository
 {
     /// <summary>
     /// Reads the users (benutzer), groups (benutzergruppe), their memberships (benutzer_benutzergruppe) and the rights
-    /// (recht with its label recht_bez, granted to groups by recht_benutzergruppe). Users and groups come with their whole
-    /// row loaded (DbRow), so that the dialogs can edit them.
+    /// (recht with its label recht_bez, granted to groups by recht_benutzergruppe). Users come with their whole row
+    /// loaded (DbRow), so that the dialogs can edit them.
     /// </summary>
     public static class BoAdmin
     {
@@ -90,16 +90,16 @@ namespace EVSARA.Services.Repository
             return list;
         }
 
-        // the current reader row as a row of the table, with all its columns
-        private static CDbRow ReadRow(DbDataReader reader, string sTableName, string sKeyColumn, CDbObjectFactory dbObjectFactory)
+        // the current reader row as the user's row, with all its columns
+        private static CDbRow ReadRow(DbDataReader reader, CDbObjectFactory dbObjectFactory)
         {
             CDbKey dbKey = new CDbKey();
-            dbKey.AddKeyElement(sKeyColumn, typeof(int));
-            CDbRow dbRow = new CDbRow(sTableName, dbKey, dbObjectFactory);
+            dbKey.AddKeyElement("benutzer_nr", typeof(int));
+            CDbRow dbRow = new CDbRow("benutzer", dbKey, dbObjectFactory);
             for (int i = 0; i < reader.FieldCount; i++)
             {
                 string sColumn = reader.GetName(i);
-                if (sColumn != sKeyColumn)
+                if (sColumn != "benutzer_nr")
                 {
                     dbRow.AddDbValue(CDbValueFactory.CreateDbValue(sColumn, reader.GetFieldType(i), true));
                 }
@@ -111,8 +111,7 @@ namespace EVSARA.Services.Repository
         private static object NewBenutzer(DbDataReader reader, CDbObjectFactory dbObjectFactory)
         {
             Benutzer benutzer = new Benutzer();
-            benutzer.DbRow = ReadRow(reader, "benutzer", "benutzer_nr", dbObjectFactory);
-            benutzer.DbKey = benutzer.DbRow.DbKey;
+            benutzer.DbRow = ReadRow(reader, dbObjectFactory);
             benutzer.BenutzerNr = Convert.ToInt32(reader["benutzer_nr"]);
             benutzer.BenutzerBez = reader["benutzer_bez"] as string;
             benutzer.Nachname = reader["nachname"] as string;
@@ -123,12 +122,7 @@ namespace EVSARA.Services.Repository
 
         private static object NewGruppe(DbDataReader reader, CDbObjectFactory dbObjectFactory)
         {
-            Benutzergruppe gruppe = new Benutzergruppe();
-            gruppe.DbRow = ReadRow(reader, "benutzergruppe", "gruppen_nr", dbObjectFactory);
-            gruppe.DbKey = gruppe.DbRow.DbKey;
-            gruppe.GruppenNr = Convert.ToInt32(reader["gruppen_nr"]);
-            gruppe.GruppenBez = reader["gruppen_bez"] as string;
-            return gruppe;
+            return new Benutzergruppe { GruppenNr = Convert.ToInt32(reader["gruppen_nr"]), GruppenBez = reader["gruppen_bez"] as string };
         }
 
         private static object NewRecht(DbDataReader reader, CDbObjectFactory dbObjectFactory)
