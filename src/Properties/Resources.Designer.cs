@@ -1783,6 +1783,12 @@ namespace EVSARA.Properties {
             }
         }
         
+        internal static string IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN {
+            get {
+                return ResourceManager.GetString("IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN", resourceCulture);
+            }
+        }
+        
         internal static string IDS_KLASSIERUNGEN_KEINE_KLASSIERUNGEN_GEFUNDEN {
             get {
                 return ResourceManager.GetString("IDS_KLASSIERUNGEN_KEINE_KLASSIERUNGEN_GEFUNDEN", resourceCulture);
@@ -2764,6 +2770,12 @@ namespace EVSARA.Properties {
         internal static string IDS_STAMMDATEN_UPDATE_CANOT_CANCEL {
             get {
                 return ResourceManager.GetString("IDS_STAMMDATEN_UPDATE_CANOT_CANCEL", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_STAMMDATEN_UPDATE_DONE_FMT {
+            get {
+                return ResourceManager.GetString("IDS_STAMMDATEN_UPDATE_DONE_FMT", resourceCulture);
             }
         }
         

@@ -6,18 +6,15 @@ namespace EVSARA.Services.Export
     public static class FileHelper
     {
         /// <summary>
-        /// True if the text is a rooted path whose folder and file name hold no invalid characters (the file need not
-        /// exist).
+        /// True if the text is a full path of a file: rooted, a file name, no characters that a path can't hold.
         /// </summary>
         public static bool IsFilePathValid(string sFilePath)
         {
             try
             {
-                return Path.IsPathRooted(sFilePath) && Path.GetFileName(sFilePath) != string.Empty
-                    && Path.GetFileName(sFilePath).IndexOfAny(Path.GetInvalidFileNameChars()) < 0
-                    && Path.GetDirectoryName(sFilePath).IndexOfAny(Path.GetInvalidPathChars()) < 0;
+                return Path.IsPathRooted(sFilePath) && Path.GetFileName(sFilePath) != string.Empty && Path.GetFullPath(sFilePath) != string.Empty;
             }
-            catch (ArgumentException)
+            catch (Exception)
             {
                 return false;
             }
