@@ -373,6 +373,12 @@ namespace EVSARA.Properties {
             }
         }
         
+        internal static string IDS_BACKUP_FEHLER_FMT {
+            get {
+                return ResourceManager.GetString("IDS_BACKUP_FEHLER_FMT", resourceCulture);
+            }
+        }
+        
         internal static string IDS_BEARBEITET {
             get {
                 return ResourceManager.GetString("IDS_BEARBEITET", resourceCulture);
@@ -1774,6 +1780,12 @@ namespace EVSARA.Properties {
         internal static string IDS_KLASSIERUNG_DOSSIER_STATUS {
             get {
                 return ResourceManager.GetString("IDS_KLASSIERUNG_DOSSIER_STATUS", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN {
+            get {
+                return ResourceManager.GetString("IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN", resourceCulture);
             }
         }
         

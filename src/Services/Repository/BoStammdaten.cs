@@ -29,34 +29,63 @@ namespace EVSARA.Services.Repository
 
         private const string c_sOptionStand = "stammdaten_stand";
 
+        /// <summary>
+        /// The occupation's name in the language, its male or female form for the sex (1, 2) where there is one; empty
+        /// if there is none.
+        /// </summary>
         public static string GetBerufBezeichnung(string sBerufId, int nSpracheId, int nGeschlechtId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetBerufBezeichnung");
+            return GetBezeichnung(dbObjectFactory, "beruf", "t.beruf_id = @p0", sBerufId, nSpracheId, null,
+                "COALESCE(CASE @p3 WHEN 1 THEN b.bezeichnung_m WHEN 2 THEN b.bezeichnung_w END, b.bezeichnung)", nGeschlechtId);
         }
 
+        /// <summary>
+        /// The name of the municipality (its id as text) valid in the survey year (any year if none); empty if there is none.
+        /// </summary>
         public static string GetGemeindeBezeichnung(string sPlzId, int? nErhebungsjahr, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetGemeindeBezeichnung");
+            int nGemeindeId;
+            return int.TryParse(sPlzId, out nGemeindeId) ? GetBezeichnung(dbObjectFactory, "gemeinde", "t.gemeinde_id = @p0", nGemeindeId, spracheId.Value, nErhebungsjahr) : string.Empty;
         }
 
         public static string GetGeschlechtBez(int? nGeschlechtId, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetGeschlechtBez");
+            return GetBezeichnung(dbObjectFactory, "geschlecht", "t.geschlecht_id = @p0", nGeschlechtId, spracheId.Value, null);
         }
 
+        /// <summary>
+        /// The name of the canton or country with this code, valid in the survey year; empty if there is none.
+        /// </summary>
         public static string GetKantonLandBezeichnung(string sCode, int nSpracheId, int? nErhebungsjahr, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetKantonLandBezeichnung");
+            return GetBezeichnung(dbObjectFactory, "kanton_land", "t.code = @p0", sCode, nSpracheId, nErhebungsjahr);
         }
 
+        /// <summary>
+        /// The name of the country with this code, valid in the survey year; empty if there is none.
+        /// </summary>
         public static string GetLandBezeichnung(string sCode, int nSpracheId, int? nErhebungsjahr, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetLandBezeichnung");
+            return GetBezeichnung(dbObjectFactory, "land", "t.code = @p0", sCode, nSpracheId, nErhebungsjahr);
         }
 
         public static string GetVerwandtschaftsgradBez(int? nVerwandtschaftsgradId, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            throw new NotImplementedException("BoStammdaten.GetVerwandtschaftsgradBez");
+            return GetBezeichnung(dbObjectFactory, "verwandtschaftsgrad", "t.verwandtschaftsgrad_id = @p0", nVerwandtschaftsgradId, spracheId.Value, null);
+        }
+
+        // the label (v_<table>_bez b, sLabel of it) in the language of the row of v_<table> t that sWhere (value @p0)
+        // finds, valid in the year if one is given; empty for none or no value. sLabel may use @p3 (label parameter).
+        private static string GetBezeichnung(CDbObjectFactory dbObjectFactory, string sTable, string sWhere, object value, object spracheId, int? nJahr,
+            string sLabel = "b.bezeichnung", int nLabelParameter = 0)
+        {
+            if (value == null)
+            {
+                return string.Empty;
+            }
+            return Convert.ToString(DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT " + sLabel + " FROM v_" + sTable + " t JOIN v_" + sTable + "_bez b ON b." + sTable + "_id = t." + sTable + "_id"
+                + " WHERE " + sWhere + " AND b.sprache_id = @p1 AND (@p2 = 0 OR ((t.dat_von IS NULL OR year(t.dat_von) <= @p2) AND (t.dat_bis IS NULL OR year(t.dat_bis) >= @p2)))",
+                value, spracheId, nJahr ?? 0, nLabelParameter));
         }
 
         /// <summary>
@@ -65,15 +94,7 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static string GetStammdatenStand(CDbObjectFactory dbObjectFactory)
         {
-            using (DbConnection connection = dbObjectFactory.CreateConnection())
-            {
-                connection.Open();
-                using (DbTransaction transaction = connection.BeginTransaction())
-                using (DbCommand command = CreateCommand(transaction, "SELECT option_value FROM db_option WHERE option_name = @p0", c_sOptionStand))
-                {
-                    return Convert.ToString(command.ExecuteScalar());
-                }
-            }
+            return Convert.ToString(DbCommandHelper.Scalar(dbObjectFactory, null, "SELECT option_value FROM db_option WHERE option_name = @p0", c_sOptionStand));
         }
 
         /// <summary>
@@ -110,12 +131,12 @@ namespace EVSARA.Services.Repository
                         if (saKeys.Length == 1 && columns[saKeys[0]] == typeof(int))
                         {
                             // new keys that the program makes must not meet the service's rows
-                            Execute(transaction, "UPDATE key_generator SET last_key = (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ") WHERE table_name = @p0 AND last_key < (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ")", sTable);
+                            DbCommandHelper.Execute(dbObjectFactory, transaction, "UPDATE key_generator SET last_key = (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ") WHERE table_name = @p0 AND last_key < (SELECT MAX(" + saKeys[0] + ") FROM " + sTable + ")", sTable);
                         }
                     }
-                    if (Execute(transaction, "UPDATE db_option SET option_value = @p0 WHERE option_name = @p1", (string)stammdaten.Attribute("Stand"), c_sOptionStand) == 0)
+                    if (DbCommandHelper.Execute(dbObjectFactory, transaction, "UPDATE db_option SET option_value = @p0 WHERE option_name = @p1", (string)stammdaten.Attribute("Stand"), c_sOptionStand) == 0)
                     {
-                        Execute(transaction, "INSERT INTO db_option (option_name, option_value) VALUES (@p1, @p0)", (string)stammdaten.Attribute("Stand"), c_sOptionStand);
+                        DbCommandHelper.Execute(dbObjectFactory, transaction, "INSERT INTO db_option (option_name, option_value) VALUES (@p1, @p0)", (string)stammdaten.Attribute("Stand"), c_sOptionStand);
                     }
                     transaction.Commit();
                 }
@@ -127,7 +148,7 @@ namespace EVSARA.Services.Repository
         private static Dictionary<string, Type> GetColumns(DbTransaction transaction, string sTable)
         {
             Dictionary<string, Type> columns = new Dictionary<string, Type>();
-            using (DbCommand command = CreateCommand(transaction, "SELECT * FROM " + sTable + " WHERE 1 = 0"))
+            using (DbCommand command = DbCommandHelper.Command(null, transaction, "SELECT * FROM " + sTable + " WHERE 1 = 0"))
             using (DbDataReader reader = command.ExecuteReader())
             {
                 for (int i = 0; i < reader.FieldCount; i++)
@@ -157,7 +178,7 @@ namespace EVSARA.Services.Repository
 
             bool bExists = false;
             bool bEqual = true;
-            using (DbCommand command = CreateCommand(transaction, "SELECT " + string.Join(", ", saKeys.Concat(dataColumns)) + " FROM " + sTable + " WHERE " + sWhere, keyValues))
+            using (DbCommand command = DbCommandHelper.Command(null, transaction, "SELECT " + string.Join(", ", saKeys.Concat(dataColumns)) + " FROM " + sTable + " WHERE " + sWhere, keyValues))
             using (DbDataReader reader = command.ExecuteReader())
             {
                 if (reader.Read())
@@ -185,7 +206,7 @@ namespace EVSARA.Services.Repository
             if (bExists)
             {
                 List<string> setColumns = values.Keys.Except(saKeys).ToList();
-                Execute(transaction, "UPDATE " + sTable + " SET " + string.Join(", ", setColumns.Select((sColumn, i) => sColumn + " = @p" + (saKeys.Length + i))) + " WHERE " + sWhere,
+                DbCommandHelper.Execute(null, transaction, "UPDATE " + sTable + " SET " + string.Join(", ", setColumns.Select((sColumn, i) => sColumn + " = @p" + (saKeys.Length + i))) + " WHERE " + sWhere,
                     keyValues.Concat(setColumns.Select(sColumn => values[sColumn])).ToArray());
             }
             else
@@ -195,34 +216,10 @@ namespace EVSARA.Services.Repository
                     values["ins_dat"] = DateTime.Now;
                 }
                 List<string> insertColumns = values.Keys.ToList();
-                Execute(transaction, "INSERT INTO " + sTable + " (" + string.Join(", ", insertColumns) + ") VALUES (" + string.Join(", ", insertColumns.Select((sColumn, i) => "@p" + i)) + ")",
+                DbCommandHelper.Execute(null, transaction, "INSERT INTO " + sTable + " (" + string.Join(", ", insertColumns) + ") VALUES (" + string.Join(", ", insertColumns.Select((sColumn, i) => "@p" + i)) + ")",
                     insertColumns.Select(sColumn => values[sColumn]).ToArray());
             }
             return 1;
-        }
-
-        private static int Execute(DbTransaction transaction, string sSql, params object[] parameterValues)
-        {
-            using (DbCommand command = CreateCommand(transaction, sSql, parameterValues))
-            {
-                return command.ExecuteNonQuery();
-            }
-        }
-
-        // a command in the transaction with the parameters @p0, @p1, ...
-        private static DbCommand CreateCommand(DbTransaction transaction, string sSql, params object[] parameterValues)
-        {
-            DbCommand command = transaction.Connection.CreateCommand();
-            command.Transaction = transaction;
-            command.CommandText = sSql;
-            for (int i = 0; i < parameterValues.Length; i++)
-            {
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "p" + i;
-                parameter.Value = parameterValues[i];
-                command.Parameters.Add(parameter);
-            }
-            return command;
         }
     }
 }
