@@ -78,7 +78,7 @@ namespace EVSARA.Tests
 
                     comboBox.QueryItems(Program.s_dbObjectFactory, ComboBoxQueryHelper.GetCodetableQuery("v_zivilstand", CDbDialog.DbOperation.Edit, current, true, Program.s_dbObjectFactory, Program.s_SpracheId));
                     comboBox.SelectItem(current);
-                    Assert.Equal("lié(e) par un partenariat enregistré", comboBox.CurrentValueAsString);
+                    Assert.Equal("lié(e) par un partenariat enregistré", comboBox.SelectedItem.ToString());
                 }
             }
             finally
