@@ -63,6 +63,7 @@ DATA="$HOME/EVSARA"
 mkdir -p "$DATA"
 reg_set "$KEY\\allgemein" PGM string "$ROOT/src/bin/Release/net48"
 reg_set "$KEY\\allgemein" Dalrivik int "$DALRIVIK"
+reg_set "$KEY\\allgemein" FristInaktiveBoardEintraegeLoeschen int 30 ifabsent
 reg_set "$KEY\\user" Data string "$DATA"
 reg_set "$KEY\\features" Autoupdate int 1
 reg_set "$KEY\\features" Board int 1
@@ -109,4 +110,6 @@ for STANDIN in stubs/AutoupdateService/bin/Release/net48/AutoupdateService.exe \
     (cd "$DATA" && nohup mono "$ROOT/$STANDIN" >/dev/null 2>&1 &)
   fi
 done
+# the regional format of a Swiss desktop: the program reads the dates it shows (dd.MM.yyyy) back in it
+export LANG=de_CH.UTF-8
 MONO_IOMAP=all exec mono "$EXE"
