@@ -730,6 +730,59 @@ insert into sh_zustaendigkeit (sh_zustaendigkeit_id, sozialleistungstraeger_id, 
 insert into fachstelle (fachstelle_id, name, email) values (1, 'Fachstelle Sozialhilfestatistik', 'sozialhilfestatistik@example.ch');
 insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1, '3.12', '2024-01-01');
 
+-- dossier list: the stored filters of the topics' filter search (#name# placeholders are asked for), the local
+-- plausibility rules and their messages (the varno is named in the text as "Var n.n")
+insert into c_filter_klasse (filter_klasse_id, topic_name) values (1, 'Adressen'), (2, 'Dossiers'), (3, 'Notizen'), (4, 'Pendenzen'), (5, 'Board');
+insert into c_filter (filter_id, filter_klasse_id, sql_from, sql_where) values
+  (1, 1, 'adresse', 'adresse.email IS NOT NULL AND adresse.email <> '''''),
+  (2, 1, 'adresse JOIN sh_dossier_adresse ON sh_dossier_adresse.adresse_id = adresse.adresse_id JOIN sh_dossier ON sh_dossier.sh_dossier_id = sh_dossier_adresse.sh_dossier_id AND sh_dossier.version = sh_dossier_adresse.version', 'sh_dossier.version = 0 AND sh_dossier.jahr = #jahr#'),
+  (3, 2, 'sh_dossier', 'sh_dossier.version = 0 AND sh_dossier.jahr = #jahr#'),
+  (4, 2, 'sh_dossier', 'sh_dossier.version = 0 AND sh_dossier.dat_abgeschlossen IS NULL'),
+  (5, 2, 'sh_dossier LEFT JOIN antragsteller ON antragsteller.sh_dossier_id = sh_dossier.sh_dossier_id AND antragsteller.version = sh_dossier.version', 'sh_dossier.version = 0 AND sh_dossier.mut_usr = #benutzer_nr# AND sh_dossier.jahr = #jahr# AND (sh_dossier.sh_leistungsart_id IS NULL OR sh_dossier.dat_erste_auszahlung IS NULL OR antragsteller.dat_geburt IS NULL)'),
+  (6, 2, 'sh_dossier LEFT JOIN antragsteller ON antragsteller.sh_dossier_id = sh_dossier.sh_dossier_id AND antragsteller.version = sh_dossier.version', 'sh_dossier.version = 0 AND sh_dossier.mut_usr = #benutzer_nr# AND (sh_dossier.sh_leistungsart_id IS NULL OR sh_dossier.dat_erste_auszahlung IS NULL OR antragsteller.dat_geburt IS NULL)'),
+  (7, 3, 'notiz', 'year(notiz.ins_dat) = #jahr#'),
+  (8, 3, 'notiz', '(notiz.dauer_std > 0 OR notiz.dauer_min > 0)'),
+  (9, 4, 'termin', '(termin.terminstatus_id IS NULL OR termin.terminstatus_id <> 3)'),
+  (10, 4, 'termin', 'termin.dat_faelligkeit < GETDATE() AND (termin.terminstatus_id IS NULL OR termin.terminstatus_id <> 3)'),
+  (11, 5, 'board', 'year(board.export_date_time) = #jahr#'),
+  (12, 5, 'board', 'board.board_status_id = 3');
+insert into c_filter_bez (filter_id, sprache_id, bezeichnung) values
+  (1, 1, 'Adressen mit E-Mail'), (1, 2, 'Adresses avec e-mail'), (1, 3, 'Indirizzi con e-mail'),
+  (2, 1, 'Adressen mit Dossier im Erhebungsjahr'), (2, 2, 'Adresses avec dossier dans l''année de relevé'), (2, 3, 'Indirizzi con incarto nell''anno di rilevazione'),
+  (3, 1, 'Dossiers des Erhebungsjahres'), (3, 2, 'Dossiers de l''année de relevé'), (3, 3, 'Incarti dell''anno di rilevazione'),
+  (4, 1, 'Dossiers ohne Abschluss'), (4, 2, 'Dossiers non clôturés'), (4, 3, 'Incarti non chiusi'),
+  (5, 1, 'Dossiers nicht vollständig'), (5, 2, 'Dossiers incomplets'), (5, 3, 'Incarti incompleti'),
+  (6, 1, 'Dossiers nicht vollständig (alle Jahre)'), (6, 2, 'Dossiers incomplets (toutes les années)'), (6, 3, 'Incarti incompleti (tutti gli anni)'),
+  (7, 1, 'Notizen des Jahres'), (7, 2, 'Notes de l''année'), (7, 3, 'Note dell''anno'),
+  (8, 1, 'Notizen mit Dauer'), (8, 2, 'Notes avec durée'), (8, 3, 'Note con durata'),
+  (9, 1, 'Offene Pendenzen'), (9, 2, 'Tâches ouvertes'), (9, 3, 'Pendenze aperte'),
+  (10, 1, 'Überfällige Pendenzen'), (10, 2, 'Tâches échues'), (10, 3, 'Pendenze scadute'),
+  (11, 1, 'Exporte des Jahres'), (11, 2, 'Exportations de l''année'), (11, 3, 'Esportazioni dell''anno'),
+  (12, 1, 'Fehlerhafte Exporte'), (12, 2, 'Exportations erronées'), (12, 3, 'Esportazioni errate');
+insert into plausi (plausi_id, bedingung) values
+  (1, 'antragsteller.dat_geburt IS NULL'),
+  (2, 'sh_dossier.anz_personen_ue > sh_dossier.anz_personen_hh'),
+  (3, 'sh_dossier.dat_aufnahme > GETDATE()'),
+  (4, 'year(antragsteller.dat_geburt) < year(GETDATE()) - 100');
+insert into plausimeldung (plausimeldung_id, plausi_id, plausiregel_klasse_id, plausimeldung_klasse_id, identifikation, varno, sprung_varno, sektions) values
+  (1, 1, 1, 1, 'P0401-1', '4.1', '4.1', '102'),
+  (2, 2, 1, 1, 'P0409-1', '4.9', '4.9', '102'),
+  (3, 3, 1, 1, 'P0102-1', '1.2', '1.2', '101'),
+  (4, 4, 2, 2, 'P0401-2', '4.1', '4.1', '102');
+insert into plausimeldung_bez (plausimeldung_id, sprache_id, meldung) values
+  (1, 1, 'Das Geburtsdatum der antragstellenden Person fehlt (Var 4.1).'),
+  (1, 2, 'La date de naissance du requérant manque (Var 4.1).'),
+  (1, 3, 'Manca la data di nascita del richiedente (Var 4.1).'),
+  (2, 1, 'Die Unterstützungseinheit zählt mehr Personen als der Haushalt (Var 4.9).'),
+  (2, 2, 'L''unité d''assistance compte plus de personnes que le ménage (Var 4.9).'),
+  (2, 3, 'L''unità di sostegno conta più persone dell''economia domestica (Var 4.9).'),
+  (3, 1, 'Das Aufnahmedatum liegt in der Zukunft (Var 1.2).'),
+  (3, 2, 'La date d''admission se situe dans le futur (Var 1.2).'),
+  (3, 3, 'La data d''ammissione è nel futuro (Var 1.2).'),
+  (4, 1, 'Die antragstellende Person ist älter als 100 Jahre (Var 4.1).'),
+  (4, 2, 'Le requérant a plus de 100 ans (Var 4.1).'),
+  (4, 3, 'Il richiedente ha più di 100 anni (Var 4.1).');
+
 -- key generator: current maximum of the seeded tables
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
   ('sh_zustaendigkeit', 2), ('fachstelle', 1), ('plz', 10), ('plausiversion', 1);
@@ -1049,3 +1102,111 @@ insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemein
   (9, 5, 1061, 1, '2000-01-01', '2015-12-31'), (10, 5, 1058, 1, '2000-01-01', '2009-12-31');
 update key_generator set last_key = 5 where table_name = 'sozialleistungstraeger';
 insert into key_generator (table_name, last_key) values ('zustaendigkeit', 10);
+
+-- dossier editor: the incomes of a member of the support unit (V11.p.0n1 has the income, V11.p.0n2 its amount per month)
+insert into str_datenkatalog (feldnr, varno) values ('V11.p.011', '11.p.011'), ('V11.p.021', '11.p.021'), ('V11.p.022', '11.p.022'), ('V11.p.031', '11.p.031'), ('V11.p.032', '11.p.032'), ('V11.p.041', '11.p.041'), ('V11.p.042', '11.p.042');
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('V11.p.011', 1, 'Erwerbseinkommen'),
+  ('V11.p.011', 2, 'Revenu d''une activité lucrative'),
+  ('V11.p.011', 3, 'Reddito da attività lucrativa'),
+  ('V11.p.012', 1, 'Erwerbseinkommen (Betrag pro Monat)'),
+  ('V11.p.012', 2, 'Revenu d''une activité lucrative (montant par mois)'),
+  ('V11.p.012', 3, 'Reddito da attività lucrativa (importo mensile)'),
+  ('V11.p.021', 1, 'Sozialversicherungsleistungen'),
+  ('V11.p.021', 2, 'Prestations des assurances sociales'),
+  ('V11.p.021', 3, 'Prestazioni delle assicurazioni sociali'),
+  ('V11.p.022', 1, 'Sozialversicherungsleistungen (Betrag pro Monat)'),
+  ('V11.p.022', 2, 'Prestations des assurances sociales (montant par mois)'),
+  ('V11.p.022', 3, 'Prestazioni delle assicurazioni sociali (importo mensile)'),
+  ('V11.p.031', 1, 'Bedarfsabhängige Leistungen'),
+  ('V11.p.031', 2, 'Prestations sous condition de ressources'),
+  ('V11.p.031', 3, 'Prestazioni legate al bisogno'),
+  ('V11.p.032', 1, 'Bedarfsabhängige Leistungen (Betrag pro Monat)'),
+  ('V11.p.032', 2, 'Prestations sous condition de ressources (montant par mois)'),
+  ('V11.p.032', 3, 'Prestazioni legate al bisogno (importo mensile)'),
+  ('V11.p.041', 1, 'Übrige Einkommen'),
+  ('V11.p.041', 2, 'Autres revenus'),
+  ('V11.p.041', 3, 'Altri redditi'),
+  ('V11.p.042', 1, 'Übrige Einkommen (Betrag pro Monat)'),
+  ('V11.p.042', 2, 'Autres revenus (montant par mois)'),
+  ('V11.p.042', 3, 'Altri redditi (importo mensile)')
+  on conflict do nothing;
+
+-- dossier editor: the measures of the sections Involvierte Fachstellen (V14.nn)
+insert into str_datenkatalog (feldnr, varno) values
+  ('V14.01', '14.01'),
+  ('V14.02', '14.02'),
+  ('V14.03', '14.03'),
+  ('V14.04', '14.04'),
+  ('V14.05', '14.05'),
+  ('V14.06', '14.06'),
+  ('V14.07', '14.07'),
+  ('V14.08', '14.08'),
+  ('V14.09', '14.09'),
+  ('V14.10', '14.10'),
+  ('V14.11', '14.11'),
+  ('V14.12', '14.12'),
+  ('V14.13', '14.13'),
+  ('V14.14', '14.14'),
+  ('V14.15', '14.15'),
+  ('V14.16', '14.16'),
+  ('V14.17', '14.17'),
+  ('V14.18', '14.18'),
+  ('V14.19', '14.19'),
+  ('V14.20', '14.20'),
+  ('V14.21', '14.21'),
+  ('V14.22', '14.22'),
+  ('V14.23', '14.23'),
+  ('V14.24', '14.24'),
+  ('V14.25', '14.25'),
+  ('V14.26', '14.26'),
+  ('V14.29', '14.29'),
+  ('V14.30', '14.30'),
+  ('V14.31', '14.31')
+  on conflict do nothing;
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('V14.01', 1, 'Amtsvormundschaft'),
+  ('V14.02', 1, 'Jugendanwaltschaft'),
+  ('V14.03', 1, 'Jugendamt'),
+  ('V14.04', 1, 'Bewährungshilfe'),
+  ('V14.05', 1, 'Spitex'),
+  ('V14.06', 1, 'Wohnungsvermittlung'),
+  ('V14.07', 1, 'Vermittlung'),
+  ('V14.08', 1, 'Sozialberatung'),
+  ('V14.09', 1, 'Jugendberatung'),
+  ('V14.10', 1, 'Eheberatung'),
+  ('V14.11', 1, 'Familienberatung'),
+  ('V14.12', 1, 'Ausländerberatung'),
+  ('V14.13', 1, 'Rechtsberatung'),
+  ('V14.14', 1, 'Materielle Leistungen'),
+  ('V14.15', 1, 'Schuldenberatung'),
+  ('V14.16', 1, 'Budgetberatung'),
+  ('V14.17', 1, 'Kinderbetreuung'),
+  ('V14.18', 1, 'Opferhilfeberatung'),
+  ('V14.19', 1, 'Berufsberatung'),
+  ('V14.20', 1, 'Weiterbildungsmassnahme'),
+  ('V14.21', 1, 'Gesundheitsberatung'),
+  ('V14.22', 1, 'Alkoholberatung'),
+  ('V14.23', 1, 'Drogenberatung'),
+  ('V14.24', 1, 'Psychiatrische Dienste'),
+  ('V14.25', 1, 'Beschäftigungsmassnahme des RAV'),
+  ('V14.26', 1, 'Beschäftigungsmassnahme der Gemeinde'),
+  ('V14.29', 1, 'Unterbringung der antragstellenden Person'),
+  ('V14.30', 1, 'Unterbringung eines Mitglieds der Unterstützungseinheit'),
+  ('V14.31', 1, 'Unterbringung einer Person im Haushalt')
+  on conflict do nothing;
+
+-- dossier editor: the sections of the incomes and the assets (their fields are not yet on screen)
+insert into sektion (sektion_id, help_id) values (128, null), (129, null), (130, null) on conflict do nothing;
+insert into sektion_bez (sektion_id, sprache_id, bezeichnung) values
+  (128, 1, 'Einnahmen der Unterstützungseinheit'), (128, 2, 'Revenus de l''unité d''assistance'), (128, 3, 'Entrate dell''unità di sostegno'),
+  (129, 1, 'Einnahmen antragstellende Person'), (129, 2, 'Revenus de la personne requérante'), (129, 3, 'Entrate della persona richiedente'),
+  (130, 1, 'Vermögen'), (130, 2, 'Fortune'), (130, 3, 'Patrimonio')
+  on conflict do nothing;
+
+-- dossier editor: captions of the member lists (LABEL_MITGLIED_* numbered with the member's place)
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('HEADER_MITGLIED', 1, 'Mitglied'), ('HEADER_NACHNAME', 1, 'Nachname'), ('HEADER_VORNAME', 1, 'Vorname'),
+  ('HEADER_GESCHLECHT', 1, 'Geschlecht'), ('HEADER_BEZIEHUNGSTYP', 1, 'Beziehungstyp'),
+  ('LABEL_MITGLIED_UE', 1, 'Mitglied UE {0}'), ('LABEL_MITGLIED_HH', 1, 'Mitglied HH {0}')
+  on conflict do nothing;

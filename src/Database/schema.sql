@@ -1305,6 +1305,12 @@ create table plausimeldung_bez (
   meldung varchar(4000),
   primary key (plausimeldung_id, sprache_id)
 );
+-- dossier list: the local plausibility rules; a message (plausimeldung.plausi_id) is given for a dossier version
+-- when its rule's condition (SQL over sh_dossier and antragsteller of that version) holds
+create table plausi (
+  plausi_id integer primary key,
+  bedingung varchar(4000) not null
+);
 create view v_plausimeldung as select * from plausimeldung;
 create view v_plausimeldung_bez as select * from plausimeldung_bez;
 create view vw_plausi as select * from plausimeldung;
@@ -1425,6 +1431,11 @@ create table c_filter_bez (
   bezeichnung varchar(255),
   primary key (filter_id, sprache_id)
 );
+-- dossier list: the topic (work panel TopicName) whose filter search lists the filters of a class
+create table c_filter_klasse (
+  filter_klasse_id integer primary key,
+  topic_name varchar(100) not null
+);
 create table sedex_option_bez (
   sedex_option_id integer not null,
   sprache_id integer not null,
@@ -1500,6 +1511,13 @@ create table sektion_inaktiv (
   sektion_id integer not null,
   primary key (sh_leistungsklasse_id, sektion_id)
 );
+-- dossier editor: an AHV number (Versichertennummer) is 756 and ten digits, the last the EAN-13 check digit
+create function dbo.fc_versichertennummer_gueltig(p_nummer varchar) returns boolean
+  language sql immutable as $$
+  select case when p_nummer ~ '^756[0-9]{10}$'
+    then (10 - (select sum(cast(substr(p_nummer, i, 1) as integer) * (case when i % 2 = 0 then 3 else 1 end)) from generate_series(1, 12) i) % 10) % 10
+         = cast(substr(p_nummer, 13, 1) as integer)
+    else false end $$;
 -- dossier editor: columns that the dossier entities carry besides those above
 alter table sh_dossier
   add column vermoegensfreibetrag numeric(12,2),
