@@ -16,8 +16,8 @@ namespace EVSARA.Forms
     /// code); after OK, Id, Code and Bezeichnung hold the chosen row. Rows valid in Erhebungsjahr are listed (all
     /// years when it is null); the year can be changed in the dialog and is read back by the callers. GeschlechtId
     /// chooses the male or female name of an occupation; in Edit the current row is listed even if it is inactive.
-    /// For a postcode, Id is the municipality's id and Bezeichnung its name; for a dossier, Code is its sh_dossier_id
-    /// and Id its version.
+    /// For a postcode, Id is its plz_id and Bezeichnung its place; for a dossier, Code is its sh_dossier_id and Id its
+    /// version.
     /// </summary>
     public partial class SuchenDlg : Form
     {
@@ -175,7 +175,7 @@ namespace EVSARA.Forms
             {
                 case SuchenType.eSuchenPlz:
                 case SuchenType.eSuchenPlz2:
-                    return new[] { Resources.IDS_PLZ, Resources.IDS_GEMEINDE, Resources.IDS_ORT };
+                    return new[] { Resources.IDS_PLZ, Resources.IDS_ORT, Resources.IDS_GEMEINDE };
                 case SuchenType.eSuchenGemeinde:
                     return new[] { Resources.IDS_NUMMER, Resources.IDS_GEMEINDE };
                 case SuchenType.eSuchenInstitution:
@@ -198,13 +198,13 @@ namespace EVSARA.Forms
             {
                 case SuchenType.eSuchenPlz:
                 case SuchenType.eSuchenPlz2:
-                    string sPlz = "SELECT t.gemeinde_id, t.plz, g.name, t.ort FROM plz t JOIN gemeinde g ON g.gemeinde_id = t.gemeinde_id WHERE 1 = 1" + sGueltig;
+                    string sPlz = "SELECT t.plz_id, t.plz, t.ort, g.name FROM plz t LEFT JOIN gemeinde g ON g.gemeinde_id = t.gemeinde_id WHERE 1 = 1" + sGueltig;
                     if (SuchenType == SuchenType.eSuchenPlz2)
                     {
-                        // "weiss nicht": postcode and municipality -1, named like the unknown country
+                        // "weiss nicht": postcode -1, named like the unknown country
                         sPlz += " UNION ALL SELECT -1, '-1', bezeichnung, NULL FROM land_bez WHERE land_id = 8999 AND sprache_id = @p1";
                     }
-                    return sPlz + " ORDER BY 2, 4";
+                    return sPlz + " ORDER BY 2, 3";
                 case SuchenType.eSuchenLand:
                     return "SELECT t.land_id, t.code, b.bezeichnung FROM land t JOIN land_bez b ON b.land_id = t.land_id AND b.sprache_id = @p1 WHERE 1 = 1" + sAktiv + sGueltig + " ORDER BY t.sortierung, 3";
                 case SuchenType.eSuchenKanton:

@@ -106,7 +106,7 @@ namespace EVSARA.Tests
             }
         }
 
-        // a postcode names its municipality only in the years it is valid
+        // a postcode names its place only in the years it is valid
         [Fact]
         public void PostcodeLookupByYear()
         {
@@ -115,7 +115,7 @@ namespace EVSARA.Tests
             {
                 string sPlzId, sCode;
                 Assert.Equal("Winterthur", Lookup.GetPlzOrtBezeichnung("8404", out sPlzId, 2019, out sCode, Program.s_dbObjectFactory));
-                Assert.Equal("230", sPlzId);
+                Assert.Equal("12", sPlzId);
                 Assert.NotEqual("Winterthur", Lookup.GetPlzOrtBezeichnung("8404", out sPlzId, 2020, out sCode, Program.s_dbObjectFactory));
             }
             finally

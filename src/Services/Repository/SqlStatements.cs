@@ -19,26 +19,25 @@ namespace EVSARA.Services.Repository
         }
 
         /// <summary>
-        /// Postcode, municipality name and municipality id of the municipalities with this postcode valid in the year,
-        /// and for "-1" the place "weiss nicht" (named like the unknown country 8999 in the language). Lookup runs the
-        /// text without parameters, so the values stand in it as literals.
+        /// Postcode, place and postcode id of the places with this postcode valid in the year, and for "-1" the
+        /// place "weiss nicht" (named like the unknown country 8999 in the language). Lookup runs the text without
+        /// parameters, so the values stand in it as literals.
         /// </summary>
         public static string GetPlz2SelectCommand(string sPlz, int? nErhebungsjahr, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
-            return GetPlzSelectCommand(sPlz, nErhebungsjahr, dbObjectFactory).Replace(" ORDER BY", " UNION SELECT '-1', bezeichnung, -1 FROM land_bez WHERE land_id = 8999 AND sprache_id = "
+            return GetPlzSelectCommand(sPlz, nErhebungsjahr, dbObjectFactory).Replace(" ORDER BY", " UNION ALL SELECT '-1', bezeichnung, -1 FROM land_bez WHERE land_id = 8999 AND sprache_id = "
                 + Convert.ToInt32(spracheId.Value) + " AND " + PlzLiteral(sPlz) + " = '-1' ORDER BY");
         }
 
         /// <summary>
-        /// Postcode, municipality name and municipality id of the municipalities with this postcode valid in the year
-        /// (every year for null); one row per municipality.
+        /// Postcode, place and postcode id of the places with this postcode valid in the year (every year for null).
         /// </summary>
         public static string GetPlzSelectCommand(string sPlz, int? nErhebungsjahr, CDbObjectFactory dbObjectFactory)
         {
-            string sSql = "SELECT DISTINCT plz.plz, gemeinde.name, plz.gemeinde_id FROM plz JOIN gemeinde ON gemeinde.gemeinde_id = plz.gemeinde_id WHERE plz.plz = " + PlzLiteral(sPlz);
+            string sSql = "SELECT plz, ort, plz_id FROM plz WHERE plz = " + PlzLiteral(sPlz);
             if (nErhebungsjahr.HasValue)
             {
-                sSql += " AND (plz.dat_von IS NULL OR YEAR(plz.dat_von) <= " + nErhebungsjahr.Value + ") AND (plz.dat_bis IS NULL OR YEAR(plz.dat_bis) >= " + nErhebungsjahr.Value + ")";
+                sSql += " AND (dat_von IS NULL OR YEAR(dat_von) <= " + nErhebungsjahr.Value + ") AND (dat_bis IS NULL OR YEAR(dat_bis) >= " + nErhebungsjahr.Value + ")";
             }
             return sSql + " ORDER BY 1, 2";
         }

@@ -1,9 +1,8 @@
 // Stand-in for the vendor framework Concevis (data-bound controls): CDbBaseComboBoxControl, the base of CDbComboBox:
-// fills its items from a CDbQueryObject and draws them when it is owner-drawn.
+// fills its items from a CDbQueryObject.
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using System.Drawing;
 using System.Windows.Forms;
 using Concevis.Data.Common;
 using Concevis.Diagnostics;
@@ -63,18 +62,6 @@ namespace Concevis.Windows.Controls.Db
             }
             EndUpdate();
             SelectedIndex = nSelectedIndex;
-        }
-
-        // an owner-drawn list shows each item's text
-        protected override void OnDrawItem(DrawItemEventArgs e)
-        {
-            e.DrawBackground();
-            if (e.Index >= 0)
-            {
-                TextRenderer.DrawText(e.Graphics, Convert.ToString(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
-            }
-            e.DrawFocusRectangle();
-            base.OnDrawItem(e);
         }
     }
 }
