@@ -24,6 +24,9 @@ namespace EVSARA.Forms
         // the rows of the query: id, code, bezeichnung, further columns
         private readonly List<string[]> m_Rows = new List<string[]>();
 
+        // the rows are those of Erhebungsjahr
+        private bool m_bJahr;
+
         public SuchenDlg()
         {
             InitializeComponent();
@@ -45,10 +48,10 @@ namespace EVSARA.Forms
 
         private void SuchenDlg_Load(object sender, EventArgs e)
         {
-            bool bJahr = Erhebungsjahr.HasValue && SuchenType != SuchenType.eSuchenBeruf && SuchenType != SuchenType.eSuchenDossier;
-            labelErhebungsjahr.Visible = bJahr;
-            numericErhebungsjahr.Visible = bJahr;
-            if (bJahr)
+            m_bJahr = Erhebungsjahr.HasValue && SuchenType != SuchenType.eSuchenBeruf && SuchenType != SuchenType.eSuchenDossier;
+            labelErhebungsjahr.Visible = m_bJahr;
+            numericErhebungsjahr.Visible = m_bJahr;
+            if (m_bJahr)
             {
                 numericErhebungsjahr.Value = Math.Max(numericErhebungsjahr.Minimum, Math.Min(numericErhebungsjahr.Maximum, Erhebungsjahr.Value));
                 numericErhebungsjahr.ValueChanged += numericErhebungsjahr_ValueChanged;
@@ -107,7 +110,7 @@ namespace EVSARA.Forms
         {
             m_Rows.Clear();
             using (DbCommand command = DbCommandHelper.Command(Program.s_dbObjectFactory, null, GetSelectCommand(),
-                Erhebungsjahr.HasValue && numericErhebungsjahr.Visible ? Erhebungsjahr : null, Program.s_SpracheId.Value,
+                m_bJahr ? Erhebungsjahr : null, Program.s_SpracheId.Value,
                 GeschlechtId == null ? null : GeschlechtId.Value, DbOperation == CDbDialog.DbOperation.Edit ? Id : null))
             using (command.Connection)
             {

@@ -4,6 +4,8 @@ using System.Linq;
 using Concevis.Data.Common;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms.Db;
+using System.Windows.Forms;
+using EVSARA.Forms;
 using EVSARA.Services;
 using EVSARA.Services.Interfaces;
 using EVSARA.Services.Repository;
@@ -106,9 +108,10 @@ namespace EVSARA.Tests
             }
         }
 
-        // a postcode names its place only in the years it is valid
+        // a postcode names its place, and the postcode search lists it, only in the years it is valid; the search
+        // returns the chosen row's postcode id, postcode and place
         [Fact]
-        public void PostcodeLookupByYear()
+        public void PostcodeOfTheYear()
         {
             Db.Execute("UPDATE plz SET dat_bis = '2019-12-31' WHERE plz_id = 12");
             try
@@ -117,6 +120,20 @@ namespace EVSARA.Tests
                 Assert.Equal("Winterthur", Lookup.GetPlzOrtBezeichnung("8404", out sPlzId, 2019, out sCode, Program.s_dbObjectFactory));
                 Assert.Equal("12", sPlzId);
                 Assert.NotEqual("Winterthur", Lookup.GetPlzOrtBezeichnung("8404", out sPlzId, 2020, out sCode, Program.s_dbObjectFactory));
+
+                foreach (int nJahr in new[] { 2020, 2019 })
+                {
+                    using (SuchenDlg dlg = new SuchenDlg { SuchenType = SuchenType.eSuchenPlz, Id = "840", Erhebungsjahr = nJahr })
+                    {
+                        dlg.Show();
+                        ListView listView = (ListView)dlg.Controls.Find("listViewErgebnis", true).Single();
+                        List<string> codes = listView.Items.Cast<ListViewItem>().Select(item => item.Text).ToList();
+                        Assert.Equal(nJahr == 2019, codes.Contains("8404"));
+                        listView.Items[codes.IndexOf("8400")].Selected = true;
+                        ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
+                        Assert.Equal(new[] { "2", "8400", "Winterthur" }, new[] { dlg.Id, dlg.Code, dlg.Bezeichnung });
+                    }
+                }
             }
             finally
             {
