@@ -109,4 +109,5 @@ for STANDIN in stubs/AutoupdateService/bin/Release/net48/AutoupdateService.exe \
     (cd "$DATA" && nohup mono "$ROOT/$STANDIN" >/dev/null 2>&1 &)
   fi
 done
-MONO_IOMAP=all exec mono "$EXE"
+# the regional format of the Swiss desktop the program is made for (dates dd.MM.yyyy), as Windows would set it
+LANG=de_CH.UTF-8 MONO_IOMAP=all exec mono "$EXE"
