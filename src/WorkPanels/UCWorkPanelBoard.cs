@@ -90,10 +90,10 @@ namespace EVSARA.WorkPanels
 									LEFT OUTER JOIN board_sh_dossier ON board.board_id = board_sh_dossier.board_id
 									LEFT OUTER JOIN v_board_art_bez ON v_board_art_bez.board_art_id = board.board_art_id AND v_board_art_bez.sprache_id = #sprache_id#
 									LEFT OUTER JOIN v_board_status_bez ON v_board_status_bez.board_status_id = board.board_status_id AND v_board_status_bez.sprache_id = #sprache_id#    WHERE board.board_art_id = 2
-									) x";
+									) board";
 			// Keeps the outer query limited to board type 2, the same type the inner query
 			// selects.
-			m_sDefaultWhereClause = " x.board_art_id = 2 ";
+			m_sDefaultWhereClause = " board.board_art_id = 2 ";
 			m_sTransferTables = m_sDefaultTables;
 			// Transfers reuse the default tables but restrict rows to the ids stored in the
 			// selection table; #selektion_id# is substituted before the query runs.

@@ -21,7 +21,7 @@ namespace EVSARA.Tests
     public class BoardTest
     {
         // the Board lists its export entries; one may be deleted only without central messages and once its export lies
-        // more than the retention days back
+        // more than the retention days back; a stored filter on the table board narrows the list
         [Fact]
         public void BoardEntryWithMessagesOrInsideRetentionDaysCannotBeDeleted()
         {
@@ -42,7 +42,7 @@ namespace EVSARA.Tests
             {
                 boardIds[i] = Convert.ToInt32(Db.Scalar("SELECT next_key('board')"));
                 Db.Execute("INSERT INTO board (board_id, board_art_id, board_status_id, export_date_time, export_id, erhebungsperiode) " +
-                    "VALUES (@p0, 2, 1, localtimestamp - make_interval(days => @p1), @p2, '2089-01-01')", boardIds[i], i == 2 ? 5 : 100, "BoardTest-" + i);
+                    "VALUES (@p0, 2, @p1, localtimestamp - make_interval(days => @p2), @p3, '2089-01-01')", boardIds[i], i == 1 ? 3 : 1, i == 2 ? 5 : 100, "BoardTest-" + i);
                 Db.Execute("INSERT INTO board_sh_dossier (board_id, sh_dossier_id, version) VALUES (@p0, @p1, 0)", boardIds[i], nDossierId);
             }
             Db.Execute("INSERT INTO sh_dossier_plausi_plausex (board_id, sh_dossier_id, version, plausi_nr, meldung) VALUES (@p0, @p1, 0, 1, 'Meldung')", boardIds[1], nDossierId);
@@ -72,6 +72,12 @@ namespace EVSARA.Tests
                         return (bool)canDoDelete.Invoke(workPanel, null);
                     }).ToArray();
                     Assert.Equal(new[] { true, false, false }, deletable);
+
+                    CFilterStack filterStack = new CFilterStack(workPanel.TopicName, "board", "board.board_id");
+                    filterStack.PushFilter("board", "board.board_status_id = 3", "Fehlerhafte Exporte");
+                    typeof(UCWorkPanelListView).GetField("m_FilterStack", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(workPanel, filterStack);
+                    typeof(UCWorkPanelListView).GetMethod("ApplyFilterStack", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(workPanel, null);
+                    Assert.Equal(new[] { "BoardTest-1" }, listView.Items.Cast<ListViewItem>().Select(item => item.SubItems[4].Text).Where(sText => sText.StartsWith("BoardTest-")));
                 }
             }
             finally
