@@ -373,6 +373,12 @@ namespace EVSARA.Properties {
             }
         }
         
+        internal static string IDS_BACKUP_FEHLER_FMT {
+            get {
+                return ResourceManager.GetString("IDS_BACKUP_FEHLER_FMT", resourceCulture);
+            }
+        }
+        
         internal static string IDS_BEARBEITET {
             get {
                 return ResourceManager.GetString("IDS_BEARBEITET", resourceCulture);
@@ -1777,6 +1783,12 @@ namespace EVSARA.Properties {
             }
         }
         
+        internal static string IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN {
+            get {
+                return ResourceManager.GetString("IDS_KLASSIERUNG_VERSION_UEBERSCHREIBEN", resourceCulture);
+            }
+        }
+        
         internal static string IDS_KLASSIERUNGEN_KEINE_KLASSIERUNGEN_GEFUNDEN {
             get {
                 return ResourceManager.GetString("IDS_KLASSIERUNGEN_KEINE_KLASSIERUNGEN_GEFUNDEN", resourceCulture);
@@ -2758,6 +2770,12 @@ namespace EVSARA.Properties {
         internal static string IDS_STAMMDATEN_UPDATE_CANOT_CANCEL {
             get {
                 return ResourceManager.GetString("IDS_STAMMDATEN_UPDATE_CANOT_CANCEL", resourceCulture);
+            }
+        }
+        
+        internal static string IDS_STAMMDATEN_UPDATE_DONE_FMT {
+            get {
+                return ResourceManager.GetString("IDS_STAMMDATEN_UPDATE_DONE_FMT", resourceCulture);
             }
         }
         
