@@ -15,6 +15,7 @@ namespace EVSARA.UIHelpers
     /// written by the installer: K\allgemein PGM (program folder), Dalrivik; K\user Data (data folder);
     /// K\features Autoupdate, Board, SedexOption, StammdatenWebservice (1 = on; missing = off);
     /// K\stammdaten WebserviceUrl, WaitDays; K\allgemein FristInaktiveBoardEintraegeLoeschen (days).
+    /// Written by the Options: K\allgemein ExpPubKey; K\user ExpFilePath, BkUpFilePath, BkUpPubKey, BkUpPriKey.
     /// Written by the program: K\user BoardAktiv, Formulare; K\stammdaten LastUpdate; the sedex profiles
     /// K\&lt;profile&gt;\common|sync|async.
     /// </summary>
