@@ -115,17 +115,9 @@ namespace EVSARA.Tests
             Db.Execute("INSERT INTO antragsteller (sh_dossier_id, version) VALUES (@p0, 0)", nId);
             try
             {
-                using (CWinFrameSplitContainer splitContainer = new CWinFrameSplitContainer())
+                using (UCWorkPanelDossiers workPanel = new UCWorkPanelDossiers())
                 {
-                    UCNavigationPanel navigationPanel = new UCNavigationPanel();
-                    splitContainer.NavigationPanel = navigationPanel;
-                    UCWorkPanelDossiers workPanel = new UCWorkPanelDossiers();
-                    navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, Resources.IDS_TOPIC_TITLE_DOSSIERS, Resources.IDS_TOPIC_TITLE_DOSSIERS, null, workPanel, new UCSubNavigationPanelToolStrip()));
-                    workPanel.DbObjectFactory = m_Factory;
-                    workPanel.SpracheId = Program.s_SpracheId;
-                    navigationPanel.SelectTopic(workPanel.TopicName);
-                    splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
-                    CDbListView dossiers = Find<CDbListView>(workPanel, "listViewMainTopic");
+                    CDbListView dossiers = Open(workPanel, Resources.IDS_TOPIC_TITLE_DOSSIERS);
                     ListViewItem dossier = dossiers.Items.Cast<ListViewItem>().Single(i => (int)((CDbKey)i.Tag).GetDbValue(0).Value == nId);
                     Assert.NotEqual(IntPtr.Zero, dossiers.Handle); // a list view's selection needs its window
                     dossier.Selected = true;
@@ -173,9 +165,8 @@ namespace EVSARA.Tests
             }
             try
             {
-                CDbListView tasks;
-                using (UCWorkPanelPendenzen workPanel = OpenPendenzen(out tasks))
-                using (PendenzDetailDlg dlg = new PendenzDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.New, DbListView = tasks })
+                using (UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen())
+                using (PendenzDetailDlg dlg = new PendenzDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.New, DbListView = Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN) })
                 {
                     dlg.Show();
                     Find<TextBox>(dlg, "textBoxBetreff").Text = "Rückruf an test" + nRecipient;
@@ -189,14 +180,14 @@ namespace EVSARA.Tests
                 Assert.Equal(1, Db.Scalar("SELECT ins_usr FROM termin WHERE mut_usr = " + nRecipient));
 
                 LogIn(nRecipient);
-                using (OpenPendenzen(out tasks))
+                using (UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen())
                 {
-                    Assert.Contains(tasks.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
+                    Assert.Contains(Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN).Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
                 }
                 LogIn(nThird);
-                using (OpenPendenzen(out tasks))
+                using (UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen())
                 {
-                    Assert.DoesNotContain(tasks.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
+                    Assert.DoesNotContain(Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN).Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
                 }
             }
             finally
@@ -206,18 +197,18 @@ namespace EVSARA.Tests
             }
         }
 
-        private UCWorkPanelPendenzen OpenPendenzen(out CDbListView tasks)
+        // the topic's work panel in the shell, after the login: its list
+        private CDbListView Open(UCWorkPanelListView workPanel, string sTitle)
         {
             CWinFrameSplitContainer splitContainer = new CWinFrameSplitContainer();
             UCNavigationPanel navigationPanel = new UCNavigationPanel();
             splitContainer.NavigationPanel = navigationPanel;
-            UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen();
-            navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, Resources.IDS_TOPIC_TITLE_PENDENZEN, Resources.IDS_TOPIC_TITLE_PENDENZEN, null, workPanel, new UCSubNavigationPanelToolStrip()));
+            navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, sTitle, sTitle, null, workPanel, new UCSubNavigationPanelToolStrip()));
             workPanel.DbObjectFactory = m_Factory;
             workPanel.SpracheId = Program.s_SpracheId;
             navigationPanel.SelectTopic(workPanel.TopicName);
-            tasks = Find<CDbListView>(workPanel, "listViewMainTopic");
-            return workPanel;
+            splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
+            return Find<CDbListView>(workPanel, "listViewMainTopic");
         }
 
         // as the export dialog mails its files: the .eml in the outbox holds recipient and attachment; without an

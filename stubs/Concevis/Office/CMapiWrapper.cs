@@ -57,10 +57,9 @@ namespace Concevis.Office
                 {
                     throw new InvalidOperationException("Es ist kein Mailprogramm eingerichtet.");
                 }
-                // written beside the outbox first, so that the outbox only ever holds whole mails
-                string sDraft = Path.Combine(Path.GetTempPath(), "mapi-" + Guid.NewGuid().ToString("N"));
+                // written into a folder of its own first and then moved, so that the outbox only ever holds whole mails
+                string sDraft = Path.Combine(sOutbox, "." + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(sDraft);
-                Directory.CreateDirectory(sOutbox);
                 using (MailMessage message = new MailMessage())
                 using (SmtpClient client = new SmtpClient("localhost"))
                 {

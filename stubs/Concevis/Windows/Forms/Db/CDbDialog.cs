@@ -82,7 +82,10 @@ namespace Concevis.Windows.Forms.Db
             panelOkCancel.Dock = DockStyle.Bottom;
             panelOkCancel.Height = 40;
             panelOkCancel.Width = 400;
-            panelOkCancel.Layout += (sender, e) => PlaceButtons();
+            PlaceButton(buttonCancel, 1);
+            PlaceButton(buttonOk, 2);
+            PlaceButton(buttonSaveAndEdit, 3);
+            PlaceButton(buttonSaveAndNew, 4);
             buttonSaveAndEdit.Visible = false;
             buttonSaveAndNew.Visible = false;
             panelOkCancel.Controls.Add(buttonSaveAndNew);
@@ -119,15 +122,11 @@ namespace Concevis.Windows.Forms.Db
 
         public bool HasWritePermission { get; set; }
 
-        // the buttons side by side at the right of the bar: Cancel, OK, SaveAndEdit, SaveAndNew (from the right)
-        private void PlaceButtons()
+        private void PlaceButton(Button button, int nFromRight)
         {
-            int nRight = panelOkCancel.ClientSize.Width - 7;
-            foreach (Button button in new[] { buttonCancel, buttonOk, buttonSaveAndEdit, buttonSaveAndNew })
-            {
-                button.Bounds = new Rectangle(nRight - 85, 9, 85, 23);
-                nRight -= 92;
-            }
+            button.Size = new Size(85, 23);
+            button.Location = new Point(panelOkCancel.Width - nFromRight * 92, 9);
+            button.Anchor = AnchorStyles.Top | AnchorStyles.Right;
         }
 
         // the row is read (or prepared) before the form's Load handlers run
