@@ -1201,3 +1201,12 @@ insert into str_label (varno, sprache_id, bezeichnung) values
   ('HEADER_GESCHLECHT', 1, 'Geschlecht'), ('HEADER_BEZIEHUNGSTYP', 1, 'Beziehungstyp'),
   ('LABEL_MITGLIED_UE', 1, 'Mitglied UE {0}'), ('LABEL_MITGLIED_HH', 1, 'Mitglied HH {0}')
   on conflict do nothing;
+
+-- dossier editor, second part (issue 9): budget and its dialogs, benefit administration, cantonal and Dalrivik sections
+insert into str_label (varno, sprache_id, bezeichnung) values
+  ('BUTTON_DETAILLIERUNG', 1, 'Detaillierung der Integrationszulagen'), ('BUTTON_INTEGRATIONSBEMUEHUNGEN', 1, 'Integrationsbemühungen'),
+  ('TITEL_INTEGRATIONSBEMUEHUNGEN', 1, 'Integrationsbemühungen'), ('TITEL_INTEGRATIONSZULAGEN', 1, 'Detaillierung der Integrationszulagen'),
+  ('TITEL_BETRAG', 1, 'Integrationszulagen: Antwort, Betrag und Grund'), ('LABEL_PERSON_NN_VN', 1, '{0} {1}')
+  on conflict do nothing;
+insert into str_datenkatalog (feldnr, varno) values ('V11.p.213', '11.p.213'), ('V11.p.223', '11.p.223') on conflict do nothing;
+insert into str_label (varno, sprache_id, bezeichnung) values ('V11.p.213', 1, 'Grund der Massnahme'), ('V11.p.223', 1, 'Grund der Massnahme') on conflict do nothing;

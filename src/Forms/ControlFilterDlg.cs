@@ -38,6 +38,8 @@ namespace EVSARA.Forms
         {
             m_ucSectionManager = sectionManager;
             m_sectionID = sectionID;
+            // the dialog of a section saves where the section could: editable version, user with write permission
+            HasWritePermission = sectionManager.IsActive(sectionID);
         }
 
 

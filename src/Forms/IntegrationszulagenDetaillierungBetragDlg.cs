@@ -105,10 +105,6 @@ namespace EVSARA.Forms
         //
         protected void InitDialog()
         {
-            // The factory is set on the current m_DbRow before the branches below replace it with
-            // row 21, so the new row is not given this factory here.
-            m_DbRow.DbObjectFactory = DbObjectFactory;
-
             if (m_entity is Antragsteller)
             {
                 // Standard and SAS both bind to the regular need rows; every other context binds
@@ -227,6 +223,9 @@ namespace EVSARA.Forms
 
                 labelPerson.Text = string.Format(GetBezeichnung(labelPerson, "LABEL_PERSON_NN_VN"), uePersonEx.Nachname, uePersonEx.Vorname);
             }
+
+            // the row of the entity chosen above (row 21) works with the dialog's factory
+            m_DbRow.DbObjectFactory = DbObjectFactory;
         }
 
         // Comboboxen initialisieren
