@@ -702,7 +702,8 @@ namespace EVSARA.Forms
         /// browse list gets the row updated or appended.
         /// </summary>
         protected bool OnSaveAndContinue () {
-            bool bResult = this.SaveDb();
+            // the entered values are checked and taken into the dossier before it is written
+            bool bResult = this.ValidateControls() && this.UpdateData() && this.SaveDb();
 
             if (bResult) {
                 this.m_bDidSave = true;
@@ -1756,7 +1757,7 @@ namespace EVSARA.Forms
                 }
                 else if (shDossierEx.ShLeistungsartId == 50)
                 {
-                    MessageBox.Show(string.Format(Resources.IDS_LEISTUNGSARTWECHSEL_50_JAHR_2015, shDossierEx.Antragsteller.AufenthaltsstatusId, newLeistungsart), Resources.IDS_HINWEIS, MessageBoxButtons.OK);
+                    MessageBox.Show(string.Format(Resources.IDS_LEISTUNGSARTWECHSEL_50_JAHR_2015, shDossierEx.Antragsteller.AufenthaltsstatusId, shDossierEx.ShLeistungsartId), Resources.IDS_HINWEIS, MessageBoxButtons.OK);
                     check = false;
                 }
             }

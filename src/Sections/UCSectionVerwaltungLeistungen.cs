@@ -730,11 +730,12 @@ namespace EVSARA.Sections
 
         /// <summary>
         /// This works like the date overload but takes the year typed directly into the year box,
-        /// and it only looks up the form's active control, not this section's.
+        /// and it only looks up the form's active control, not this section's. The first year of a new dossier
+        /// changes no year.
         /// </summary>
         private void CheckJahreswechsel(int nErhebungsjahr)
         {
-            if (m_nErhebungsjahr != nErhebungsjahr)
+            if (m_nErhebungsjahr.HasValue && m_nErhebungsjahr != nErhebungsjahr)
             {
                 int nPrevErhebungsjahr = m_nErhebungsjahr.Value;
 

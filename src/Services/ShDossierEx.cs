@@ -583,9 +583,21 @@ namespace EVSARA.Services
             throw new NotImplementedException("ShDossierEx.GetTotalEFB_SSR");
         }
 
+        /// <summary>
+        /// From 2016 the kind of social assistance (1 WSH, 40 refugees, 50 asylum) follows the applicant's residence
+        /// status: asylum seekers (N) belong to the asylum kind, provisionally admitted persons (F) to the refugee or
+        /// asylum kind, holders of a B permit to WSH or the refugee kind, all others to WSH. The kind that the status
+        /// asks for, or null where the kind fits (or the dossier has no kind of social assistance or no status).
+        /// </summary>
         public int? GetNewShLeistungsartFromAufenthaltStatus(int? nJahr)
         {
-            throw new NotImplementedException("ShDossierEx.GetNewShLeistungsartFromAufenthaltStatus");
+            int? nStatus = Antragsteller.AufenthaltsstatusId;
+            if (nJahr < 2016 || !nStatus.HasValue || !(BoShLeistungsart.IsWSH(ShLeistungsartId) || BoShLeistungsart.IsFluestat_Asylstat(ShLeistungsartId)))
+            {
+                return null;
+            }
+            int[] naFitting = nStatus == 6 ? new[] { 50 } : nStatus == 5 ? new[] { 50, 40 } : nStatus == 3 ? new[] { 1, 40 } : new[] { 1 };
+            return naFitting.Contains(ShLeistungsartId.Value) ? (int?)null : naFitting[0];
         }
 
         public void SetLeistungsartWithNeubezuegerInit(int? nShLeistungsartId)
