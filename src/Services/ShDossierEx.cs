@@ -22,7 +22,7 @@ namespace EVSARA.Services
         private static readonly string[] s_DependentTables =
         {
             "antragsteller", "antragsteller_albv", "antragsteller_bedarf", "antragsteller_einkommen", "antragsteller_erwerbsit",
-            "sh_auszahlung_monat", "sh_ausgabe", "sh_bedarf", "sh_massnahme", "sh_merkmal", "sh_dossier_zusatzfeld", "sh_wbsl_einkommen",
+            "sh_auszahlung_monat", "sh_ausgabe", "sh_bedarf", "sh_massnahme", "sh_merkmal", "sh_dossier_zusatzfeld", "sh_wbsl_einkommen", "sh_zusatzeinkommen",
             "ue_person", "ue_person_albv", "ue_person_bedarf", "ue_person_einkommen", "ue_person_erwerbsit", "hh_person"
         };
 
@@ -35,6 +35,14 @@ namespace EVSARA.Services
         // kinds of income of the applicant and of each member of the support unit: 1 earned income, 2 social insurance
         // benefits, 3 means-tested benefits, 4 other income
         internal static readonly int[] s_EinkommensartIds = { 1, 2, 3, 4 };
+
+        // kinds of income of the support unit (sh_wbsl_einkommen, sh_zusatzeinkommen), as the copy rules of the WBSL
+        // kinds of benefit name them
+        internal static readonly int[] s_UeEinkommensartIds = { 3, 4, 5, 6, 7, 15 };
+
+        // Dalrivik: the social service's (SSR) proposal of the needs 21-23 of the applicant and the members, stored as
+        // the needs 121-123 beside those that the section decides (SAS)
+        private const int c_nBedarfsartSSR = 100;
 
         private readonly bool m_bIsDalrivik;
 
@@ -78,6 +86,7 @@ namespace EVSARA.Services
         public Dictionary<int, CDbRow> ShMerkmalDbRow { get; set; }
         public Dictionary<int, CDbRow> ShDossierZusatzfeldDbRow { get; set; }
         public Dictionary<int, CDbRow> ShDossierZusatzfeldDalrivikDbRow { get; set; }
+        public Dictionary<int, CDbRow> ShZusatzeinkommenDbRow { get; set; }
 
         public double? TotalBetragEinkommenUE { get; set; }
 
@@ -89,9 +98,9 @@ namespace EVSARA.Services
             Antragsteller = new Antragsteller();
             AntragstellerAlbv = new AntragstellerAlbv();
             AntragstellerBedarfeDbRow = Rows("antragsteller_bedarf", "bedarfsart_id", 21, 22, 23);
-            AntragstellerBedarfeDalrivikDbRow = AntragstellerBedarfeDbRow;
+            AntragstellerBedarfeDalrivikDbRow = m_bIsDalrivik ? BedarfRowsSSR("antragsteller_bedarf") : AntragstellerBedarfeDbRow;
             AntragstellerBedarfList = new AntragstellerBedarfList { DbRow = AntragstellerBedarfeDbRow };
-            AntragstellerBedarfListDalrivik = AntragstellerBedarfList;
+            AntragstellerBedarfListDalrivik = new AntragstellerBedarfList { DbRow = AntragstellerBedarfeDalrivikDbRow };
             AntragstellerErwerbsitList = new AntragstellerErwerbsitList();
             AddRows(AntragstellerErwerbsitList, "antragsteller_erwerbsit", "indx", 1, 2, 3, 4);
             AntragstellerErwerbsiteDbRow = AntragstellerErwerbsitList;
@@ -102,6 +111,8 @@ namespace EVSARA.Services
             AddRows(ShMerkmalList, "sh_merkmal", "sh_merkmal_id", Enumerable.Range(1, 48).ToArray());
             ShMerkmalDbRow = ShMerkmalList;
             ShWbslEinkommenList = new ShWbslEinkommenList();
+            AddRows(ShWbslEinkommenList, "sh_wbsl_einkommen", "sh_einkommensart_id", s_UeEinkommensartIds);
+            ShZusatzeinkommenDbRow = Rows("sh_zusatzeinkommen", "sh_einkommensart_id", s_UeEinkommensartIds);
 
             // a measure is new and not ticked until it is read
             ShMassnahmeList = s_MassnahmeIds.Select(n => new ShMassnahme { MassnahmeId = n, VarNo = string.Format("V14.{0:00}", n <= 26 ? n : n <= 29 ? n + 2 : n - 72), Deleted = true }).ToList();
@@ -128,6 +139,12 @@ namespace EVSARA.Services
                 rows[nId] = NewRow(sTableName, sIdColumn, nId);
             }
             return rows;
+        }
+
+        // the SSR's rows of the needs 21-23 (Dalrivik), by the need they propose
+        internal static Dictionary<int, CDbRow> BedarfRowsSSR(string sTableName)
+        {
+            return new[] { 21, 22, 23 }.ToDictionary(n => n, n => NewRow(sTableName, "bedarfsart_id", n + c_nBedarfsartSSR));
         }
 
         private static CDbRow NewRow(string sTableName, string sIdColumn, int nId)
@@ -188,13 +205,14 @@ namespace EVSARA.Services
                 {
                     Fill(AntragstellerAlbv, values);
                 }
-                Fill(AntragstellerBedarfeDbRow, "antragsteller_bedarf", "bedarfsart_id", Read(connection, "antragsteller_bedarf", "bedarfsart_id"));
+                FillBedarf(AntragstellerBedarfeDbRow, AntragstellerBedarfeDalrivikDbRow, "antragsteller_bedarf", Read(connection, "antragsteller_bedarf", "bedarfsart_id"));
                 Fill(AntragstellerErwerbsiteDbRow, "antragsteller_erwerbsit", "indx", Read(connection, "antragsteller_erwerbsit", "indx"));
                 Fill(AuszahlungMonateDbRow, "sh_auszahlung_monat", "monat_id", Read(connection, "sh_auszahlung_monat", "monat_id"));
                 Fill(ShAusgabenDbRow, "sh_ausgabe", "ausgabeart_id", Read(connection, "sh_ausgabe", "ausgabeart_id"));
                 Fill(ShBedarfeDbRow, "sh_bedarf", "bedarfsart_id", Read(connection, "sh_bedarf", "bedarfsart_id"));
                 Fill(ShMerkmalDbRow, "sh_merkmal", "sh_merkmal_id", Read(connection, "sh_merkmal", "sh_merkmal_id"));
                 Fill(ShWbslEinkommenList, "sh_wbsl_einkommen", "sh_einkommensart_id", Read(connection, "sh_wbsl_einkommen", "sh_einkommensart_id"));
+                Fill(ShZusatzeinkommenDbRow, "sh_zusatzeinkommen", "sh_einkommensart_id", Read(connection, "sh_zusatzeinkommen", "sh_einkommensart_id"));
                 foreach (Dictionary<string, object> values in Read(connection, "sh_massnahme", "massnahme_id"))
                 {
                     ShMassnahme massnahme = ShMassnahmeList.FirstOrDefault(m => m.MassnahmeId == Convert.ToInt32(values["massnahme_id"]));
@@ -243,7 +261,7 @@ namespace EVSARA.Services
             foreach (UePersonEx uePerson in UePersonList)
             {
                 Func<Dictionary<string, object>, bool> ofPerson = v => Convert.ToInt32(v["ue_person_id"]) == uePerson.UePersonId;
-                Fill(uePerson.UeBedarfDbRow, "ue_person_bedarf", "bedarfsart_id", Read(connection, "ue_person_bedarf", "bedarfsart_id").Where(ofPerson));
+                FillBedarf(uePerson.UeBedarfDbRow, uePerson.UeBedarfDbRowDalrivik, "ue_person_bedarf", Read(connection, "ue_person_bedarf", "bedarfsart_id").Where(ofPerson));
                 Fill(uePerson.UePersonErwerbsiteDbRow, "ue_person_erwerbsit", "indx", Read(connection, "ue_person_erwerbsit", "indx").Where(ofPerson));
                 foreach (Dictionary<string, object> values in Read(connection, "ue_person_albv", "ue_person_id").Where(ofPerson))
                 {
@@ -322,6 +340,23 @@ namespace EVSARA.Services
                     rows[nId] = NewRow(sTableName, sIdColumn, nId);
                 }
                 Fill(rows[nId], values);
+            }
+        }
+
+        // the needs; in the Dalrivik variant those of the SSR (121-123) into the SSR's rows
+        private static void FillBedarf(Dictionary<int, CDbRow> rows, Dictionary<int, CDbRow> rowsSSR, string sTableName, IEnumerable<Dictionary<string, object>> rowValues)
+        {
+            foreach (Dictionary<string, object> values in rowValues)
+            {
+                int nId = Convert.ToInt32(values["bedarfsart_id"]) - c_nBedarfsartSSR;
+                if (rowsSSR != rows && rowsSSR.ContainsKey(nId))
+                {
+                    Fill(rowsSSR[nId], values);
+                }
+                else
+                {
+                    Fill(rows, sTableName, "bedarfsart_id", new[] { values });
+                }
             }
         }
 
@@ -420,7 +455,8 @@ namespace EVSARA.Services
             IEnumerable<CDbRow> valueRows = new[] { AntragstellerAlbv.DbRow }
                 .Concat(AntragstellerBedarfeDbRow.Values).Concat(AntragstellerErwerbsiteDbRow.Values).Concat(AuszahlungMonateDbRow.Values)
                 .Concat(ShAusgabenDbRow.Values).Concat(ShBedarfeDbRow.Values).Concat(ShMerkmalDbRow.Values).Concat(ShDossierZusatzfeldDbRow.Values)
-                .Concat(ShWbslEinkommenList.Values).Concat(AntragstellerEinkommenList.Select(e => e.DbRow));
+                .Concat(ShWbslEinkommenList.Values).Concat(ShZusatzeinkommenDbRow.Values).Concat(AntragstellerEinkommenList.Select(e => e.DbRow))
+                .Concat(RowsSSR(AntragstellerBedarfeDbRow, AntragstellerBedarfeDalrivikDbRow));
             foreach (CDbRow dbRow in valueRows.Where(HasValues))
             {
                 yield return dbRow;
@@ -432,7 +468,7 @@ namespace EVSARA.Services
             foreach (UePersonEx uePerson in UePersonList)
             {
                 yield return uePerson.DbRow;
-                IEnumerable<CDbRow> personRows = new[] { uePerson.UePersonAlbv.DbRow }.Concat(uePerson.UeBedarfDbRow.Values)
+                IEnumerable<CDbRow> personRows = new[] { uePerson.UePersonAlbv.DbRow }.Concat(uePerson.UeBedarfDbRow.Values).Concat(RowsSSR(uePerson.UeBedarfDbRow, uePerson.UeBedarfDbRowDalrivik))
                     .Concat(uePerson.UePersonErwerbsiteDbRow.Values).Concat(uePerson.UePersonEinkommen.Select(e => e.DbRow));
                 foreach (CDbRow dbRow in personRows.Where(HasValues))
                 {
@@ -444,6 +480,12 @@ namespace EVSARA.Services
             {
                 yield return hhPerson.DbRow;
             }
+        }
+
+        // the SSR's rows of the needs where they are rows of their own (Dalrivik)
+        private static IEnumerable<CDbRow> RowsSSR(Dictionary<int, CDbRow> rows, Dictionary<int, CDbRow> rowsSSR)
+        {
+            return rowsSSR == rows ? Enumerable.Empty<CDbRow>() : rowsSSR.Values;
         }
 
         // a row with a value besides its key and its bookkeeping columns
@@ -570,17 +612,24 @@ namespace EVSARA.Services
 
         public double GetTotalMIZ_SSR()
         {
-            throw new NotImplementedException("ShDossierEx.GetTotalMIZ_SSR");
+            return GetTotalSSR(ShBedarfeDbTable.AntragstellerBedarfId.CONST_INTEGRATIONSZULAGE_MIT_HINDERNIS);
         }
 
         public double GetTotalIZU_SSR()
         {
-            throw new NotImplementedException("ShDossierEx.GetTotalIZU_SSR");
+            return GetTotalSSR(ShBedarfeDbTable.AntragstellerBedarfId.CONST_INTEGRATIONSZULAGE_OHNE_HINDERNIS);
         }
 
         public double GetTotalEFB_SSR()
         {
-            throw new NotImplementedException("ShDossierEx.GetTotalEFB_SSR");
+            return GetTotalSSR(ShBedarfeDbTable.AntragstellerBedarfId.CONST_EINKOMMENSFUER_BEDARF);
+        }
+
+        // the SSR's proposal of a need: the amounts of the applicant and the members who get it (answer 1)
+        private double GetTotalSSR(int nBedarfsartId)
+        {
+            return new[] { AntragstellerBedarfeDalrivikDbRow[nBedarfsartId] }.Concat(UePersonList.Where(p => !p.Deleted).Select(p => p.UeBedarfDbRowDalrivik[nBedarfsartId]))
+                .Where(r => Equals(r.GetDbValue("b_in_abklaerung").Value, 1)).Sum(Betrag);
         }
 
         /// <summary>

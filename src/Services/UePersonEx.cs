@@ -33,7 +33,7 @@ namespace EVSARA.Services
         {
             UePersonAlbv = new UePersonAlbv();
             UeBedarfDbRow = ShDossierEx.AddRows(new Dictionary<int, CDbRow>(), "ue_person_bedarf", "bedarfsart_id", 21, 22, 23);
-            UeBedarfDbRowDalrivik = UeBedarfDbRow;
+            UeBedarfDbRowDalrivik = m_bIsDalrivik ? ShDossierEx.BedarfRowsSSR("ue_person_bedarf") : UeBedarfDbRow;
             UePersonErwerbsiteDbRow = ShDossierEx.AddRows(new Dictionary<int, CDbRow>(), "ue_person_erwerbsit", "indx", 1, 2, 3, 4);
             UePersonEinkommen = ShDossierEx.s_EinkommensartIds.Select(n => new UePersonEinkommen { EinkommensartId = n }).ToList();
             UeEinkommenDbRow = UePersonEinkommen.ToDictionary(e => e.EinkommensartId.Value, e => e.DbRow);

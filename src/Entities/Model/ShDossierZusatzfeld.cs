@@ -30,6 +30,18 @@ namespace EVSARA.Entities.Model
         public event EventHandler<ZusatzFeldChangedEventArgs> ZusatzFeldWertChanged;
 
         public int ZusatzfeldId { get { return Get<int?>("zusatzfeld_id") ?? 0; } set { Set("zusatzfeld_id", value); } }
-        public string Wert { get { return Get<string>("wert"); } set { Set("wert", value); } }
+        // a changed value is announced with the field's id
+        public string Wert
+        {
+            get { return Get<string>("wert"); }
+            set
+            {
+                if (Wert != value)
+                {
+                    Set("wert", value);
+                    ZusatzFeldWertChanged?.Invoke(this, new ZusatzFeldChangedEventArgs { m_nZusatzfeldId = ZusatzfeldId, m_sValue = value });
+                }
+            }
+        }
     }
 }

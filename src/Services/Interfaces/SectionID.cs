@@ -42,6 +42,10 @@ namespace EVSARA.Services.Interfaces
 
         EinnahmenUe = 128,
         EinnahmenAntragsteller = 129,
-        Vermoegen = 130
+        Vermoegen = 130,
+
+        DALRIVIK_MESURES_INSERTION = 131,
+        DALRIVIK_BUDGET = 132,
+        DALRIVIK_MODALITES = 133
     }
 }
