@@ -493,14 +493,34 @@ namespace EVSARA.Services
             Adresse.IsNew = true;
         }
 
+        /// <summary>
+        /// Empties the section "Verwaltung der Leistungen" (its values and the monthly payments) of this dossier
+        /// version before it is saved (a copy of the current version starts without them).
+        /// </summary>
         public void DeleteSektionVerwaltung(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction)
         {
-            throw new NotImplementedException("ShDossierEx.DeleteSektionVerwaltung");
+            foreach (string sColumn in new[] { "antragsart_id", "b_frueher_unterstuetzt", "b_bezug_stichtag", "b_ueberbrueckung", "beendigungsgrund_id",
+                "dauer_unterstuetzung_mt", "betrag_zugesprochen", "dat_erste_auszahlung", "betrag_tot_auszahlungen", "betrag_tot_ausz_krankheit",
+                "dat_letzte_zahlung", "dat_abgeschlossen" })
+            {
+                DbRow.GetDbValue(sColumn).Value = null;
+            }
+            foreach (CDbRow dbRow in AuszahlungMonateDbRow.Values)
+            {
+                dbRow.GetDbValue("betrag").Value = null;
+            }
         }
 
+        /// <summary>
+        /// Empties the incomes of the applicant and of the members of the support unit before the version is saved.
+        /// </summary>
         public void DeleteEinkommen(CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction)
         {
-            throw new NotImplementedException("ShDossierEx.DeleteEinkommen");
+            foreach (RowBase einkommen in AntragstellerEinkommenList.Cast<RowBase>().Concat(UePersonList.SelectMany(p => p.UePersonEinkommen)))
+            {
+                einkommen.DbRow.GetDbValue("betrag").Value = null;
+                einkommen.DbRow.GetDbValue("b_in_abklaerung").Value = null;
+            }
         }
 
         /// <summary>

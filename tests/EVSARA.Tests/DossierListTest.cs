@@ -49,7 +49,7 @@ namespace EVSARA.Tests
             WithDossierPanel((splitContainer, listView) =>
             {
                 Assert.Contains(nDossier2032, Listed(listView));
-                WhenShown<FilterDlg>(dlg =>
+                WhenShown<FilterDlg>(f => true, dlg =>
                 {
                     ListBox listBox = dlg.Controls.OfType<ListBox>().Single();
                     listBox.SelectedItem = listBox.Items.Cast<object>().Single(f => f.ToString() == "Dossiers des Erhebungsjahres");
@@ -108,6 +108,38 @@ namespace EVSARA.Tests
 
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier WHERE sh_dossier_id = " + nDossier));
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_adresse WHERE sh_dossier_id = " + nDossier));
+        }
+
+        // copying the current version with the new benefit type ALBV (another class) empties what the copy dialog names
+        // for it (first payment, granted amount, admission date, the applicant's residence, the members' residence
+        // status) in the new dossier; the original keeps its values
+        [Fact]
+        public void CopyWithNewLeistungsartResetsNamedFields()
+        {
+            int nDossier = InsertDossier(2026, new DateTime(1970, 1, 1));
+            Db.Execute("UPDATE sh_dossier SET dat_erste_auszahlung = '2026-02-01', betrag_zugesprochen = 1200 WHERE sh_dossier_id = @p0", nDossier);
+            Db.Execute("UPDATE antragsteller SET ust_plz = '8400' WHERE sh_dossier_id = @p0", nDossier);
+            Db.Execute("INSERT INTO ue_person (sh_dossier_id, version, ue_person_id, nachname, aufenthaltsstatus_id) VALUES (@p0, 0, 1, 'Kind', 1)", nDossier);
+
+            int nCopy;
+            using (DossierKopierenDlg dlg = new DossierKopierenDlg(Key(nDossier, 0)))
+            {
+                dlg.Show();
+                ((CheckBox)dlg.Controls.Find("checkBoxNeuerLeistungstyp", true).Single()).Checked = true;
+                CDbComboBox comboBox = (CDbComboBox)dlg.Controls.Find("comboBoxLeistungsart", true).Single();
+                comboBox.SelectedItem = comboBox.Items.OfType<CDbComboBox.CDbComboBoxItem>().Single(i => i.DbValue != null && Equals(i.DbValue.Value, 25));
+                WhenShown<Form>(f => f.GetType().Name == "MessageBoxForm", f => f.DialogResult = DialogResult.OK);
+                ((Button)dlg.Controls.Find("buttonOK", true).Single()).PerformClick();
+                nCopy = (int)dlg.DbCopyKey.GetDbValue(0).Value;
+                m_Dossiers.Add(nCopy);
+            }
+
+            Assert.NotEqual(nDossier, nCopy);
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier WHERE version = 0 AND sh_leistungsart_id = 25 AND dat_erste_auszahlung IS NULL " +
+                "AND betrag_zugesprochen IS NULL AND dat_aufnahme IS NULL AND jahr = " + DateTime.Now.Year + " AND sh_dossier_id = " + nCopy));
+            Assert.Equal(DBNull.Value, Db.Scalar("SELECT ust_plz FROM antragsteller WHERE version = 0 AND sh_dossier_id = " + nCopy));
+            Assert.Equal(DBNull.Value, Db.Scalar("SELECT aufenthaltsstatus_id FROM ue_person WHERE version = 0 AND sh_dossier_id = " + nCopy));
+            Assert.Equal("8400", Db.Scalar("SELECT ust_plz FROM antragsteller WHERE version = 0 AND sh_dossier_id = " + nDossier));
         }
 
         // the local check writes the message "birth date missing" for the dossier without a birth date, none for the other
@@ -234,13 +266,13 @@ namespace EVSARA.Tests
             }
         }
 
-        // drives the dialog of type T once it is shown (modally)
-        private static void WhenShown<T>(Action<T> drive) where T : Form
+        // drives the dialog of type T that matches once it is shown (modally)
+        private static void WhenShown<T>(Func<T, bool> match, Action<T> drive) where T : Form
         {
             Timer timer = new Timer() { Interval = 50 };
             timer.Tick += (sender, e) =>
             {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && match(f));
                 if (form != null)
                 {
                     timer.Dispose();

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Concevis.Data.Common;
 
@@ -9,9 +8,13 @@ namespace EVSARA.Entities.Model
     /// </summary>
     public class ShMerkmalList : Dictionary<int, CDbRow>
     {
+        // the features of the assets (Vermögen gemäss SKOS-Richtlinien, 41-44): not ticked
         public void DeleteGesamtvermoegen()
         {
-            throw new NotImplementedException("ShMerkmalList.DeleteGesamtvermoegen");
+            for (int nMerkmalId = 41; nMerkmalId <= 44; nMerkmalId++)
+            {
+                this[nMerkmalId].GetDbValue("wert").Value = null;
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using Concevis.Data.Common;
 
 namespace EVSARA.Entities.Model
@@ -9,19 +9,32 @@ namespace EVSARA.Entities.Model
     /// </summary>
     public class ShWbslEinkommenList : Dictionary<int, CDbRow>
     {
+        // every income empty
         public void ResetEinkommen()
         {
-            throw new NotImplementedException("ShWbslEinkommenList.ResetEinkommen");
+            ChangeEinkommen(Keys.ToArray());
         }
 
+        // the incomes of these kinds empty; true if one of them had an amount
         public bool ChangeEinkommen(int[] einkommensarten)
         {
-            throw new NotImplementedException("ShWbslEinkommenList.ChangeEinkommen");
+            bool bChanged = false;
+            foreach (int nEinkommensart in einkommensarten.Where(ContainsKey))
+            {
+                CDbValueBase betrag = this[nEinkommensart].GetDbValue("betrag");
+                bChanged |= !betrag.IsNull;
+                betrag.Value = null;
+            }
+            return bChanged;
         }
 
+        // an income without amount gets 0
         public void SetDefaultForEmptyEinkommen()
         {
-            throw new NotImplementedException("ShWbslEinkommenList.SetDefaultForEmptyEinkommen");
+            foreach (CDbRow dbRow in Values.Where(r => r.GetDbValue("betrag").IsNull))
+            {
+                dbRow.GetDbValue("betrag").Value = 0.0;
+            }
         }
     }
 }

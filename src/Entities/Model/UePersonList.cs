@@ -1,5 +1,5 @@
-using System;
 using System.Collections.Generic;
+using Concevis.Data.Common;
 using EVSARA.Services;
 
 namespace EVSARA.Entities.Model
@@ -8,29 +8,44 @@ namespace EVSARA.Entities.Model
     {
         public bool WeitereUEEinkommen { get; set; }
 
+        // the members' residence status, year in Switzerland, education, work situations, employment grade: empty
         public void ResetAufenthaltstatus()
         {
-            throw new NotImplementedException("UePersonList.ResetAufenthaltstatus");
+            Reset("aufenthaltsstatus_id");
         }
 
         public void ResetInChSeitJahr()
         {
-            throw new NotImplementedException("UePersonList.ResetInChSeitJahr");
+            Reset("in_ch_seit_jahr");
         }
 
         public void ResetAusbildung()
         {
-            throw new NotImplementedException("UePersonList.ResetAusbildung");
+            Reset("ausbildung_id");
         }
 
         public void ResetErwerbsituation()
         {
-            throw new NotImplementedException("UePersonList.ResetErwerbsituation");
+            foreach (UePersonEx uePerson in this)
+            {
+                foreach (CDbRow dbRow in uePerson.UePersonErwerbsiteDbRow.Values)
+                {
+                    dbRow.GetDbValue("erwerbsituation_id").Value = null;
+                }
+            }
         }
 
         public void ResetBeschaeftigungsgrad()
         {
-            throw new NotImplementedException("UePersonList.ResetBeschaeftigungsgrad");
+            Reset("beschaeftigungsgrad_id");
+        }
+
+        private void Reset(string sColumn)
+        {
+            foreach (UePersonEx uePerson in this)
+            {
+                uePerson.DbRow.GetDbValue(sColumn).Value = null;
+            }
         }
     }
 }

@@ -10,7 +10,21 @@ namespace Concevis.Data.Common.Entities
 
         public CDbRow DbRow { get; set; }
 
-        public CDbKey DbKey { get; set; }
+        private CDbKey m_DbKey;
+
+        // the key of the entity is the key of its row
+        public CDbKey DbKey
+        {
+            get { return m_DbKey; }
+            set
+            {
+                m_DbKey = value;
+                if (DbRow != null)
+                {
+                    DbRow.DbKey = value;
+                }
+            }
+        }
 
         public bool IsNew { get; set; }
 
