@@ -731,7 +731,7 @@ insert into fachstelle (fachstelle_id, name, email) values (1, 'Fachstelle Sozia
 insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1, '3.12', '2024-01-01');
 
 -- dossier list: the stored filters of the topics' filter search (#name# placeholders are asked for), the local
--- plausibility rules and their messages (the varno is named in the text as "Var n.n")
+-- plausibility rules and their messages (the varno is named in the text as "Var n.nn")
 insert into c_filter_klasse (filter_klasse_id, topic_name) values (1, 'Adressen'), (2, 'Dossiers'), (3, 'Notizen'), (4, 'Pendenzen'), (5, 'Board');
 insert into c_filter (filter_id, filter_klasse_id, sql_from, sql_where) values
   (1, 1, 'adresse', 'adresse.email IS NOT NULL AND adresse.email <> '''''),
@@ -765,23 +765,23 @@ insert into plausi (plausi_id, bedingung) values
   (3, 'sh_dossier.dat_aufnahme > GETDATE()'),
   (4, 'year(antragsteller.dat_geburt) < year(GETDATE()) - 100');
 insert into plausimeldung (plausimeldung_id, plausi_id, plausiregel_klasse_id, plausimeldung_klasse_id, identifikation, varno, sprung_varno, sektions) values
-  (1, 1, 1, 1, 'P0401-1', '4.1', '4.1', '102'),
-  (2, 2, 1, 1, 'P0409-1', '4.9', '4.9', '102'),
-  (3, 3, 1, 1, 'P0102-1', '1.2', '1.2', '101'),
-  (4, 4, 2, 2, 'P0401-2', '4.1', '4.1', '102');
+  (1, 1, 1, 1, 'P0401-1', '4.01', '4.01', '102'),
+  (2, 2, 1, 1, 'P0409-1', '4.09', '4.09', '102'),
+  (3, 3, 1, 1, 'P0102-1', '1.02', '1.02', '101'),
+  (4, 4, 2, 2, 'P0401-2', '4.01', '4.01', '102');
 insert into plausimeldung_bez (plausimeldung_id, sprache_id, meldung) values
-  (1, 1, 'Das Geburtsdatum der antragstellenden Person fehlt (Var 4.1).'),
-  (1, 2, 'La date de naissance du requérant manque (Var 4.1).'),
-  (1, 3, 'Manca la data di nascita del richiedente (Var 4.1).'),
-  (2, 1, 'Die Unterstützungseinheit zählt mehr Personen als der Haushalt (Var 4.9).'),
-  (2, 2, 'L''unité d''assistance compte plus de personnes que le ménage (Var 4.9).'),
-  (2, 3, 'L''unità di sostegno conta più persone dell''economia domestica (Var 4.9).'),
-  (3, 1, 'Das Aufnahmedatum liegt in der Zukunft (Var 1.2).'),
-  (3, 2, 'La date d''admission se situe dans le futur (Var 1.2).'),
-  (3, 3, 'La data d''ammissione è nel futuro (Var 1.2).'),
-  (4, 1, 'Die antragstellende Person ist älter als 100 Jahre (Var 4.1).'),
-  (4, 2, 'Le requérant a plus de 100 ans (Var 4.1).'),
-  (4, 3, 'Il richiedente ha più di 100 anni (Var 4.1).');
+  (1, 1, 'Das Geburtsdatum der antragstellenden Person fehlt (Var 4.01).'),
+  (1, 2, 'La date de naissance du requérant manque (Var 4.01).'),
+  (1, 3, 'Manca la data di nascita del richiedente (Var 4.01).'),
+  (2, 1, 'Die Unterstützungseinheit zählt mehr Personen als der Haushalt (Var 4.09).'),
+  (2, 2, 'L''unité d''assistance compte plus de personnes que le ménage (Var 4.09).'),
+  (2, 3, 'L''unità di sostegno conta più persone dell''economia domestica (Var 4.09).'),
+  (3, 1, 'Das Aufnahmedatum liegt in der Zukunft (Var 1.02).'),
+  (3, 2, 'La date d''admission se situe dans le futur (Var 1.02).'),
+  (3, 3, 'La data d''ammissione è nel futuro (Var 1.02).'),
+  (4, 1, 'Die antragstellende Person ist älter als 100 Jahre (Var 4.01).'),
+  (4, 2, 'Le requérant a plus de 100 ans (Var 4.01).'),
+  (4, 3, 'Il richiedente ha più di 100 anni (Var 4.01).');
 
 -- key generator: current maximum of the seeded tables
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
