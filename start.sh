@@ -2,7 +2,9 @@
 # Starts EVSARA: starts PostgreSQL if it isn't running, creates the database if it is missing, sets the registry
 # values that the installer would write (stand-in for the installer), builds the program if the exe is missing,
 # and runs it on Mono. Installs nothing.
-# Usage: bash start.sh [--dalrivik]   (--dalrivik: the Dalrivik variant, on the database evsara_dalrivik)
+# Usage: bash start.sh [--dalrivik] [--testsystem]   (--dalrivik: the Dalrivik variant, on the database evsara_dalrivik;
+# --testsystem: the installation is a test system, its administrator sees the Tests topic; the test data goes into the
+# data folder's Tests)
 # EVSARA_DB names another database than evsara (create-db.sh and the tests read it too).
 #
 # Mono keeps the registry in files: ~/.mono/registry/CurrentUser/<key path, lower case>/values.xml, one
@@ -12,10 +14,12 @@ cd "$(dirname "$0")"
 ROOT=$(pwd)
 
 DALRIVIK=0
+TESTSYSTEM=0
 for arg in "$@"; do
   case "$arg" in
     --dalrivik) DALRIVIK=1 ;;
-    *) echo "usage: $0 [--dalrivik]" >&2; exit 2 ;;
+    --testsystem) TESTSYSTEM=1 ;;
+    *) echo "usage: $0 [--dalrivik] [--testsystem]" >&2; exit 2 ;;
   esac
 done
 
@@ -91,6 +95,14 @@ done
 mkdir -p /etc/mono/registry/Users/.default/software/allador/autoupdate/evsara 2>/dev/null || true
 mkdir -p "$DATA/Autoupdate"
 reg_set "$KEY\\Options" ReportFolder string "$ROOT/src/bin/Release/net48/Berichte"
+# the test system: the test cases' settings (Testsystem true; kept where they exist), the backup and the data catalogue
+if [ "$TESTSYSTEM" = 1 ]; then
+  mkdir -p "$DATA/Tests/Import"
+  [ -f "$DATA/Tests/Testsettings.xml" ] || sed "s#@TESTS@#$DATA/Tests#g" src/Tests/Testsettings.xml > "$DATA/Tests/Testsettings.xml"
+  perl -0777 -i -pe 's#<Testsystem>false</Testsystem>#<Testsystem>true</Testsystem>#' "$DATA/Tests/Testsettings.xml"
+  cp src/Tests/Import/EVSARA3.bk2up "$DATA/Tests/Import/"
+  cp src/Tests/Datenkatalog_V2.72.xlsx "$DATA/Tests/"
+fi
 # the List & Label stand-in's printer: a folder under the data folder
 reg_set 'Software\ListLabel25' PrintFolder string "$DATA/Druck"
 # the variant's database, and the last-used login values where none are kept yet (the login dialog keeps them)

@@ -731,7 +731,7 @@ insert into fachstelle (fachstelle_id, name, email) values (1, 'Fachstelle Sozia
 insert into plausiversion (plausiversion_id, identifikation, dat_von) values (1, '3.12', '2024-01-01');
 
 -- dossier list: the stored filters of the topics' filter search (#name# placeholders are asked for), the local
--- plausibility rules and their messages (the varno is named in the text as "Var n.n")
+-- plausibility rules and their messages (the varno is named in the text as "Var n.nn")
 insert into c_filter_klasse (filter_klasse_id, topic_name) values (1, 'Adressen'), (2, 'Dossiers'), (3, 'Notizen'), (4, 'Pendenzen'), (5, 'Board');
 insert into c_filter (filter_id, filter_klasse_id, sql_from, sql_where) values
   (1, 1, 'adresse', 'adresse.email IS NOT NULL AND adresse.email <> '''''),
@@ -765,23 +765,23 @@ insert into plausi (plausi_id, bedingung) values
   (3, 'sh_dossier.dat_aufnahme > GETDATE()'),
   (4, 'year(antragsteller.dat_geburt) < year(GETDATE()) - 100');
 insert into plausimeldung (plausimeldung_id, plausi_id, plausiregel_klasse_id, plausimeldung_klasse_id, identifikation, varno, sprung_varno, sektions) values
-  (1, 1, 1, 1, 'P0401-1', '4.1', '4.1', '102'),
-  (2, 2, 1, 1, 'P0409-1', '4.9', '4.9', '102'),
-  (3, 3, 1, 1, 'P0102-1', '1.2', '1.2', '101'),
-  (4, 4, 2, 2, 'P0401-2', '4.1', '4.1', '102');
+  (1, 1, 1, 1, 'P0401-1', '4.01', '4.01', '102'),
+  (2, 2, 1, 1, 'P0409-1', '4.09', '4.09', '102'),
+  (3, 3, 1, 1, 'P0102-1', '1.02', '1.02', '101'),
+  (4, 4, 2, 2, 'P0401-2', '4.01', '4.01', '102');
 insert into plausimeldung_bez (plausimeldung_id, sprache_id, meldung) values
-  (1, 1, 'Das Geburtsdatum der antragstellenden Person fehlt (Var 4.1).'),
-  (1, 2, 'La date de naissance du requérant manque (Var 4.1).'),
-  (1, 3, 'Manca la data di nascita del richiedente (Var 4.1).'),
-  (2, 1, 'Die Unterstützungseinheit zählt mehr Personen als der Haushalt (Var 4.9).'),
-  (2, 2, 'L''unité d''assistance compte plus de personnes que le ménage (Var 4.9).'),
-  (2, 3, 'L''unità di sostegno conta più persone dell''economia domestica (Var 4.9).'),
-  (3, 1, 'Das Aufnahmedatum liegt in der Zukunft (Var 1.2).'),
-  (3, 2, 'La date d''admission se situe dans le futur (Var 1.2).'),
-  (3, 3, 'La data d''ammissione è nel futuro (Var 1.2).'),
-  (4, 1, 'Die antragstellende Person ist älter als 100 Jahre (Var 4.1).'),
-  (4, 2, 'Le requérant a plus de 100 ans (Var 4.1).'),
-  (4, 3, 'Il richiedente ha più di 100 anni (Var 4.1).');
+  (1, 1, 'Das Geburtsdatum der antragstellenden Person fehlt (Var 4.01).'),
+  (1, 2, 'La date de naissance du requérant manque (Var 4.01).'),
+  (1, 3, 'Manca la data di nascita del richiedente (Var 4.01).'),
+  (2, 1, 'Die Unterstützungseinheit zählt mehr Personen als der Haushalt (Var 4.09).'),
+  (2, 2, 'L''unité d''assistance compte plus de personnes que le ménage (Var 4.09).'),
+  (2, 3, 'L''unità di sostegno conta più persone dell''economia domestica (Var 4.09).'),
+  (3, 1, 'Das Aufnahmedatum liegt in der Zukunft (Var 1.02).'),
+  (3, 2, 'La date d''admission se situe dans le futur (Var 1.02).'),
+  (3, 3, 'La data d''ammissione è nel futuro (Var 1.02).'),
+  (4, 1, 'Die antragstellende Person ist älter als 100 Jahre (Var 4.01).'),
+  (4, 2, 'Le requérant a plus de 100 ans (Var 4.01).'),
+  (4, 3, 'Il richiedente ha più di 100 anni (Var 4.01).');
 
 -- key generator: current maximum of the seeded tables
 insert into key_generator (table_name, last_key) values ('benutzer', 1), ('benutzergruppe', 2), ('sozialleistungstraeger', 1),
@@ -928,49 +928,49 @@ insert into str_help_text (help_id, sprache_id, bezeichnung, help_text) values
   (1008, 1, 'Berufliche Tätigkeit', '<html><head><title>V7.10 Berufliche Tätigkeit</title></head><body><h3>Berufliche Tätigkeit</h3><p>Letzte oder gegenwärtige berufliche Tätigkeit; über die Suche wählbar.</p><p>Var 7.10</p></body></html>'),
   (1008, 2, 'Activité professionnelle', '<html><head><title>V7.10 Activité professionnelle</title></head><body><h3>Activité professionnelle</h3><p>Dernière activité professionnelle ou activité actuelle ; à choisir par la recherche.</p><p>Var 7.10</p></body></html>'),
   (1008, 3, 'Attività professionale', '<html><head><title>V7.10 Attività professionale</title></head><body><h3>Attività professionale</h3><p>Ultima attività professionale o attività attuale; da scegliere con la ricerca.</p><p>Var 7.10</p></body></html>');
-insert into str_datenkatalog (feldnr, varno) values
-  ('V01.00', '1.00'), ('V01.01;gem_slt', '1.01'), ('V01.01;j', '1.01'), ('V01.02', '1.02'), ('V01.03', '1.03'),
-  ('V01.04', '1.04'), ('V01.05', '1.05'), ('V02.01', '2.01'), ('V02.02', '2.02'), ('V02.03', '2.03'),
-  ('V02.04', '2.04'), ('V02.05', '2.05'), ('V02.06', '2.06'), ('V02.07;ort', '2.07'), ('V03.01', '3.01'),
-  ('V03.02;ort', '3.02'), ('V03.03', '3.03'), ('V03.04;ort', '3.04'), ('V03.05', '3.05'), ('V03.05;chk', '3.05'),
-  ('V03.06', '3.06'), ('V03.06;chk', '3.06'), ('V03.07', '3.07'), ('V03.08', '3.08'), ('V03.08;chk', '3.08'),
-  ('V03.09', '3.09'), ('V03.10', '3.10'), ('V03.10;chk', '3.10'), ('V03.11', '3.11'), ('V03.12', '3.12'),
-  ('V04.01', '4.01'), ('V04.02', '4.02'), ('V04.03', '4.03'), ('V04.04', '4.04'), ('V04.05', '4.05'),
-  ('V04.06', '4.06'), ('V04.06;chk', '4.06'), ('V04.07', '4.07'), ('V04.08', '4.08'), ('V04.09', '4.09'),
-  ('V04.10', '4.10'), ('V04.11', '4.11'), ('V05.i.1', '5.i.1'), ('V05.i.10', '5.i.10'), ('V05.i.11', '5.i.11'),
-  ('V05.i.12', '5.i.12'), ('V05.i.2', '5.i.2'), ('V05.i.3', '5.i.3'), ('V05.i.4', '5.i.4'), ('V05.i.5', '5.i.5'),
-  ('V05.i.6', '5.i.6'), ('V05.i.7', '5.i.7'), ('V05.i.8', '5.i.8'), ('V05.i.9', '5.i.9'), ('V05.p.01', '5.p.01'),
-  ('V05.p.02', '5.p.02'), ('V05.p.03', '5.p.03'), ('V05.p.03;1', '5.p.03'), ('V05.p.04', '5.p.04'), ('V05.p.05', '5.p.05'),
-  ('V05.p.06', '5.p.06'), ('V05.p.07', '5.p.07'), ('V05.p.07;chk', '5.p.07'), ('V05.p.08', '5.p.08'), ('V05.p.09', '5.p.09'),
-  ('V05.p.101', '5.p.101'), ('V05.p.102', '5.p.102'), ('V05.p.103', '5.p.103'), ('V05.p.104', '5.p.104'), ('V05.p.11', '5.p.11'),
-  ('V05.p.12', '5.p.12'), ('V05.p.13', '5.p.13'), ('V05.p.14', '5.p.14'), ('V05.p.15', '5.p.15'), ('V05.p.16', '5.p.16'),
-  ('V06.01', '6.01'), ('V06.02', '6.02'), ('V06.03', '6.03'), ('V06.04', '6.04'), ('V07.011', '7.011'),
-  ('V07.012', '7.012'), ('V07.013', '7.013'), ('V07.014', '7.014'), ('V07.021', '7.021'), ('V07.022', '7.022'),
-  ('V07.03', '7.03'), ('V07.04', '7.04'), ('V07.05', '7.05'), ('V07.06', '7.06'), ('V07.07', '7.07'),
-  ('V07.08', '7.08'), ('V07.09', '7.09'), ('V07.09;chk', '7.09'), ('V07.10', '7.10'), ('V07.10;chk', '7.10'),
-  ('V07.11', '7.11'), ('V07.12', '7.12'), ('V07.13', '7.13'), ('V07.14', '7.14'), ('V07.15', '7.15'),
-  ('V08.01', '8.01'), ('V08.02', '8.02'), ('V08.03', '8.03'), ('V09.01', '9.01'), ('V09.02', '9.02'),
-  ('V09.04', '9.04'), ('V09.05', '9.05'), ('V09.061', '9.061'), ('V09.062', '9.062'), ('V10.012', '10.012'),
-  ('V10.20', '10.20'), ('V10.211', '10.211'), ('V10.212', '10.212'), ('V10.213', '10.213'), ('V10.221', '10.221'),
-  ('V10.222', '10.222'), ('V10.223', '10.223'), ('V10.231', '10.231'), ('V10.232', '10.232'), ('V10.30', '10.30'),
-  ('V11.p.012', '11.p.012'), ('V11.p.211', '11.p.211'), ('V11.p.212', '11.p.212'), ('V11.p.221', '11.p.221'), ('V11.p.222', '11.p.222'),
-  ('V11.p.231', '11.p.231'), ('V11.p.232', '11.p.232'), ('V12.20', '12.20'), ('V12.21', '12.21'), ('V13.011', '13.011'),
-  ('V13.012', '13.012'), ('V13.021', '13.021'), ('V13.022', '13.022'), ('V13.03', '13.03'), ('V13.041', '13.041'),
-  ('V13.042', '13.042'), ('V14.27', '14.27'), ('V14.28', '14.28'), ('V15.01', '15.01'), ('V15.02', '15.02'),
-  ('V15.03', '15.03'), ('V15.04', '15.04'), ('V15.0401', '15.0401'), ('V15.0402', '15.0402'), ('V15.0403', '15.0403'),
-  ('V15.0404', '15.0404'), ('V15.0405', '15.0405'), ('V15.0406', '15.0406'), ('V15.0407', '15.0407'), ('V15.0408', '15.0408'),
-  ('V15.0409', '15.0409'), ('V15.0410', '15.0410'), ('V15.0411', '15.0411'), ('V15.0412', '15.0412'), ('V15.0413', '15.0413'),
-  ('V15.0414', '15.0414'), ('V15.0415', '15.0415'), ('V15.0416', '15.0416'), ('V15.0417', '15.0417'), ('V15.0418', '15.0418'),
-  ('V15.051', '15.051'), ('V15.052', '15.052'), ('V15.06', '15.06'), ('V15.08', '15.08'), ('V15.09', '15.09'),
-  ('V15.11', '15.11'), ('V15.12', '15.12'), ('V15.13', '15.13'), ('V15.14', '15.14'), ('V15.15', '15.15'),
-  ('V15.16', '15.16'), ('V15.17', '15.17'), ('V15.18', '15.18'), ('V15.19', '15.19'), ('V15.20', '15.20'),
-  ('V15.21', '15.21'), ('V15.22', '15.22'), ('V16.01', '16.01'), ('V16.02', '16.02'), ('V16.03', '16.03'),
-  ('V16.04', '16.04'), ('V16.05', '16.05'), ('V40.0.1', '40.0.1'), ('V40.0.11', '40.0.11'), ('V40.0.12', '40.0.12'),
-  ('V40.0.13', '40.0.13'), ('V40.0.14', '40.0.14'), ('V40.0.15', '40.0.15'), ('V40.p.1', '40.p.1'), ('V40.p.11', '40.p.11'),
-  ('V40.p.12', '40.p.12'), ('V40.p.13', '40.p.13'), ('V40.p.14', '40.p.14'), ('V40.p.15', '40.p.15'), ('V99.01', '99.01'),
-  ('V99.02', '99.02'), ('V99.03', '99.03'), ('V99.04', '99.04'), ('V99.06;chk', '99.06'), ('V99.07', '99.07'),
-  ('V99.10', '99.10'), ('V99.12', '99.12'), ('V99.13', '99.13'), ('V99.14', '99.14'), ('V99.19', '99.19'),
-  ('V99.20', '99.20'), ('V99.p.03', '99.p.03'), ('V99.p.06;chk', '99.p.06');
+insert into str_datenkatalog (feldnr) values
+  ('V01.00'), ('V01.01;gem_slt'), ('V01.01;j'), ('V01.02'), ('V01.03'),
+  ('V01.04'), ('V01.05'), ('V02.01'), ('V02.02'), ('V02.03'),
+  ('V02.04'), ('V02.05'), ('V02.06'), ('V02.07;ort'), ('V03.01'),
+  ('V03.02;ort'), ('V03.03'), ('V03.04;ort'), ('V03.05'), ('V03.05;chk'),
+  ('V03.06'), ('V03.06;chk'), ('V03.07'), ('V03.08'), ('V03.08;chk'),
+  ('V03.09'), ('V03.10'), ('V03.10;chk'), ('V03.11'), ('V03.12'),
+  ('V04.01'), ('V04.02'), ('V04.03'), ('V04.04'), ('V04.05'),
+  ('V04.06'), ('V04.06;chk'), ('V04.07'), ('V04.08'), ('V04.09'),
+  ('V04.10'), ('V04.11'), ('V05.i.1'), ('V05.i.10'), ('V05.i.11'),
+  ('V05.i.12'), ('V05.i.2'), ('V05.i.3'), ('V05.i.4'), ('V05.i.5'),
+  ('V05.i.6'), ('V05.i.7'), ('V05.i.8'), ('V05.i.9'), ('V05.p.01'),
+  ('V05.p.02'), ('V05.p.03'), ('V05.p.03;1'), ('V05.p.04'), ('V05.p.05'),
+  ('V05.p.06'), ('V05.p.07'), ('V05.p.07;chk'), ('V05.p.08'), ('V05.p.09'),
+  ('V05.p.101'), ('V05.p.102'), ('V05.p.103'), ('V05.p.104'), ('V05.p.11'),
+  ('V05.p.12'), ('V05.p.13'), ('V05.p.14'), ('V05.p.15'), ('V05.p.16'),
+  ('V06.01'), ('V06.02'), ('V06.03'), ('V06.04'), ('V07.011'),
+  ('V07.012'), ('V07.013'), ('V07.014'), ('V07.021'), ('V07.022'),
+  ('V07.03'), ('V07.04'), ('V07.05'), ('V07.06'), ('V07.07'),
+  ('V07.08'), ('V07.09'), ('V07.09;chk'), ('V07.10'), ('V07.10;chk'),
+  ('V07.11'), ('V07.12'), ('V07.13'), ('V07.14'), ('V07.15'),
+  ('V08.01'), ('V08.02'), ('V08.03'), ('V09.01'), ('V09.02'),
+  ('V09.04'), ('V09.05'), ('V09.061'), ('V09.062'), ('V10.012'),
+  ('V10.20'), ('V10.211'), ('V10.212'), ('V10.213'), ('V10.221'),
+  ('V10.222'), ('V10.223'), ('V10.231'), ('V10.232'), ('V10.30'),
+  ('V11.p.012'), ('V11.p.211'), ('V11.p.212'), ('V11.p.221'), ('V11.p.222'),
+  ('V11.p.231'), ('V11.p.232'), ('V12.20'), ('V12.21'), ('V13.011'),
+  ('V13.012'), ('V13.021'), ('V13.022'), ('V13.03'), ('V13.041'),
+  ('V13.042'), ('V14.27'), ('V14.28'), ('V15.01'), ('V15.02'),
+  ('V15.03'), ('V15.04'), ('V15.0401'), ('V15.0402'), ('V15.0403'),
+  ('V15.0404'), ('V15.0405'), ('V15.0406'), ('V15.0407'), ('V15.0408'),
+  ('V15.0409'), ('V15.0410'), ('V15.0411'), ('V15.0412'), ('V15.0413'),
+  ('V15.0414'), ('V15.0415'), ('V15.0416'), ('V15.0417'), ('V15.0418'),
+  ('V15.051'), ('V15.052'), ('V15.06'), ('V15.08'), ('V15.09'),
+  ('V15.11'), ('V15.12'), ('V15.13'), ('V15.14'), ('V15.15'),
+  ('V15.16'), ('V15.17'), ('V15.18'), ('V15.19'), ('V15.20'),
+  ('V15.21'), ('V15.22'), ('V16.01'), ('V16.02'), ('V16.03'),
+  ('V16.04'), ('V16.05'), ('V40.0.1'), ('V40.0.11'), ('V40.0.12'),
+  ('V40.0.13'), ('V40.0.14'), ('V40.0.15'), ('V40.p.1'), ('V40.p.11'),
+  ('V40.p.12'), ('V40.p.13'), ('V40.p.14'), ('V40.p.15'), ('V99.01'),
+  ('V99.02'), ('V99.03'), ('V99.04'), ('V99.06;chk'), ('V99.07'),
+  ('V99.10'), ('V99.12'), ('V99.13'), ('V99.14'), ('V99.19'),
+  ('V99.20'), ('V99.p.03'), ('V99.p.06;chk');
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('BUTTON_ALLE_BEMUEHUNGEN_LOESCHEN', 1, 'Alle Bemühungen löschen'), ('BUTTON_ALLE_ZULAGEN_LOESCHEN', 1, 'Alle Zulagen löschen'), ('BUTTON_ANFANGSZUSTAND_JETZT_KLASSIEREN', 1, 'Anfangszustand jetzt klassieren'),
   ('BUTTON_BETRAEGE_LOESCHEN', 1, 'Beträge löschen'), ('BUTTON_MITGLIED_LOESCHEN', 1, 'Mitglied löschen'), ('BUTTON_NEUES_MITGLIED', 1, 'Neues Mitglied'),
@@ -1095,7 +1095,7 @@ update key_generator set last_key = 5 where table_name = 'sozialleistungstraeger
 insert into key_generator (table_name, last_key) values ('zustaendigkeit', 10);
 
 -- dossier editor: the incomes of a member of the support unit (V11.p.0n1 has the income, V11.p.0n2 its amount per month)
-insert into str_datenkatalog (feldnr, varno) values ('V11.p.011', '11.p.011'), ('V11.p.021', '11.p.021'), ('V11.p.022', '11.p.022'), ('V11.p.031', '11.p.031'), ('V11.p.032', '11.p.032'), ('V11.p.041', '11.p.041'), ('V11.p.042', '11.p.042');
+insert into str_datenkatalog (feldnr) values ('V11.p.011'), ('V11.p.021'), ('V11.p.022'), ('V11.p.031'), ('V11.p.032'), ('V11.p.041'), ('V11.p.042');
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('V11.p.011', 1, 'Erwerbseinkommen'),
   ('V11.p.011', 2, 'Revenu d''une activité lucrative'),
@@ -1124,36 +1124,36 @@ insert into str_label (varno, sprache_id, bezeichnung) values
   on conflict do nothing;
 
 -- dossier editor: the measures of the sections Involvierte Fachstellen (V14.nn)
-insert into str_datenkatalog (feldnr, varno) values
-  ('V14.01', '14.01'),
-  ('V14.02', '14.02'),
-  ('V14.03', '14.03'),
-  ('V14.04', '14.04'),
-  ('V14.05', '14.05'),
-  ('V14.06', '14.06'),
-  ('V14.07', '14.07'),
-  ('V14.08', '14.08'),
-  ('V14.09', '14.09'),
-  ('V14.10', '14.10'),
-  ('V14.11', '14.11'),
-  ('V14.12', '14.12'),
-  ('V14.13', '14.13'),
-  ('V14.14', '14.14'),
-  ('V14.15', '14.15'),
-  ('V14.16', '14.16'),
-  ('V14.17', '14.17'),
-  ('V14.18', '14.18'),
-  ('V14.19', '14.19'),
-  ('V14.20', '14.20'),
-  ('V14.21', '14.21'),
-  ('V14.22', '14.22'),
-  ('V14.23', '14.23'),
-  ('V14.24', '14.24'),
-  ('V14.25', '14.25'),
-  ('V14.26', '14.26'),
-  ('V14.29', '14.29'),
-  ('V14.30', '14.30'),
-  ('V14.31', '14.31')
+insert into str_datenkatalog (feldnr) values
+  ('V14.01'),
+  ('V14.02'),
+  ('V14.03'),
+  ('V14.04'),
+  ('V14.05'),
+  ('V14.06'),
+  ('V14.07'),
+  ('V14.08'),
+  ('V14.09'),
+  ('V14.10'),
+  ('V14.11'),
+  ('V14.12'),
+  ('V14.13'),
+  ('V14.14'),
+  ('V14.15'),
+  ('V14.16'),
+  ('V14.17'),
+  ('V14.18'),
+  ('V14.19'),
+  ('V14.20'),
+  ('V14.21'),
+  ('V14.22'),
+  ('V14.23'),
+  ('V14.24'),
+  ('V14.25'),
+  ('V14.26'),
+  ('V14.29'),
+  ('V14.30'),
+  ('V14.31')
   on conflict do nothing;
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('V14.01', 1, 'Amtsvormundschaft'),
@@ -1201,3 +1201,75 @@ insert into str_label (varno, sprache_id, bezeichnung) values
   ('HEADER_GESCHLECHT', 1, 'Geschlecht'), ('HEADER_BEZIEHUNGSTYP', 1, 'Beziehungstyp'),
   ('LABEL_MITGLIED_UE', 1, 'Mitglied UE {0}'), ('LABEL_MITGLIED_HH', 1, 'Mitglied HH {0}')
   on conflict do nothing;
+
+-- Tests topic (issue 18): the test cases; the stored dossier filters that test case 15 runs (the dossier list's rules
+-- of missing opening states and missing closures; no December payment and no last payment date); plausibility messages
+-- for the variables that the help texts name (case 3: each message names its varno in every language, its sektion_help
+-- is the help of that variable in the data catalogue); the XPath of the coloured variables (case 10 finds them by it)
+insert into testfall (testfall_id, nummer, name) values
+  (3, 3, 'Hilfetexte, Variablennummern, Datenkatalog und Plausimeldungen'),
+  (4, 4, 'Klassieren: Anfangszustand, Stichtag und freiwillig'),
+  (5, 5, 'Klassieren und Deklassieren'),
+  (6, 6, 'Backup einlesen und wieder erstellen'),
+  (10, 10, 'Filterfarben des Datenkatalogs'),
+  (15, 15, 'Gespeicherte Dossierfilter');
+insert into c_filter (filter_id, filter_klasse_id, sql_from, sql_where) values
+  (13, 2, 'sh_dossier', 'sh_dossier.version = 0 AND (sh_dossier.beendigungsgrund_id < 0 OR sh_dossier.beendigungsgrund_id IS NULL OR DATEPART(yyyy, sh_dossier.dat_abgeschlossen) >= 9998 OR sh_dossier.dat_abgeschlossen IS NULL) AND sh_dossier.sh_leistungsart_id >= 1 AND sh_dossier.sh_leistungsart_id <= 6 AND sh_dossier.dat_erste_auszahlung > CONVERT(datetime, ''1.1.2004'', 104) AND DATEDIFF(dy, sh_dossier.dat_erste_auszahlung, GETDATE()) > 42 AND DATEPART(yyyy, sh_dossier.dat_erste_auszahlung) < 9998 AND sh_dossier.sh_dossier_id NOT IN (SELECT sh_dossier_id FROM sh_dossier WHERE version = DATEPART(yyyy, dat_erste_auszahlung))'),
+  (14, 2, 'sh_dossier INNER JOIN v_sh_leistungsart ON v_sh_leistungsart.sh_leistungsart_id = sh_dossier.sh_leistungsart_id INNER JOIN v_sh_leistungsklasse ON v_sh_leistungsklasse.sh_leistungsklasse_id = v_sh_leistungsart.sh_leistungsklasse_id', 'sh_dossier.version = 0 AND (sh_dossier.beendigungsgrund_id < 0 OR sh_dossier.beendigungsgrund_id IS NULL OR DATEPART(yyyy, sh_dossier.dat_abgeschlossen) >= 9997 OR sh_dossier.dat_abgeschlossen IS NULL) AND v_sh_leistungsklasse.b_aktiv = 1 AND DATEDIFF(dy, sh_dossier.dat_letzte_zahlung, GETDATE()) > 180 AND DATEPART(yyyy, sh_dossier.dat_letzte_zahlung + 184) <= sh_dossier.jahr'),
+  (15, 2, 'sh_dossier', 'sh_dossier.version = 0 AND sh_dossier.b_bezug_stichtag = 2 AND sh_dossier.dat_letzte_zahlung IS NULL');
+insert into c_filter_bez (filter_id, sprache_id, bezeichnung) values
+  (13, 1, 'Fehlende Anfangszustände (verletzte 6 Wochenregel)'), (13, 2, 'États initiaux manquants (règle des 6 semaines violée)'), (13, 3, 'Stati iniziali mancanti (regola delle 6 settimane violata)'),
+  (14, 1, 'Fehlendes Abschlussdatum (verletzte 6 Monateregel)'), (14, 2, 'Date de clôture manquante (règle des 6 mois violée)'), (14, 3, 'Data di chiusura mancante (regola dei 6 mesi violata)'),
+  (15, 1, 'Letzte Zahlung'), (15, 2, 'Dernier versement'), (15, 3, 'Ultimo versamento');
+insert into plausi (plausi_id, bedingung) values
+  (5, 'sh_dossier.sh_leistungsart_id IN (SELECT sh_leistungsart_id FROM sh_leistungsart WHERE b_aktiv = 0)'),
+  (6, 'sh_dossier.jahr < year(sh_dossier.dat_aufnahme)'),
+  (7, 'NOT EXISTS (SELECT 1 FROM sh_dossier_adresse JOIN adresse ON adresse.adresse_id = sh_dossier_adresse.adresse_id WHERE sh_dossier_adresse.sh_dossier_id = sh_dossier.sh_dossier_id AND sh_dossier_adresse.version = sh_dossier.version AND adresse.nachname <> '''')'),
+  (8, 'EXISTS (SELECT 1 FROM sh_dossier_adresse JOIN adresse ON adresse.adresse_id = sh_dossier_adresse.adresse_id WHERE sh_dossier_adresse.sh_dossier_id = sh_dossier.sh_dossier_id AND sh_dossier_adresse.version = sh_dossier.version AND adresse.plz NOT IN (SELECT plz FROM plz))'),
+  (9, 'antragsteller.geschlecht_id NOT IN (SELECT geschlecht_id FROM geschlecht)'),
+  (10, 'antragsteller.erlernter_beruf_id NOT IN (SELECT beruf_id FROM beruf)'),
+  (11, 'antragsteller.aktueller_beruf_id NOT IN (SELECT beruf_id FROM beruf)');
+insert into plausimeldung (plausimeldung_id, plausi_id, plausiregel_klasse_id, plausimeldung_klasse_id, identifikation, varno, sprung_varno, sektion_help, sektions) values
+  (5, 5, 1, 1, 'P0100-1', '1.00', '1.00', 1001, '101'),
+  (6, 6, 1, 1, 'P0101-1', '1.01', '1.01', 1002, '101'),
+  (7, 7, 1, 1, 'P0201-1', '2.01', '2.01', 1003, '101'),
+  (8, 8, 2, 2, 'P0206-1', '2.06', '2.06', 1004, '101'),
+  (9, 9, 1, 1, 'P0402-1', '4.02', '4.02', 1006, '102'),
+  (10, 10, 1, 1, 'P0709-1', '7.09', '7.09', 1007, '106'),
+  (11, 11, 1, 1, 'P0710-1', '7.10', '7.10', 1008, '106');
+insert into plausimeldung_bez (plausimeldung_id, sprache_id, meldung) values
+  (5, 1, 'Die Leistungsart ist nicht mehr gültig (Var 1.00).'),
+  (5, 2, 'Le type de prestation n''est plus valable (Var 1.00).'),
+  (5, 3, 'Il tipo di prestazione non è più valido (Var 1.00).'),
+  (6, 1, 'Das Erhebungsjahr liegt vor dem Jahr der Aufnahme (Var 1.01).'),
+  (6, 2, 'L''année d''enquête précède l''année d''admission (Var 1.01).'),
+  (6, 3, 'L''anno di rilevazione precede l''anno d''ammissione (Var 1.01).'),
+  (7, 1, 'Der Name der antragstellenden Person fehlt (Var 2.01).'),
+  (7, 2, 'Le nom du requérant manque (Var 2.01).'),
+  (7, 3, 'Manca il cognome del richiedente (Var 2.01).'),
+  (8, 1, 'Die Postleitzahl ist keine Schweizer Postleitzahl (Var 2.06).'),
+  (8, 2, 'Le numéro postal n''est pas un numéro postal suisse (Var 2.06).'),
+  (8, 3, 'Il numero postale non è un numero postale svizzero (Var 2.06).'),
+  (9, 1, 'Das Geschlecht der antragstellenden Person ist unbekannt (Var 4.02).'),
+  (9, 2, 'Le sexe du requérant est inconnu (Var 4.02).'),
+  (9, 3, 'Il sesso del richiedente è sconosciuto (Var 4.02).'),
+  (10, 1, 'Der erlernte Beruf ist nicht in der Berufsliste (Var 7.09).'),
+  (10, 2, 'La profession apprise ne figure pas dans la liste des professions (Var 7.09).'),
+  (10, 3, 'La professione appresa non figura nell''elenco delle professioni (Var 7.09).'),
+  (11, 1, 'Die berufliche Tätigkeit ist nicht in der Berufsliste (Var 7.10).'),
+  (11, 2, 'L''activité professionnelle ne figure pas dans la liste des professions (Var 7.10).'),
+  (11, 3, 'L''attività professionale non figura nell''elenco delle professioni (Var 7.10).');
+update plausimeldung set sektion_help = 1005 where varno = '4.01';
+update str_datenkatalog set xpath = x.xpath from (values
+  ('V01.00', '/dossier/sh_dossier/sh_leistungsart_id'), ('V01.01;gem_slt', '/dossier/sh_dossier/gemeinde_id'),
+  ('V01.01;j', '/dossier/sh_dossier/jahr'), ('V01.02', '/dossier/sh_dossier/dat_aufnahme'),
+  ('V01.04', '/dossier/sh_dossier/dat_beginn_anspruch'), ('V01.05', '/dossier/antragsteller/versichertennummer'),
+  ('V02.01', '/dossier/adresse/nachname'), ('V02.02', '/dossier/adresse/vorname'), ('V02.06', '/dossier/adresse/plz'),
+  ('V03.05', '/dossier/antragsteller/buerger_gemeinde_id'), ('V04.01', '/dossier/antragsteller/dat_geburt'),
+  ('V04.02', '/dossier/antragsteller/geschlecht_id'), ('V04.03', '/dossier/antragsteller/zivilstand_id'),
+  ('V04.04', '/dossier/antragsteller/nationalitaet_land_id'), ('V04.05', '/dossier/antragsteller/aufenthaltsstatus_id'),
+  ('V04.07', '/dossier/antragsteller/b_allein_im_hh'), ('V04.08', '/dossier/sh_dossier/anz_personen_hh'),
+  ('V04.09', '/dossier/sh_dossier/anz_personen_ue'), ('V04.10', '/dossier/antragsteller/geburtsort'),
+  ('V06.01', '/dossier/sh_dossier/sh_wohnsituation_id'), ('V07.011', '/dossier/antragsteller_erwerbsit/erwerbsituation_id'),
+  ('V07.09', '/dossier/antragsteller/erlernter_beruf_id'), ('V07.10', '/dossier/antragsteller/aktueller_beruf_id'),
+  ('V99.01', '/dossier/sh_dossier/mut_usr')) x (feldnr, xpath) where str_datenkatalog.feldnr = x.feldnr;

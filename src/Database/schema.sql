@@ -1367,7 +1367,6 @@ create table sh_dossier_plausi_plausex (
 -- data catalogue, help texts, field labels, tab jumps, filters, sections, sedex captions
 create table str_datenkatalog (
   feldnr varchar(20) primary key,
-  varno varchar(20),
   help_id integer,
   tabelle varchar(128),
   spalte varchar(128),

@@ -49,13 +49,13 @@ namespace EVSARA.Tests
         {
             try
             {
-                Db.Execute("INSERT INTO str_datenkatalog (feldnr, xpath) VALUES ('T99', '/dossier/z:rowantragsteller/geburt')");
+                Db.Execute("INSERT INTO str_datenkatalog (feldnr, xpath) VALUES ('T99', '/dossier/z:rowtestperson/geburt')");
                 Db.Execute("INSERT INTO str_filterfarbe (feldnr, leistungsfilter_id, filterfarbe) VALUES ('T99', 7, 'Rot')");
-                List<TestValues> values = TestSqlHelper.GetColorValues("antragsteller/geb");
+                List<TestValues> values = TestSqlHelper.GetColorValues("testperson/geb");
                 Assert.Single(values);
                 Assert.Equal("leistungsfilter_id7", values[0].Attribute);
                 Assert.Equal("Rot", values[0].Value);
-                Assert.Empty(TestSqlHelper.GetColorValues("ANTRAGSTELLER/xyz"));
+                Assert.Empty(TestSqlHelper.GetColorValues("TESTPERSON/xyz"));
             }
             finally
             {

@@ -95,7 +95,7 @@ namespace EVSARA.Tests
         {
             Program.s_SpracheId.Value = 2;
             Assert.Contains("Année d'enquête", BoHelp.GetHelpText(Variable.TransformFeldnr("V01.01;j"), 1, Program.s_SpracheId, Program.s_dbObjectFactory));
-            Db.Execute("INSERT INTO str_datenkatalog (feldnr, varno, help_id) VALUES ('V98.01;x', '98.01', 9901)");
+            Db.Execute("INSERT INTO str_datenkatalog (feldnr, help_id) VALUES ('V98.01;x', 9901)");
             Db.Execute("INSERT INTO str_help_text (help_id, sprache_id, bezeichnung, help_text) VALUES (9901, 1, 'Test', '<html><body>nur deutsch</body></html>')");
             try
             {

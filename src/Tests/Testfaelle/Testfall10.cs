@@ -480,8 +480,6 @@ namespace EVSARA.Tests.Testfaelle
                                         ,
                                         new TestValues("leistungsfilter_id8", "X")
                                         ,
-                                        new TestValues("leistungsfilter_id8", "X")
-                                        ,
                                         new TestValues("XPATH XML", "AK")
                                     }
             };

@@ -28,10 +28,6 @@ namespace EVSARA.Tests.Testfaelle
             {
                 string sError = string.Empty;
 
-                // The result is set to Fehler before any check runs, and nothing below ever sets
-                // it back to OK. As the code stands, this test never returns OK.
-                eRes = EnumTestResult.Fehler;
-
                 bool bErrorFound = false;
 
                 Dictionary<int, Tuple<string, string>> htStrHelpText = new Dictionary<int, Tuple<string, string>>();

@@ -63,9 +63,8 @@ namespace EVSARA.Tests.Testfaelle
                                     String sModuloRef = String.Empty;
                                     List<TestValues> defaultValues = new List<TestValues>();
                                     // The rules are looked up by table name equal to the file name
-                                    // without extension. No table is configured here, so this is
-                                    // null for every file.
-                                    defaultValues = setting.DefaultValues.Where(x => x.Tablename == Path.GetFileNameWithoutExtension(sTestFilePath)).Select(x => x.DefaultValues).FirstOrDefault();
+                                    // without extension; a file without rules is compared whole.
+                                    defaultValues = setting.DefaultValues.Where(x => x.Tablename == Path.GetFileNameWithoutExtension(sTestFilePath)).Select(x => x.DefaultValues).FirstOrDefault() ?? defaultValues;
 
                                     if (XmlFileComparer.AreXmlFilesEqual(sRefFilePath, sTestFilePath, defaultValues, ref sModulo, ref sModuloRef))
                                         WriteToLog(String.Format("Datei '{0}' OK.", Path.GetFileName(sRefFilePath)));

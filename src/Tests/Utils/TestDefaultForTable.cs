@@ -37,9 +37,8 @@ namespace EVSARA.Tests.Utils
 			set { m_oDefaultValues = value; }
 		}
 
-		public TestDefaultForTable()
+		public TestDefaultForTable() : this(string.Empty, string.Empty, null, null)
 		{
-			new TestDefaultForTable(string.Empty, string.Empty, null, null);		
 		}
 
 		/// <summary>

@@ -9,9 +9,8 @@ namespace EVSARA.Tests.Utils
 		public string Attribute { get; set; }
 		public object Value { get; set; }
 
-		public TestValues()
+		public TestValues() : this(string.Empty, null)
 		{
-			new TestValues(string.Empty, null);
 		}
 
 		public TestValues(string sAttribute, object oValue)

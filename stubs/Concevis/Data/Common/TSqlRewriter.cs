@@ -1,7 +1,7 @@
 // Stand-in for the vendor framework Concevis (data layer): PostgreSQL stands in for SQL Server, so the T-SQL idioms
 // that the program's SQL text uses are rewritten for PostgreSQL before a command runs: TOP n, ISNULL, GETDATE(),
 // DATEDIFF(dy, a, b), DATEPART(yyyy, x), CONVERT(type, x[, 104]), VARCHAR(MAX), LIKE (case-insensitive as in SQL Server),
-// a number run into the next word (100AND).
+// a number run into the next word (100AND), a column alias in quotes (AS 'name').
 // String '+' concatenation, datetime + days, YEAR() and the dbo. functions are defined in the schema (src/Database).
 using System;
 using System.Collections.Generic;
@@ -146,7 +146,9 @@ namespace Concevis.Data.Common
                 Match m = s_word.Match(sql, i);
                 if (m.Success && m.Index == i && IsWordStart(sql, i))
                 {
-                    sb.Append(m.Value.ToUpperInvariant().StartsWith("LIKE") ? "ILIKE" : m.Value.ToUpperInvariant().StartsWith("NOT") ? "NOT ILIKE" : "text");
+                    string word = m.Value.ToUpperInvariant();
+                    // a column alias in quotes (AS 'name') is a quoted identifier
+                    sb.Append(word.StartsWith("LIKE") ? "ILIKE" : word.StartsWith("NOT") ? "NOT ILIKE" : word.StartsWith("AS") ? "AS \"" + m.Value.Substring(m.Value.IndexOf('\'') + 1).TrimEnd('\'') + "\"" : "text");
                     i += m.Length;
                     continue;
                 }
@@ -164,7 +166,7 @@ namespace Concevis.Data.Common
             return sb.ToString();
         }
 
-        private static readonly Regex s_word = new Regex(@"\G(N?VARCHAR\s*\(\s*MAX\s*\)|NOT\s+LIKE\b|LIKE\b)", RegexOptions.IgnoreCase);
+        private static readonly Regex s_word = new Regex(@"\G(N?VARCHAR\s*\(\s*MAX\s*\)|NOT\s+LIKE\b|LIKE\b|AS\s+'[^']*')", RegexOptions.IgnoreCase);
         private static readonly Regex s_numberBeforeWord = new Regex(@"\G\d+(?=[A-Za-z_])");
         private static readonly Regex s_top = new Regex(@"\G(SELECT\s+(DISTINCT\s+)?)TOP\s*\(?\s*(\d+)\s*\)?\s", RegexOptions.IgnoreCase);
 
