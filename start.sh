@@ -94,6 +94,8 @@ for kind in Programmupdate Datenbankupdate; do
 done
 mkdir -p /etc/mono/registry/Users/.default/software/allador/autoupdate/evsara 2>/dev/null || true
 mkdir -p "$DATA/Autoupdate"
+# the mail client's outbox (its stand-in, CMapiWrapper in stubs/Concevis/Office, writes each mail there as .eml)
+reg_set 'Software\Concevis\Mapi' Outbox string "$DATA/Mail"
 reg_set "$KEY\\Options" ReportFolder string "$ROOT/src/bin/Release/net48/Berichte"
 # the test system: the test cases' settings (Testsystem true; kept where they exist), the backup and the data catalogue
 if [ "$TESTSYSTEM" = 1 ]; then
