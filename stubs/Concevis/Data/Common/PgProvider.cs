@@ -233,14 +233,14 @@ namespace Concevis.Data.Common
         public override int Add(object value) { return m_Inner.Add(Own(value)); }
         public override void AddRange(Array values) { foreach (object value in values) { Add(value); } }
         public override void Clear() { m_Inner.Clear(); m_Foreign.Clear(); }
-        public override bool Contains(object value) { return m_Inner.Contains(value) || m_Foreign.Any(pair => pair.Key == value); }
+        public override bool Contains(object value) { return m_Inner.Contains(value); }
         public override bool Contains(string value) { return m_Inner.Contains(value); }
         public override void CopyTo(Array array, int index) { ((System.Collections.ICollection)m_Inner).CopyTo(array, index); }
         public override System.Collections.IEnumerator GetEnumerator() { return m_Inner.GetEnumerator(); }
-        public override int IndexOf(object value) { return m_Inner.IndexOf(m_Foreign.Where(pair => pair.Key == value).Select(pair => (object)pair.Value).DefaultIfEmpty(value).First()); }
+        public override int IndexOf(object value) { return m_Inner.IndexOf(value); }
         public override int IndexOf(string parameterName) { return m_Inner.IndexOf(parameterName); }
         public override void Insert(int index, object value) { m_Inner.Insert(index, (NpgsqlParameter)Own(value)); }
-        public override void Remove(object value) { m_Inner.RemoveAt(IndexOf(value)); }
+        public override void Remove(object value) { m_Inner.Remove(value); }
         public override void RemoveAt(int index) { m_Inner.RemoveAt(index); }
         public override void RemoveAt(string parameterName) { m_Inner.RemoveAt(parameterName); }
         protected override DbParameter GetParameter(int index) { return m_Inner[index]; }
