@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using EVSARA.Services.Infrastructure;
 using EVSARA.Tests.Testfaelle;
+using EVSARA.Tests.Utils;
+using OfficeOpenXml;
 using Xunit;
 
 namespace EVSARA.Tests
@@ -77,6 +80,25 @@ namespace EVSARA.Tests
             AssertResult(EnumTestResult.Fehler, TestFactory.PerformTest(setting), m_Testfall);
             Assert.Contains("Dossiernummer: 248 und Dossierversion: 0 konnten das Erhebungsjahr nicht ermittelt werden", File.ReadAllText(m_Testfall.GetLogPath()));
             Assert.DoesNotContain("NOK", File.ReadAllText(m_Testfall.GetLogPath()));
+        }
+
+        // the plausi export: the overview's rows through ExcelExporter's Excel calls into a workbook, captions in bold
+        [Fact]
+        public void PlausiOverviewIsWrittenToExcel()
+        {
+            string sFile = Path.Combine(m_sFolder, "ExportPlausi.xls");
+            DataTable table = TestSqlHelper.GetPlausiOverviewDataTable();
+            ExcelExporter.ExportToExcel(table, "ExportPlausi", true, sFile);
+
+            using (ExcelPackage package = new ExcelPackage(new FileInfo(sFile)))
+            {
+                ExcelWorksheet sheet = package.Workbook.Worksheets["ExportPlausi"];
+                Assert.Equal("PlausimeldungId", sheet.Cells["A1"].Value);
+                Assert.True(sheet.Cells["A1"].Style.Font.Bold);
+                Assert.Equal(table.Rows.Count + 1, sheet.Dimension.Rows);
+                Assert.Equal(table.Rows[0]["Plausimeldung Meldung"], sheet.Cells[2, table.Columns.IndexOf("Plausimeldung Meldung") + 1].Value);
+                Assert.Equal(Convert.ToDouble(table.Rows[0]["PlausimeldungId"]), sheet.Cells["A2"].Value);
+            }
         }
 
         private static void AssertResult(EnumTestResult expected, EnumTestResult result, TestfallBase testfall)
