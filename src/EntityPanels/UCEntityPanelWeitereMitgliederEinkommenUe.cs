@@ -124,6 +124,7 @@ namespace EVSARA.EntityPanels
                 return;
             }
             ((IDbControl)sender).UpdateData();
+            Entity.Modified = true;
             int i = Array.IndexOf(comboBoxEinkommen, sender);
             if (i >= 0)
             {

@@ -287,7 +287,7 @@ namespace EVSARA.Sections
                 checkBoxKeinErlernterBeruf.DbValue.Value = checkBoxKeinErlernterBeruf.Checked;
                 // The designation depends on language and on the applicant's GeschlechtId, so it
                 // is looked up again rather than taken from the initial label.
-                labelAntragstellerErlernterBeruf.Text = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerErlernterBerufId.Text, (int)Program.s_SpracheId.Value, (int)ShDossierEx.Antragsteller.GeschlechtId, Program.s_dbObjectFactory);
+                labelAntragstellerErlernterBeruf.Text = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerErlernterBerufId.Text, (int)Program.s_SpracheId.Value, ShDossierEx.Antragsteller.GeschlechtId ?? 0, Program.s_dbObjectFactory);
             }
         }
 
@@ -298,7 +298,7 @@ namespace EVSARA.Sections
                 String sId = ShDossierEx.Antragsteller.AktuellerBerufId; ;
                 checkBoxKeinAktuellerBeruf.Checked = sId == "0";
                 checkBoxKeinAktuellerBeruf.DbValue.Value = checkBoxKeinAktuellerBeruf.Checked;
-                labelAntragstellerAktuellerBeruf.Text = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerAktuellerBerufId.Text, (int)Program.s_SpracheId.Value, (int)ShDossierEx.Antragsteller.GeschlechtId, Program.s_dbObjectFactory);
+                labelAntragstellerAktuellerBeruf.Text = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerAktuellerBerufId.Text, (int)Program.s_SpracheId.Value, ShDossierEx.Antragsteller.GeschlechtId ?? 0, Program.s_dbObjectFactory);
             }
         }
 
@@ -309,7 +309,7 @@ namespace EVSARA.Sections
             // dossier.
             if (checkBoxKeinErlernterBeruf.Checked)
                 ShDossierEx.Antragsteller.ErlernterBerufId = "0";
-            else if ((BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerErlernterBerufId.Text, (int)Program.s_SpracheId.Value, (int)ShDossierEx.Antragsteller.GeschlechtId, Program.s_dbObjectFactory)) == string.Empty)
+            else if ((BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerErlernterBerufId.Text, (int)Program.s_SpracheId.Value, ShDossierEx.Antragsteller.GeschlechtId ?? 0, Program.s_dbObjectFactory)) == string.Empty)
                     ShDossierEx.Antragsteller.ErlernterBerufId = null;
             else
                 ShDossierEx.Antragsteller.ErlernterBerufId = textBoxAntragstellerErlernterBerufId.Text;
@@ -321,7 +321,7 @@ namespace EVSARA.Sections
             // null, otherwise the typed text.
             if (checkBoxKeinAktuellerBeruf.Checked)
                 ShDossierEx.Antragsteller.AktuellerBerufId = "0";
-            else if ((BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerAktuellerBerufId.Text, (int)Program.s_SpracheId.Value, (int)ShDossierEx.Antragsteller.GeschlechtId, Program.s_dbObjectFactory)) == string.Empty)
+            else if ((BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerAktuellerBerufId.Text, (int)Program.s_SpracheId.Value, ShDossierEx.Antragsteller.GeschlechtId ?? 0, Program.s_dbObjectFactory)) == string.Empty)
                 ShDossierEx.Antragsteller.AktuellerBerufId = null;
             else
                 ShDossierEx.Antragsteller.AktuellerBerufId = textBoxAntragstellerAktuellerBerufId.Text;
@@ -597,7 +597,7 @@ namespace EVSARA.Sections
                 // Bezeichnung holen
                 if (t.Text != String.Empty)
                 {
-                    bezeichnung = BoStammdaten.GetBerufBezeichnung(t.Text, (int)Program.s_SpracheId.Value, (int)ShDossierEx.Antragsteller.GeschlechtId, Program.s_dbObjectFactory);
+                    bezeichnung = BoStammdaten.GetBerufBezeichnung(t.Text, (int)Program.s_SpracheId.Value, ShDossierEx.Antragsteller.GeschlechtId ?? 0, Program.s_dbObjectFactory);
                     if (bezeichnung.Equals(String.Empty))
                     {
                         bezeichnung = Resources.IDS_UNGUELTIGER_WERT;
@@ -631,9 +631,9 @@ namespace EVSARA.Sections
             {
                 // Both designations are looked up with the applicant's GeschlechtId, so a change
                 // of GeschlechtId must refresh both labels.
-                string bezeichnung = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerErlernterBerufId.Text, (int)Program.s_SpracheId.Value, (int)ShDossierEx.Antragsteller.GeschlechtId, Program.s_dbObjectFactory);
+                string bezeichnung = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerErlernterBerufId.Text, (int)Program.s_SpracheId.Value, ShDossierEx.Antragsteller.GeschlechtId ?? 0, Program.s_dbObjectFactory);
                 labelAntragstellerErlernterBeruf.Text = bezeichnung;
-                bezeichnung = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerAktuellerBerufId.Text, (int)Program.s_SpracheId.Value, (int)ShDossierEx.Antragsteller.GeschlechtId, Program.s_dbObjectFactory);
+                bezeichnung = BoStammdaten.GetBerufBezeichnung(textBoxAntragstellerAktuellerBerufId.Text, (int)Program.s_SpracheId.Value, ShDossierEx.Antragsteller.GeschlechtId ?? 0, Program.s_dbObjectFactory);
                 labelAntragstellerAktuellerBeruf.Text = bezeichnung;
             }
         }

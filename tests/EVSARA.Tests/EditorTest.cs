@@ -1,11 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
+using System.Reflection;
+using Concevis.Data.Common;
+using Concevis.Windows.Forms.Db;
 using EVSARA.Entities.Locking;
 using EVSARA.Entities.Model;
+using EVSARA.Forms;
 using EVSARA.Services;
+using EVSARA.Services.Administration;
 using EVSARA.Services.Infrastructure;
+using EVSARA.Services.Repository;
+using EVSARA.UIHelpers;
 using Xunit;
 
 namespace EVSARA.Tests
@@ -13,17 +21,25 @@ namespace EVSARA.Tests
     // The dossier editor below its dialog: a dossier with its rows saved and read back (ShDossierEx), the optimistic
     // lock on sh_dossier.mut_dat, the record lock of the first edit (LockingService).
     [Collection("db")]
-    public class EditorTest
+    public class EditorTest : IDisposable
     {
+        private readonly List<int> m_Dossiers = new List<int>();
+
         public EditorTest()
         {
             Program.s_dbObjectFactory = Db.Factory();
         }
 
-        private static ShDossierEx NewDossier()
+        public void Dispose()
+        {
+            m_Dossiers.ForEach(n => BoDossier.DeleteDossier(n, 0, Program.s_dbObjectFactory));
+        }
+
+        private ShDossierEx NewDossier()
         {
             ShDossierEx dossier = new ShDossierEx(false) { Version = 0 };
             Assert.True(dossier.QueryNewKey());
+            m_Dossiers.Add(dossier.ShDossierId);
             dossier.Jahr = 2024;
             dossier.ShLeistungsartId = 1;
             dossier.Adresse.Nachname = "Muster";
@@ -88,6 +104,36 @@ namespace EVSARA.Tests
             ShDossierEx again = Load(dossier.ShDossierId);
             Assert.Empty(again.UePersonList);
             Assert.False(again.ShMassnahmeList.First(m => m.MassnahmeId == 21).Deleted);
+        }
+
+        // the dossier dialog shows a stored dossier with all its sections; saving it unchanged writes nothing (no new
+        // mut_dat, no section log)
+        [Fact]
+        public void UnchangedDossierIsNotWritten()
+        {
+            ShDossierEx dossier = NewDossier();
+            Save(dossier, true);
+            object mutDat = Db.Scalar("SELECT mut_dat FROM sh_dossier WHERE sh_dossier_id = " + dossier.ShDossierId);
+            Program.s_dbConnectedBenutzerNr.Value = 1;
+            Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
+            Program.s_SedexProfile = new SedexProfileManager();
+            CDbKey key = new CDbKey();
+            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", dossier.ShDossierId));
+            key.AddKeyElement(new CDbValueInt32("version", 0));
+            using (DossierDetailDlg dlg = new DossierDetailDlg { DbObjectFactory = Program.s_dbObjectFactory, Operation = CDbDialog.DbOperation.Edit, DbKey = key })
+            {
+                Assert.True((bool)Invoke(dlg, "InitDialogData"));
+                Assert.Equal("Muster", dlg.ShDossierEx.Adresse.Nachname);
+                Assert.False((bool)Invoke(dlg, "IsModified"));
+                Assert.True((bool)Invoke(dlg, "SaveDb"));
+            }
+            Assert.Equal(mutDat, Db.Scalar("SELECT mut_dat FROM sh_dossier WHERE sh_dossier_id = " + dossier.ShDossierId));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sektion_mutation WHERE sh_dossier_id = " + dossier.ShDossierId));
+        }
+
+        private static object Invoke(CDbDialog dlg, string sMethod)
+        {
+            return typeof(CDbDialog).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);
         }
 
         // a version changed by someone else since it was read is not overwritten

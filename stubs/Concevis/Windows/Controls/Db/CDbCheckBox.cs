@@ -9,8 +9,6 @@ namespace Concevis.Windows.Controls.Db
 {
     public class CDbCheckBox : CheckBox, IDbControl
     {
-        private bool m_bShownChecked;
-
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public CDbValueBase DbValue { get; set; }
 
@@ -28,8 +26,7 @@ namespace Concevis.Windows.Controls.Db
 
         public virtual void UpdateControl()
         {
-            Checked = DbValue != null && !DbValue.IsNull && (DbValue.Value is bool ? (bool)DbValue.Value : Convert.ToInt32(DbValue.Value) != 0);
-            m_bShownChecked = Checked;
+            Checked = IsValueChecked();
             ErrorState = false;
         }
 
@@ -44,7 +41,12 @@ namespace Concevis.Windows.Controls.Db
 
         public virtual bool IsModified()
         {
-            return !NoUserInput && Checked != m_bShownChecked;
+            return !NoUserInput && Enabled && Checked != IsValueChecked();
+        }
+
+        private bool IsValueChecked()
+        {
+            return DbValue != null && !DbValue.IsNull && (DbValue.Value is bool ? (bool)DbValue.Value : Convert.ToInt32(DbValue.Value) != 0);
         }
     }
 }

@@ -16,7 +16,6 @@ namespace Concevis.Windows.Controls.Db
         private bool m_bErrorState;
         private bool m_bReadOnly;
         private bool m_bDateEdited;
-        private string m_sShownText = string.Empty;
 
         public event EventHandler DateEdited;
 
@@ -125,7 +124,6 @@ namespace Concevis.Windows.Controls.Db
         public virtual void UpdateControl()
         {
             tbDate.Text = DbValue == null ? string.Empty : DbValue.GetString();
-            m_sShownText = tbDate.Text;
             ErrorState = false;
         }
 
@@ -148,7 +146,7 @@ namespace Concevis.Windows.Controls.Db
 
         public virtual bool IsModified()
         {
-            return !NoUserInput && tbDate.Text != m_sShownText;
+            return !NoUserInput && !m_bReadOnly && Enabled && DbValue != null && DbValue.GetString() != tbDate.Text;
         }
 
         protected virtual void SetColors()

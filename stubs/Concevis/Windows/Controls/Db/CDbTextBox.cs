@@ -1,6 +1,6 @@
 // Stand-in for the vendor framework Concevis (data-bound controls): CDbTextBox, a text box bound to one value (DbValue):
 // UpdateControl shows the value's display text, ValidateControl checks the text against the value's kind (error
-// state otherwise), UpdateData writes the text into the value.
+// state otherwise), UpdateData writes the text into the value; it is modified while its text differs from the value's.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -15,7 +15,6 @@ namespace Concevis.Windows.Controls.Db
         public static Color s_ErrorBackColor = Color.FromArgb(255, 200, 200);
 
         private bool m_bErrorState;
-        private string m_sShownText = string.Empty;
 
         public static bool StaticSelectTextOnEnter { get; set; }
 
@@ -52,7 +51,6 @@ namespace Concevis.Windows.Controls.Db
         public virtual void UpdateControl()
         {
             Text = DbValue == null ? string.Empty : DbValue.GetString();
-            m_sShownText = Text;
             ErrorState = false;
         }
 
@@ -73,9 +71,10 @@ namespace Concevis.Windows.Controls.Db
             return true;
         }
 
+        // the text differs from the value's display text
         public virtual bool IsModified()
         {
-            return !NoUserInput && Text != m_sShownText;
+            return !NoUserInput && !ReadOnly && Enabled && DbValue != null && DbValue.GetString() != Text;
         }
 
         protected override void OnReadOnlyChanged(EventArgs e)

@@ -164,6 +164,12 @@ namespace Concevis.Windows.Forms.Db
             return bOk;
         }
 
+        // saves and shows the row again as it is stored
+        protected override bool OnSaveAndEdit()
+        {
+            return ValidateControls() && UpdateData() && SaveDb() && OnReloadDialog(DbOperation.Edit);
+        }
+
         protected void UpdateRow(int nIndex)
         {
             ReloadList();
@@ -179,6 +185,7 @@ namespace Concevis.Windows.Forms.Db
             string sKey = m_DbRow.DbKey.ToString();
             DbListView.FillData(DbObjectFactory);
             m_nIndex = -1;
+            DbKey = m_DbRow.DbKey;
             for (int i = 0; i < ItemCount; i++)
             {
                 CDbKey dbKey = DbListView.Items[i].Tag as CDbKey;
