@@ -765,10 +765,10 @@ insert into plausi (plausi_id, bedingung) values
   (3, 'sh_dossier.dat_aufnahme > GETDATE()'),
   (4, 'year(antragsteller.dat_geburt) < year(GETDATE()) - 100');
 insert into plausimeldung (plausimeldung_id, plausi_id, plausiregel_klasse_id, plausimeldung_klasse_id, identifikation, varno, sprung_varno, sektions) values
-  (1, 1, 1, 1, 'P0401-1', '4.1', '4.1', '102'),
-  (2, 2, 1, 1, 'P0409-1', '4.9', '4.9', '102'),
-  (3, 3, 1, 1, 'P0102-1', '1.2', '1.2', '101'),
-  (4, 4, 2, 2, 'P0401-2', '4.1', '4.1', '102');
+  (1, 1, 1, 1, 'P0401-1', '4.01', '4.01', '102'),
+  (2, 2, 1, 1, 'P0409-1', '4.09', '4.09', '102'),
+  (3, 3, 1, 1, 'P0102-1', '1.02', '1.02', '101'),
+  (4, 4, 2, 2, 'P0401-2', '4.01', '4.01', '102');
 insert into plausimeldung_bez (plausimeldung_id, sprache_id, meldung) values
   (1, 1, 'Das Geburtsdatum der antragstellenden Person fehlt (Var 4.1).'),
   (1, 2, 'La date de naissance du requérant manque (Var 4.1).'),

@@ -45,13 +45,19 @@ namespace EVSARA.Services.Repository
         // the postcode as a quoted SQL literal
         private static string PlzLiteral(string sPlz)
         {
-            return new CDbValueString { Value = sPlz }.ToString();
+            return Quote(sPlz);
         }
 
         // true if the number is a valid AHV number (756, nine digits, EAN-13 check digit)
         public static string GetVersicherungsnummerValidateCommand(CDbObjectFactory dbObjectFactory, string sVersicherungsnummer)
         {
-            return "SELECT dbo.fc_versichertennummer_gueltig(" + new CDbValueString { Value = sVersicherungsnummer }.ToString() + ")";
+            return "SELECT dbo.fc_versichertennummer_gueltig(" + Quote(sVersicherungsnummer) + ")";
+        }
+
+        // a text as a quoted SQL literal
+        private static string Quote(string sText)
+        {
+            return "'" + sText.Replace("'", "''") + "'";
         }
     }
 }

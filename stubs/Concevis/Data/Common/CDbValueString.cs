@@ -1,4 +1,5 @@
-// Stand-in for the vendor framework Concevis (data layer): CDbValueString, a text column value.
+// Stand-in for the vendor framework Concevis (data layer): CDbValueString, a text column value; ToString is the text
+// itself, as callers read the texts of list keys with it.
 using System;
 
 namespace Concevis.Data.Common
@@ -26,9 +27,5 @@ namespace Concevis.Data.Common
             return sValue;
         }
 
-        protected override string SqlText(object value)
-        {
-            return "'" + ((string)value).Replace("'", "''") + "'";
-        }
     }
 }

@@ -11,11 +11,14 @@ namespace Concevis.Windows.Controls.Db
 {
     public class CDbBaseComboBoxControl : ComboBox
     {
-        // replaces the items by the query's rows (value, text); the item of the value selected before stays selected
+        // replaces the items by the query's rows (value, text); the item of the bound value (else of the value selected
+        // before) is selected
         public void QueryItems(CDbObjectFactory dbObjectFactory, CDbQueryObject queryObject)
         {
             CDbComboBox.CDbComboBoxItem selectedItem = SelectedItem as CDbComboBox.CDbComboBoxItem;
-            object selectedValue = selectedItem == null || selectedItem.DbValue == null ? null : selectedItem.DbValue.Value;
+            IDbControl dbControl = this as IDbControl;
+            object selectedValue = dbControl != null && dbControl.DbValue != null ? dbControl.DbValue.Value
+                : selectedItem == null || selectedItem.DbValue == null ? null : selectedItem.DbValue.Value;
             List<CDbComboBox.CDbComboBoxItem> items = new List<CDbComboBox.CDbComboBoxItem>();
             try
             {

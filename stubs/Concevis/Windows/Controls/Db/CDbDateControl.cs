@@ -151,6 +151,7 @@ namespace Concevis.Windows.Controls.Db
 
         protected virtual void SetColors()
         {
+            tbDate.ForeColor = m_bErrorState ? Color.White : SystemColors.WindowText;
             if (m_bErrorState)
             {
                 tbDate.BackColor = CDbTextBox.s_ErrorBackColor;

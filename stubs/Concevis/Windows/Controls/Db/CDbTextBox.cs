@@ -12,7 +12,7 @@ namespace Concevis.Windows.Controls.Db
     public class CDbTextBox : TextBox, IDbControl
     {
         public static Color s_DefaultReadOnlyBackColor = SystemColors.Control;
-        public static Color s_ErrorBackColor = Color.FromArgb(255, 200, 200);
+        public static Color s_ErrorBackColor = Color.Red;
 
         private bool m_bErrorState;
 
@@ -94,6 +94,7 @@ namespace Concevis.Windows.Controls.Db
 
         private void SetColors()
         {
+            ForeColor = m_bErrorState ? Color.White : SystemColors.WindowText;
             if (m_bErrorState)
             {
                 BackColor = s_ErrorBackColor;
