@@ -804,11 +804,12 @@ insert into kanton_bez (kanton_id, sprache_id, bezeichnung) values (10, 1, 'Frei
   (18, 1, 'Graubünden'), (18, 2, 'Grisons'), (18, 3, 'Grigioni'), (19, 1, 'Aargau'), (19, 2, 'Argovie'), (19, 3, 'Argovia'),
   (20, 1, 'Thurgau'), (20, 2, 'Thurgovie'), (20, 3, 'Turgovia'), (23, 1, 'Wallis'), (23, 2, 'Valais'), (23, 3, 'Vallese');
 insert into gemeinde (gemeinde_id, name, kanton_id, gmf_status_id, dat_von) values (355, 'Köniz', 2, 'A', '1960-01-01'),
-  (4001, 'Aarau', 19, 'A', '1960-01-01'), (2196, 'Fribourg', 10, 'A', '1960-01-01'), (4566, 'Frauenfeld', 20, 'A', '1960-01-01');
+  (4001, 'Aarau', 19, 'A', '1960-01-01'), (2196, 'Fribourg', 10, 'A', '1960-01-01'), (2206, 'Granges-Paccot', 10, 'A', '1960-01-01'), (4566, 'Frauenfeld', 20, 'A', '1960-01-01');
 insert into plz (plz_id, plz, ort, gemeinde_id, dat_von) values (11, '8004', 'Zürich', 261, '1960-01-01'), (12, '8404', 'Winterthur', 230, '1960-01-01'),
   (13, '8408', 'Winterthur', 230, '1960-01-01'), (14, '3098', 'Köniz', 355, '1960-01-01'), (15, '3098', 'Schliern b. Köniz', 355, '1960-01-01'),
-  (16, '5000', 'Aarau', 4001, '1960-01-01'), (17, '1700', 'Fribourg', 2196, '1960-01-01'), (18, '8500', 'Frauenfeld', 4566, '1960-01-01');
-update key_generator set last_key = 18 where table_name = 'plz';
+  (16, '5000', 'Aarau', 4001, '1960-01-01'), (17, '1700', 'Fribourg', 2196, '1960-01-01'), (18, '8500', 'Frauenfeld', 4566, '1960-01-01'),
+  (19, '1700', 'Granges-Paccot', 2206, '1960-01-01');
+update key_generator set last_key = 19 where table_name = 'plz';
 update beruf_bez set bezeichnung_m = 'Kaufmann', bezeichnung_w = 'Kauffrau' where beruf_id = '1' and sprache_id = 1;
 update beruf_bez set bezeichnung_m = 'employé de commerce', bezeichnung_w = 'employée de commerce' where beruf_id = '1' and sprache_id = 2;
 update beruf_bez set bezeichnung_m = 'Koch', bezeichnung_w = 'Köchin' where beruf_id = '2' and sprache_id = 1;

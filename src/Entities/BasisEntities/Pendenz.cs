@@ -1,7 +1,15 @@
 namespace EVSARA.Entities.BasisEntities
 {
+    /// <summary>
+    /// A task (table termin, key termin_id): ins_usr is its sender, mut_usr its recipient.
+    /// </summary>
     public class Pendenz : RowBase
     {
+        public Pendenz()
+            : base("termin", "termin_id")
+        {
+        }
+
         public static class ColNames
         {
             public const string Betreff = "betreff";
@@ -16,6 +24,6 @@ namespace EVSARA.Entities.BasisEntities
             public const string BGelesen = "b_gelesen";
         }
 
-        public int? InsUsr { get; set; }
+        public int? InsUsr { get { return Get<int?>(ColNames.InsUsr); } set { Set(ColNames.InsUsr, value); } }
     }
 }

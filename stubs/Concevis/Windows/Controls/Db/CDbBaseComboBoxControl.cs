@@ -11,11 +11,15 @@ namespace Concevis.Windows.Controls.Db
 {
     public class CDbBaseComboBoxControl : ComboBox
     {
+        private bool m_bRequery;
+
         // replaces the items by the query's rows (value, text); the item of the bound value (else of the value selected
-        // before) is selected
+        // before) is selected. SelectedIndexChanged is raised once, only if another value than before is shown and it is
+        // not the bound value.
         public void QueryItems(CDbObjectFactory dbObjectFactory, CDbQueryObject queryObject)
         {
             CDbComboBox.CDbComboBoxItem selectedItem = SelectedItem as CDbComboBox.CDbComboBoxItem;
+            object previousValue = selectedItem == null || selectedItem.DbValue == null ? null : selectedItem.DbValue.Value;
             IDbControl dbControl = this as IDbControl;
             object selectedValue = dbControl != null && dbControl.DbValue != null ? dbControl.DbValue.Value
                 : selectedItem == null || selectedItem.DbValue == null ? null : selectedItem.DbValue.Value;
@@ -48,23 +52,47 @@ namespace Concevis.Windows.Controls.Db
                 CTrace.TraceException(ex.StackTrace, ex.Message, queryObject.SelectCommand);
             }
 
-            BeginUpdate();
-            Items.Clear();
-            if (queryObject.AddNullItem)
-            {
-                Items.Add(new CDbComboBox.CDbComboBoxItem(null, string.Empty));
-            }
+            // the refill and the reselection are one change, announced once below
             int nSelectedIndex = -1;
-            foreach (CDbComboBox.CDbComboBoxItem item in items)
+            m_bRequery = true;
+            try
             {
-                int nIndex = Items.Add(item);
-                if (selectedValue != null && Equals(item.DbValue.Value, selectedValue))
+                BeginUpdate();
+                Items.Clear();
+                if (queryObject.AddNullItem)
                 {
-                    nSelectedIndex = nIndex;
+                    Items.Add(new CDbComboBox.CDbComboBoxItem(null, string.Empty));
                 }
+                foreach (CDbComboBox.CDbComboBoxItem item in items)
+                {
+                    int nIndex = Items.Add(item);
+                    if (selectedValue != null && Equals(item.DbValue.Value, selectedValue))
+                    {
+                        nSelectedIndex = nIndex;
+                    }
+                }
+                EndUpdate();
+                SelectedIndex = nSelectedIndex;
             }
-            EndUpdate();
-            SelectedIndex = nSelectedIndex;
+            finally
+            {
+                m_bRequery = false;
+            }
+            // a list that now shows its bound value has not been changed (its data is the same)
+            object newValue = nSelectedIndex < 0 ? null : selectedValue;
+            bool bShowsBoundValue = dbControl != null && dbControl.DbValue != null && Equals(newValue, dbControl.DbValue.Value);
+            if (!Equals(previousValue, newValue) && !bShowsBoundValue)
+            {
+                OnSelectedIndexChanged(EventArgs.Empty);
+            }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (!m_bRequery)
+            {
+                base.OnSelectedIndexChanged(e);
+            }
         }
     }
 }
