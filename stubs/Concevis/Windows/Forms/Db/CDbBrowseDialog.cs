@@ -164,6 +164,12 @@ namespace Concevis.Windows.Forms.Db
             return bOk;
         }
 
+        // saves and shows the row again as it is stored
+        protected override bool OnSaveAndEdit()
+        {
+            return ValidateControls() && UpdateData() && SaveDb() && OnReloadDialog(DbOperation.Edit);
+        }
+
         protected void UpdateRow(int nIndex)
         {
             ShowRow(nIndex);
@@ -177,6 +183,7 @@ namespace Concevis.Windows.Forms.Db
         private void ShowRow(int nIndex)
         {
             m_nIndex = DbListView.FillItem(DbObjectFactory, m_DbRow.DbKey, nIndex);
+            DbKey = m_DbRow.DbKey;
             if (m_nIndex >= 0)
             {
                 DbKey = (CDbKey)DbListView.Items[m_nIndex].Tag;
