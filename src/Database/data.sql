@@ -1208,20 +1208,20 @@ insert into str_label (varno, sprache_id, bezeichnung) values
   ('TITEL_INTEGRATIONSBEMUEHUNGEN', 1, 'Integrationsbemühungen'), ('TITEL_INTEGRATIONSZULAGEN', 1, 'Detaillierung der Integrationszulagen'),
   ('TITEL_BETRAG', 1, 'Integrationszulagen: Antwort, Betrag und Grund'), ('LABEL_PERSON_NN_VN', 1, '{0} {1}')
   on conflict do nothing;
-insert into str_datenkatalog (feldnr, varno) values ('V11.p.213', '11.p.213'), ('V11.p.223', '11.p.223') on conflict do nothing;
+insert into str_datenkatalog (feldnr) values ('V11.p.213'), ('V11.p.223') on conflict do nothing;
 insert into str_label (varno, sprache_id, bezeichnung) values ('V11.p.213', 1, 'Grund der Massnahme'), ('V11.p.223', 1, 'Grund der Massnahme') on conflict do nothing;
 -- the applicant's incomes (V10.0n1 has the income, V10.0n2 its amount per month)
-insert into str_datenkatalog (feldnr, varno) values ('V10.011', '10.011'), ('V10.021', '10.021'), ('V10.022', '10.022'), ('V10.031', '10.031'), ('V10.032', '10.032'),
-  ('V10.041', '10.041'), ('V10.042', '10.042') on conflict do nothing;
+insert into str_datenkatalog (feldnr) values ('V10.011'), ('V10.021'), ('V10.022'), ('V10.031'), ('V10.032'),
+  ('V10.041'), ('V10.042') on conflict do nothing;
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('LABEL_EINNAHMEN_ANTRAGSTELLER', 1, 'Einnahmen der antragstellenden Person'), ('LABEL_TOTAL_EINNAHMEN_ANTRAGSTELLER', 1, 'Total Einnahmen der antragstellenden Person:'),
   ('V10.011', 1, 'Erwerbseinkommen'), ('V10.021', 1, 'Sozialversicherungsleistungen'), ('V10.031', 1, 'Bedarfsabhängige Leistungen'), ('V10.041', 1, 'Übrige Einkommen')
   on conflict do nothing;
 -- the incomes of the support unit: per kind (sh_einkommensart_id) as income of a WBSL benefit (V12.1nn) and as additional
 -- income (V12.3nn); the unit's monthly incomes (V12.20-V12.24)
-insert into str_datenkatalog (feldnr, varno) values ('V12.103', '12.103'), ('V12.104', '12.104'), ('V12.105', '12.105'), ('V12.106', '12.106'), ('V12.107', '12.107'),
-  ('V12.115', '12.115'), ('V12.303', '12.303'), ('V12.304', '12.304'), ('V12.305', '12.305'), ('V12.306', '12.306'), ('V12.307', '12.307'), ('V12.315', '12.315'),
-  ('V12.22', '12.22'), ('V12.23', '12.23'), ('V12.24', '12.24') on conflict do nothing;
+insert into str_datenkatalog (feldnr) values ('V12.103'), ('V12.104'), ('V12.105'), ('V12.106'), ('V12.107'),
+  ('V12.115'), ('V12.303'), ('V12.304'), ('V12.305'), ('V12.306'), ('V12.307'), ('V12.315'),
+  ('V12.22'), ('V12.23'), ('V12.24') on conflict do nothing;
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('LABEL_EINNAHMEN_UE', 1, 'Einnahmen der Unterstützungseinheit nach Einkommensart (Betrag pro Monat)'), ('LABEL_EINKOMMEN_WBSL', 1, 'Einkommen WBSL'),
   ('LABEL_ZUSATZEINKOMMEN', 1, 'Zusatzeinkommen'), ('LABEL_EINNAHMEN_UE_MONAT', 1, 'Monatliche Einnahmen der Unterstützungseinheit'),
@@ -1232,7 +1232,7 @@ insert into str_label (varno, sprache_id, bezeichnung) values
   ('V12.24', 1, 'Zusatzeinkommen der UE pro Monat')
   on conflict do nothing;
 -- the assets (V12.51-V12.53)
-insert into str_datenkatalog (feldnr, varno) values ('V12.51', '12.51'), ('V12.52', '12.52'), ('V12.53', '12.53') on conflict do nothing;
+insert into str_datenkatalog (feldnr) values ('V12.51'), ('V12.52'), ('V12.53') on conflict do nothing;
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('LABEL_VERMOEGEN', 1, 'Vermögen der Unterstützungseinheit'), ('V12.51', 1, 'Vermögensfreibetrag'), ('V12.52', 1, 'Guthaben bei der Pensionskasse'),
   ('V12.53', 1, 'Wohneigentum')
@@ -1246,8 +1246,8 @@ insert into sh_leistungsart (sh_leistungsart_id, code, sortierung, sh_leistungsk
 insert into sh_leistungsart_bez (sh_leistungsart_id, sprache_id, bezeichnung) values
   (35, 1, 'Zusatzleistungen zur AHV/IV (Kanton Zürich)'), (35, 2, 'Prestations complémentaires à l''AVS/AI (canton de Zurich)'), (35, 3, 'Prestazioni complementari all''AVS/AI (Cantone di Zurigo)');
 insert into sektion_inaktiv (sh_leistungsklasse_id, sektion_id) values (3, 113), (3, 114), (3, 115);
-insert into str_datenkatalog (feldnr, varno) values ('V41.01', '41.01'), ('V41.02', '41.02'), ('V41.03', '41.03'), ('V41.04', '41.04'), ('V41.05', '41.05'),
-  ('V41.06', '41.06'), ('V41.07', '41.07'), ('V41.08', '41.08'), ('V41.09', '41.09') on conflict do nothing;
+insert into str_datenkatalog (feldnr) values ('V41.01'), ('V41.02'), ('V41.03'), ('V41.04'), ('V41.05'),
+  ('V41.06'), ('V41.07'), ('V41.08'), ('V41.09') on conflict do nothing;
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('LABEL_VERWALTUNG_LEISTUNGEN_ZLZH', 1, 'Verwaltung der Leistungen (ZL ZH)'), ('LABEL_ZUGESPROCHEN', 1, 'Zugesprochen'), ('LABEL_AUSBEZAHLT', 1, 'Ausbezahlt'),
   ('V41.01', 1, 'Ergänzungsleistungen des Bundes'), ('V41.04', 1, 'Beihilfe des Kantons'), ('V41.07', 1, 'Zuschuss der Gemeinde')
