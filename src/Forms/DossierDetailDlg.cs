@@ -702,8 +702,7 @@ namespace EVSARA.Forms
         /// browse list gets the row updated or appended.
         /// </summary>
         protected bool OnSaveAndContinue () {
-            // the entered values are checked and taken into the dossier before it is written
-            bool bResult = this.ValidateControls() && this.UpdateData() && this.SaveDb();
+            bool bResult = this.SaveDb();
 
             if (bResult) {
                 this.m_bDidSave = true;

@@ -123,7 +123,7 @@ namespace Concevis.Windows.Forms.Db
             if (IsModified())
             {
                 DialogResult dr = MessageBox.Show("Sollen die Änderungen gespeichert werden?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                if (dr == DialogResult.Cancel || (dr == DialogResult.Yes && !(ValidateControls() && UpdateData() && SaveDb())))
+                if (dr == DialogResult.Cancel || (dr == DialogResult.Yes && !(SaveDb())))
                 {
                     return;
                 }
@@ -167,7 +167,7 @@ namespace Concevis.Windows.Forms.Db
         // saves and shows the row again as it is stored
         protected override bool OnSaveAndEdit()
         {
-            return ValidateControls() && UpdateData() && SaveDb() && OnReloadDialog(DbOperation.Edit);
+            return SaveDb() && OnReloadDialog(DbOperation.Edit);
         }
 
         protected void UpdateRow(int nIndex)

@@ -263,9 +263,14 @@ namespace Concevis.Windows.Forms.Db
             }
         }
 
-        // inserts (Operation New) or updates the row in one transaction; a new row is then edited
+        // validates the controls, takes their values into the row and inserts (Operation New) or updates it in one
+        // transaction; a new row is then edited
         protected virtual bool SaveDb()
         {
+            if (!(ValidateControls() && UpdateData()))
+            {
+                return false;
+            }
             bool bOk = false;
             using (DbConnection connection = DbObjectFactory.CreateConnection())
             {
@@ -343,7 +348,7 @@ namespace Concevis.Windows.Forms.Db
         // saves and closes
         protected virtual bool OnOk()
         {
-            bool bOk = ValidateControls() && UpdateData() && SaveDb();
+            bool bOk = SaveDb();
             if (bOk)
             {
                 DialogResult = DialogResult.OK;
@@ -361,7 +366,7 @@ namespace Concevis.Windows.Forms.Db
         // saves and stays on the row
         protected virtual bool OnSaveAndEdit()
         {
-            bool bOk = ValidateControls() && UpdateData() && SaveDb();
+            bool bOk = SaveDb();
             if (bOk)
             {
                 UpdateControls();
@@ -373,7 +378,7 @@ namespace Concevis.Windows.Forms.Db
         // saves and starts a new row
         protected virtual bool OnSaveAndNew()
         {
-            return ValidateControls() && UpdateData() && SaveDb() && OnReloadDialog(DbOperation.New);
+            return SaveDb() && OnReloadDialog(DbOperation.New);
         }
 
         protected virtual bool OnReloadDialog(DbOperation eDbOperation)
