@@ -118,7 +118,7 @@ namespace EVSARA.Forms
         }
 
         // the label of a code table's row in the year; empty for none
-        internal static string Bezeichnung(string sCodeView, int? nId, int? nErhebungsjahr)
+        private static string Bezeichnung(string sCodeView, int? nId, int? nErhebungsjahr)
         {
             return nId == null ? string.Empty : LabelQueryHelper.GetBezeichnung(sCodeView, new CDbValueInt32(sCodeView.Substring(2) + "_id", nId.Value), Program.s_SpracheId, Program.s_dbObjectFactory, nErhebungsjahr);
         }
