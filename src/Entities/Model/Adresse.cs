@@ -1,5 +1,4 @@
 using System;
-using Concevis.Data.Common;
 
 namespace EVSARA.Entities.Model
 {
@@ -9,21 +8,19 @@ namespace EVSARA.Entities.Model
     public class Adresse : RowBase
     {
         public Adresse()
+            : base("adresse", "adresse_id")
         {
-            DbKey = new CDbKey();
-            DbKey.AddKeyElement("adresse_id", typeof(int));
-            DbRow = new CDbRow("adresse", DbKey, Program.s_dbObjectFactory);
         }
 
-        public int AdresseId { get { return (int?)DbKey.GetDbValue(0).Value ?? 0; } set { DbKey.GetDbValue(0).Value = value; } }
-        public int? AdressgruppeId { get { return (int?)GetDbValue("adressgruppe_id").Value; } set { GetDbValue("adressgruppe_id").Value = value; } }
-        public string Nachname { get { return (string)GetDbValue("nachname").Value; } set { Set("nachname", value); } }
-        public string Vorname { get { return (string)GetDbValue("vorname").Value; } set { Set("vorname", value); } }
-        public string FruehererName { get { return (string)GetDbValue("frueherer_name").Value; } set { Set("frueherer_name", value); } }
-        public string Adresse1 { get { return (string)GetDbValue("adresse1").Value; } set { GetDbValue("adresse1").Value = value; } }
-        public string Adresse2 { get { return (string)GetDbValue("adresse2").Value; } set { GetDbValue("adresse2").Value = value; } }
-        public string Plz { get { return (string)GetDbValue("plz").Value; } set { GetDbValue("plz").Value = value; } }
-        public string Ort { get { return (string)GetDbValue("ort").Value; } set { GetDbValue("ort").Value = value; } }
-        public DateTime? InsDat { get { return (DateTime?)GetDbValue("ins_dat").Value; } set { GetDbValue("ins_dat").Value = value; } }
+        public int AdresseId { get { return Get<int?>("adresse_id") ?? 0; } set { Set("adresse_id", value); } }
+        public int? AdressgruppeId { get { return Get<int?>("adressgruppe_id"); } set { Set("adressgruppe_id", value); } }
+        public string Nachname { get { return Get<string>("nachname"); } set { Set("nachname", value); } }
+        public string Vorname { get { return Get<string>("vorname"); } set { Set("vorname", value); } }
+        public string FruehererName { get { return Get<string>("frueherer_name"); } set { Set("frueherer_name", value); } }
+        public string Adresse1 { get { return Get<string>("adresse1"); } set { Set("adresse1", value); } }
+        public string Adresse2 { get { return Get<string>("adresse2"); } set { Set("adresse2", value); } }
+        public string Plz { get { return Get<string>("plz"); } set { Set("plz", value); } }
+        public string Ort { get { return Get<string>("ort"); } set { Set("ort", value); } }
+        public DateTime? InsDat { get { return Get<DateTime?>("ins_dat"); } set { Set("ins_dat", value); } }
     }
 }
