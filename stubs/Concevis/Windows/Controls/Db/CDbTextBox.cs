@@ -41,6 +41,17 @@ namespace Concevis.Windows.Controls.Db
 
         public bool SelectTextOnEnter { get; set; }
 
+        // text that the program sets (not typed) leaves the box unmodified, as Windows Forms does
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                Modified = false;
+            }
+        }
+
         public virtual bool ValidateControl()
         {
             bool bOk = NoUserInput || DbValue == null || DbValue.TestString(Text);
