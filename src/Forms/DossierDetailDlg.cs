@@ -1756,7 +1756,7 @@ namespace EVSARA.Forms
                 }
                 else if (shDossierEx.ShLeistungsartId == 50)
                 {
-                    MessageBox.Show(string.Format(Resources.IDS_LEISTUNGSARTWECHSEL_50_JAHR_2015, shDossierEx.Antragsteller.AufenthaltsstatusId, newLeistungsart), Resources.IDS_HINWEIS, MessageBoxButtons.OK);
+                    MessageBox.Show(string.Format(Resources.IDS_LEISTUNGSARTWECHSEL_50_JAHR_2015, shDossierEx.Antragsteller.AufenthaltsstatusId, shDossierEx.ShLeistungsartId), Resources.IDS_HINWEIS, MessageBoxButtons.OK);
                     check = false;
                 }
             }
