@@ -28,11 +28,11 @@ namespace EVSARA.Forms
         /// The default export year is the previous year, taken from the local clock when the dialog
         /// is created.
         /// </summary>
-        private int m_nExportjahr = DateTime.Now.Year - 1; //Default auf Vorjahr setzen
+        protected int m_nExportjahr = DateTime.Now.Year - 1; //Default auf Vorjahr setzen
         /// <summary>
         /// -1 means the export is not limited to one institution.
         /// </summary>
-        private int m_nInstitutionId = -1; //Institution_Id des ausspezifizierten Exports
+        protected int m_nInstitutionId = -1; //Institution_Id des ausspezifizierten Exports
 
         private bool m_bRekonstruktion;
         private bool m_bInstitutionen;

@@ -66,13 +66,13 @@ namespace EVSARA.Tests
         // the synchronous check writes the message of the rule "birth date missing" for the dossier without a birth date,
         // none for the other
         [Fact]
-        public async Task SynchronousCheckWritesMessagesOfBrokenRules()
+        public void SynchronousCheckWritesMessagesOfBrokenRules()
         {
             StartAdapter();
             int nOhneGeburt = InsertDossier(null);
             int nMitGeburt = InsertDossier(new DateTime(1970, 1, 1));
 
-            eResult result = await ((IPlausexCentralSynchronStrategy)Service(false)).ExecutePlausis(new List<ShDossierEx> { Load(nOhneGeburt), Load(nMitGeburt) });
+            eResult result = ((IPlausexCentralSynchronStrategy)Service(false)).ExecutePlausis(new List<ShDossierEx> { Load(nOhneGeburt), Load(nMitGeburt) }).Result;
 
             Assert.Equal(eResult.Successful, result);
             Assert.Equal(new[] { 2001 }, Messages(nOhneGeburt));
@@ -83,11 +83,11 @@ namespace EVSARA.Tests
         // login takes the answer into the board entry (faulty) and the dossier's messages, and deletes it: a second
         // import changes nothing
         [Fact]
-        public async Task InboxAnswerIsImportedOnceIntoItsBoardEntry()
+        public void InboxAnswerIsImportedOnceIntoItsBoardEntry()
         {
             int nDossier = InsertDossier(null);
             PlausexCentralService service = Service(false);
-            eResult result = await ((IPlausexCentralAsynchronStrategy)service).ExecutePlausis(new List<ShDossierEx> { Load(nDossier) });
+            eResult result = ((IPlausexCentralAsynchronStrategy)service).ExecutePlausis(new List<ShDossierEx> { Load(nDossier) }).Result;
             service.StopTimers();
             Assert.Equal(eResult.Canceled, result);
             Assert.Equal(1, BoardStatus(nDossier));
@@ -112,14 +112,14 @@ namespace EVSARA.Tests
         // the adapter check of the options: a test message through the running adapter is answered; one to a recipient
         // the service doesn't know is refused by the adapter's receipt
         [Fact]
-        public async Task AdapterCheckPassesAndUnknownRecipientFails()
+        public void AdapterCheckPassesAndUnknownRecipientFails()
         {
             StartAdapter();
-            Assert.Equal(eResult.Erfolgreich, await AdapterCheck().Run(new Progress<int>(), CancellationToken.None));
+            Assert.Equal(eResult.Erfolgreich, Run(AdapterCheck()));
 
             m_Settings.Async.RecipientId = "T6-UNBEKANNT-1";
             PlausexCentralExportAsynchronWorker worker = AdapterCheck();
-            Assert.Equal(eResult.Fehler_aufgetreten, await worker.Run(new Progress<int>(), CancellationToken.None));
+            Assert.Equal(eResult.Fehler_aufgetreten, Run(worker));
             Assert.Contains("T6-UNBEKANNT-1", worker.ErrorMessage);
         }
 
@@ -162,6 +162,12 @@ namespace EVSARA.Tests
         {
             return new PlausexCentralExportAsynchronWorker(1, m_Factory, "3.12", m_Settings, new PlausexCentralExportAsynchronTest(m_Settings, Service(true)),
                 new SedexRepository(m_Factory).GetSedexStepsLabels(1, SedexStepTyp.AsynchronModus), new List<ShDossierEx>(), 2026, true);
+        }
+
+        // the worker on a thread of its own, as the progress dialog awaits it (the test's thread may hold the forms of other tests)
+        private static eResult Run(PlausexCentralExportAsynchronWorker worker)
+        {
+            return Task.Run(() => worker.Run(new Progress<int>(), CancellationToken.None)).Result;
         }
 
         // a current dossier (version 0) whose applicant has a sex and the given birth date
