@@ -67,6 +67,13 @@ DATA="$HOME/EVSARA"
 mkdir -p "$DATA"
 reg_set "$KEY\\allgemein" PGM string "$ROOT/src/bin/Release/net48"
 reg_set "$KEY\\allgemein" Dalrivik int "$DALRIVIK"
+# the cantonal selection: in the Dalrivik variant Dalrivik, the only one its options offer; the standard variant's
+# options offer Standard and Kanton Zürich
+if [ "$DALRIVIK" = 1 ]; then
+  reg_set "$KEY\\user" KantonaleAuswahl string Dalrivik
+elif grep -qs '>Dalrivik</value>' "$HOME/.mono/registry/CurrentUser/software/allador/evsara3/user/values.xml"; then
+  reg_set "$KEY\\user" KantonaleAuswahl string Standard
+fi
 reg_set "$KEY\\allgemein" FristInaktiveBoardEintraegeLoeschen int 30 ifabsent
 reg_set "$KEY\\user" Data string "$DATA"
 reg_set "$KEY\\features" Autoupdate int 1

@@ -1262,8 +1262,11 @@ insert into sektion_bez (sektion_id, sprache_id, bezeichnung) values
 insert into str_label (varno, sprache_id, bezeichnung) values
   ('LABEL_MESURES_INSERTION', 1, 'Eingliederungsmassnahmen'), ('LABEL_MESURES_INSERTION', 2, 'Mesures d''insertion'),
   ('LABEL_MODALITES', 1, 'Modalitäten'), ('LABEL_MODALITES', 2, 'Modalités'),
-  ('LABEL_DALRIVIK_BUDGET_SAS_PRESTATIONS', 1, 'Budget der Leistungen:'), ('LABEL_DALRIVIK_BUDGET_SAS_PRESTATIONS', 2, 'Budget des prestations :')
+  ('LABEL_DALRIVIK_BUDGET_SAS_PRESTATIONS', 1, 'Budget der Leistungen:'), ('LABEL_DALRIVIK_BUDGET_SAS_PRESTATIONS', 2, 'Budget des prestations :'),
+  ('LABEL_DALRIVIK_COLLABORATEUR_MI', 1, 'Mitarbeiter/in Eingliederungsmassnahmen (MI):'), ('LABEL_DALRIVIK_COLLABORATEUR_MI', 2, 'Collaborateur/trice MI :')
   on conflict do nothing;
+-- Dalrivik: the base URL of the GED document search (a URL on this machine), to which the cantonal number is appended
+insert into db_option (option_name, option_value) values ('ged_url', 'http://localhost/ged/recherche?nocantonal=');
 -- Tests topic (issue 18): the test cases; the stored dossier filters that test case 15 runs (the dossier list's rules
 -- of missing opening states and missing closures; no December payment and no last payment date); plausibility messages
 -- for the variables that the help texts name (case 3: each message names its varno in every language, its sektion_help

@@ -663,7 +663,8 @@ namespace EVSARA.Sections
         /// </summary>
         private void CheckJahreswechsel(int nErhebungsjahr)
         {
-            if (m_nErhebungsjahr != nErhebungsjahr)
+            // the first year of a new dossier changes no year
+            if (m_nErhebungsjahr.HasValue && m_nErhebungsjahr != nErhebungsjahr)
             {
                 var nPrevErhebungsjahr = (int)m_nErhebungsjahr;
                 var activeForm = Form.ActiveForm;

@@ -6,7 +6,8 @@ using EVSARA.Services.Interfaces;
 namespace EVSARA.Sections.Dalrivik
 {
     /// <summary>
-    /// Dalrivik: the modalities of the benefit. No field of the dossier is tied to this section; it shows its title.
+    /// Dalrivik: the modalities of the benefit. No field or row of the dossier is tied to this section by the rest of
+    /// the code; it shows its title.
     /// </summary>
     public class UCSectionDalrivikModalites : UCSectionPanelBase
     {

@@ -13,9 +13,13 @@ namespace EVSARA.Services.Repository
             return "SELECT option_value FROM db_option WHERE option_name = 'version'";
         }
 
+        /// <summary>
+        /// The base URL of the GED document search (Dalrivik), one value from db_option; the cantonal number and the
+        /// search's filters are appended to it.
+        /// </summary>
         public static string GetGEDURLSelectStatement()
         {
-            throw new NotImplementedException("SqlStatements.GetGEDURLSelectStatement");
+            return "SELECT option_value FROM db_option WHERE option_name = 'ged_url'";
         }
 
         /// <summary>

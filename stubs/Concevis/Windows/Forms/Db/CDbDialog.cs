@@ -140,10 +140,16 @@ namespace Concevis.Windows.Forms.Db
             }
         }
 
+        // the row is prepared (New) or read (Edit) and shown; the controls are then enabled as the dialog decides
         protected virtual bool InitDialogData()
         {
             m_ControlArray.Clear();
-            return Operation == DbOperation.New ? InitNew() : InitEdit();
+            bool bOk = Operation == DbOperation.New ? InitNew() : InitEdit();
+            if (bOk)
+            {
+                EnableControls();
+            }
+            return bOk;
         }
 
         protected void AddControl(Control control, string sColumnName)
@@ -177,7 +183,6 @@ namespace Concevis.Windows.Forms.Db
         {
             bool bOk = OnAfterInitNew();
             UpdateControls();
-            EnableControls();
             return bOk;
         }
 
@@ -191,7 +196,6 @@ namespace Concevis.Windows.Forms.Db
             }
             bOk = bOk && OnAfterInitEdit();
             UpdateControls();
-            EnableControls();
             return bOk;
         }
 
