@@ -540,6 +540,7 @@ namespace EVSARA.Forms
 				m_NavigationPanel.RemoveAllNavigationDescriptors();
 				InitNavigation();
 				UpdateDbObjectReferences();
+				winFrameSplitContainer.OnWorkPanelCommand(winFrameSplitContainer.WorkPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
 				this.AddAdminPanel();
 			}
 
