@@ -1,6 +1,6 @@
 // Stand-in for the vendor framework Concevis (data-bound controls): CDbTextBox, a text box bound to one value (DbValue):
 // UpdateControl shows the value's display text, ValidateControl checks the text against the value's kind (error
-// state otherwise), UpdateData writes the text into the value.
+// state otherwise), UpdateData writes the text into the value; it is modified while its text differs from the value's.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -12,10 +12,9 @@ namespace Concevis.Windows.Controls.Db
     public class CDbTextBox : TextBox, IDbControl
     {
         public static Color s_DefaultReadOnlyBackColor = SystemColors.Control;
-        public static Color s_ErrorBackColor = Color.FromArgb(255, 200, 200);
+        public static Color s_ErrorBackColor = Color.Red;
 
         private bool m_bErrorState;
-        private string m_sShownText = string.Empty;
 
         public static bool StaticSelectTextOnEnter { get; set; }
 
@@ -42,6 +41,17 @@ namespace Concevis.Windows.Controls.Db
 
         public bool SelectTextOnEnter { get; set; }
 
+        // text that the program sets (not typed) leaves the box unmodified, as Windows Forms does
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                Modified = false;
+            }
+        }
+
         public virtual bool ValidateControl()
         {
             bool bOk = NoUserInput || DbValue == null || DbValue.TestString(Text);
@@ -52,7 +62,6 @@ namespace Concevis.Windows.Controls.Db
         public virtual void UpdateControl()
         {
             Text = DbValue == null ? string.Empty : DbValue.GetString();
-            m_sShownText = Text;
             ErrorState = false;
         }
 
@@ -73,9 +82,10 @@ namespace Concevis.Windows.Controls.Db
             return true;
         }
 
+        // the text differs from the value's display text
         public virtual bool IsModified()
         {
-            return !NoUserInput && Text != m_sShownText;
+            return !NoUserInput && !ReadOnly && Enabled && DbValue != null && DbValue.GetString() != Text;
         }
 
         protected override void OnReadOnlyChanged(EventArgs e)
@@ -95,6 +105,7 @@ namespace Concevis.Windows.Controls.Db
 
         private void SetColors()
         {
+            ForeColor = m_bErrorState ? Color.White : SystemColors.WindowText;
             if (m_bErrorState)
             {
                 BackColor = s_ErrorBackColor;

@@ -123,7 +123,7 @@ namespace Concevis.Windows.Forms.Db
             if (IsModified())
             {
                 DialogResult dr = MessageBox.Show("Sollen die Änderungen gespeichert werden?", Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
-                if (dr == DialogResult.Cancel || (dr == DialogResult.Yes && !(ValidateControls() && UpdateData() && SaveDb())))
+                if (dr == DialogResult.Cancel || (dr == DialogResult.Yes && !(SaveDb())))
                 {
                     return;
                 }
@@ -164,6 +164,12 @@ namespace Concevis.Windows.Forms.Db
             return bOk;
         }
 
+        // saves and shows the row again as it is stored
+        protected override bool OnSaveAndEdit()
+        {
+            return SaveDb() && OnReloadDialog(DbOperation.Edit);
+        }
+
         protected void UpdateRow(int nIndex)
         {
             ShowRow(nIndex);
@@ -177,6 +183,7 @@ namespace Concevis.Windows.Forms.Db
         private void ShowRow(int nIndex)
         {
             m_nIndex = DbListView.FillItem(DbObjectFactory, m_DbRow.DbKey, nIndex);
+            DbKey = m_DbRow.DbKey;
             if (m_nIndex >= 0)
             {
                 DbKey = (CDbKey)DbListView.Items[m_nIndex].Tag;

@@ -140,10 +140,16 @@ namespace Concevis.Windows.Forms.Db
             }
         }
 
+        // the row is prepared (New) or read (Edit) and shown; the controls are then enabled as the dialog decides
         protected virtual bool InitDialogData()
         {
             m_ControlArray.Clear();
-            return Operation == DbOperation.New ? InitNew() : InitEdit();
+            bool bOk = Operation == DbOperation.New ? InitNew() : InitEdit();
+            if (bOk)
+            {
+                EnableControls();
+            }
+            return bOk;
         }
 
         protected void AddControl(Control control, string sColumnName)
@@ -177,7 +183,6 @@ namespace Concevis.Windows.Forms.Db
         {
             bool bOk = OnAfterInitNew();
             UpdateControls();
-            EnableControls();
             return bOk;
         }
 
@@ -191,7 +196,6 @@ namespace Concevis.Windows.Forms.Db
             }
             bOk = bOk && OnAfterInitEdit();
             UpdateControls();
-            EnableControls();
             return bOk;
         }
 
@@ -263,9 +267,14 @@ namespace Concevis.Windows.Forms.Db
             }
         }
 
-        // inserts (Operation New) or updates the row in one transaction; a new row is then edited
+        // validates the controls, takes their values into the row and inserts (Operation New) or updates it in one
+        // transaction; a new row is then edited
         protected virtual bool SaveDb()
         {
+            if (!(ValidateControls() && UpdateData()))
+            {
+                return false;
+            }
             bool bOk = false;
             using (DbConnection connection = DbObjectFactory.CreateConnection())
             {
@@ -343,7 +352,7 @@ namespace Concevis.Windows.Forms.Db
         // saves and closes
         protected virtual bool OnOk()
         {
-            bool bOk = ValidateControls() && UpdateData() && SaveDb();
+            bool bOk = SaveDb();
             if (bOk)
             {
                 DialogResult = DialogResult.OK;
@@ -361,7 +370,7 @@ namespace Concevis.Windows.Forms.Db
         // saves and stays on the row
         protected virtual bool OnSaveAndEdit()
         {
-            bool bOk = ValidateControls() && UpdateData() && SaveDb();
+            bool bOk = SaveDb();
             if (bOk)
             {
                 UpdateControls();
@@ -373,7 +382,7 @@ namespace Concevis.Windows.Forms.Db
         // saves and starts a new row
         protected virtual bool OnSaveAndNew()
         {
-            return ValidateControls() && UpdateData() && SaveDb() && OnReloadDialog(DbOperation.New);
+            return SaveDb() && OnReloadDialog(DbOperation.New);
         }
 
         protected virtual bool OnReloadDialog(DbOperation eDbOperation)
