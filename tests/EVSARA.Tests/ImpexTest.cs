@@ -111,6 +111,23 @@ namespace EVSARA.Tests
             Assert.Equal("GERICHTS_XML", importService.ImportType);
         }
 
+        // an address changed since the backup comes in again although its dossier is still there; the import's clean-up
+        // ("Importoptimierung") removes it with the other orphaned data
+        [Fact]
+        public void ImportCleanUpRemovesTheAddressesNoDossierUses()
+        {
+            int nKept = CreateDossier(2090, 0);
+            int nDeleted = CreateDossier(2090, 0);
+            Assert.True(new BackupTestfall().SaveBackup(Path.Combine(m_sFolder, "evsara.bk2up"), false, true));
+            Db.Execute("UPDATE adresse SET mut_dat = mut_dat + interval '1 minute' WHERE adresse_id IN (SELECT adresse_id FROM sh_dossier_adresse WHERE sh_dossier_id = @p0)", nKept);
+            Db.Execute(Services.Repository.SqlStatementsDossier.DeleteShDossier(nDeleted));
+
+            ImportProgressDlg importProgressDlg = Import();
+            Assert.Equal(1, importProgressDlg.DossierImportCount);
+            Assert.True(new CleanUpDatabaseService(Program.s_dbObjectFactory, false).CleanUpData(true, importProgressDlg.ImportVersion));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM adresse WHERE NOT EXISTS (SELECT 1 FROM sh_dossier_adresse WHERE sh_dossier_adresse.adresse_id = adresse.adresse_id)"));
+        }
+
         private ImportProgressDlg Import()
         {
             using (ImportProgressDlg importProgressDlg = new ImportProgressDlg())

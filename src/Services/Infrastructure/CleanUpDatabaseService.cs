@@ -28,7 +28,7 @@ namespace EVSARA.Services.Infrastructure
         /// <summary>
         /// After an import (bImport) removes the dossier versions that an import brought in twice (same Dossiernummer,
         /// version, year and last change as a version of a lower id); then the rows of the dossier tables whose dossier
-        /// version is gone, and CleanUpDossiernummern.
+        /// version is gone, the addresses that no dossier version uses, and CleanUpDossiernummern.
         /// </summary>
         public bool CleanUpData(bool bImport, string sDbVersion)
         {
@@ -47,6 +47,8 @@ namespace EVSARA.Services.Infrastructure
                 statements.Add("DELETE FROM " + sTable + " WHERE NOT EXISTS (SELECT 1 FROM sh_dossier WHERE sh_dossier.sh_dossier_id = " + sTable +
                     ".sh_dossier_id AND sh_dossier.version = " + sTable + ".version)");
             }
+            // an address that no dossier version uses (e.g. imported while its dossier was there already)
+            statements.Add("DELETE FROM adresse WHERE NOT EXISTS (SELECT 1 FROM sh_dossier_adresse WHERE sh_dossier_adresse.adresse_id = adresse.adresse_id)");
             return Execute(statements) && CleanUpDossiernummern(bImport);
         }
 
