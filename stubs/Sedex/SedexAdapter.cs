@@ -135,7 +135,7 @@ namespace SedexStandIn
             {
                 try
                 {
-                    foreach (string sEnvelope in Directory.GetFiles(m_sOutbox, PlausexMessage.EnvelopePrefix + "*.xml").OrderBy(f => File.GetLastWriteTimeUtc(f)))
+                    foreach (string sEnvelope in Directory.GetFiles(m_sOutbox, PlausexMessage.EnvelopeFileName("*")).OrderBy(f => File.GetLastWriteTimeUtc(f)))
                     {
                         Transmit(sEnvelope);
                     }

@@ -73,7 +73,7 @@ namespace EVSARA.Services.PlausexCentral
 
         private string FindAnswer(string sMessageId)
         {
-            return !Directory.Exists(m_sedexSettings.Async.Inbox) ? null : Directory.GetFiles(m_sedexSettings.Async.Inbox, PlausexMessage.EnvelopePrefix + "*.xml")
+            return !Directory.Exists(m_sedexSettings.Async.Inbox) ? null : Directory.GetFiles(m_sedexSettings.Async.Inbox, PlausexMessage.EnvelopeFileName("*"))
                 .FirstOrDefault(f => SedexFile.Load<PlausexMessage>(f).ReferenceMessageId == sMessageId);
         }
     }

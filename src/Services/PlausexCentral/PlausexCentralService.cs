@@ -24,8 +24,8 @@ namespace EVSARA.Services.PlausexCentral
     /// </summary>
     public class PlausexCentralService : IPlausexCentralSynchronStrategy, IPlausexCentralAsynchronStrategy
     {
-        public const int BoardArtPlausibilisierung = 1;
-        public const int BoardArtDatenlieferung = 2;
+        private const int c_nBoardArtPlausibilisierung = 1;
+        private const int c_nBoardArtDatenlieferung = 2;
         private const int c_nBoardStatusUebermittelt = 1;
         private const int c_nBoardStatusFehlerhaft = 3;
         private const int c_nPollInterval = 1000;
@@ -41,9 +41,6 @@ namespace EVSARA.Services.PlausexCentral
         private Timer m_timeoutTimer;
         private TaskCompletionSource<eResult> m_asyncResult;
         private string m_sAwaitedMessageId;
-
-        private const string c_sEnvelopePattern = "envelope_*.xml";
-        private const string c_sReceiptPattern = "receipt_*.xml";
 
         public PlausexCentralService(int nSpracheId, CDbObjectFactory dbObjectFactory, string sVersion, SedexSettings sedexSettings, bool bTest)
         {
@@ -71,7 +68,7 @@ namespace EVSARA.Services.PlausexCentral
                 CTrace.TraceError("PlausexCentralService synchron " + m_sedexSettings.Sync.UrlBase + ": " + ex.Message);
                 return eResult.Unsuccessful;
             }
-            SaveRequest(request, BoardArtPlausibilisierung);
+            SaveRequest(request, c_nBoardArtPlausibilisierung);
             return ImportReply(reply) ? eResult.Successful : eResult.Unsuccessful;
         }
 
@@ -85,7 +82,7 @@ namespace EVSARA.Services.PlausexCentral
             PlausexMessage request = CreateMessage(m_sedexSettings.Async.MessageType, dossiers);
             try
             {
-                SaveRequest(request, BoardArtPlausibilisierung);
+                SaveRequest(request, c_nBoardArtPlausibilisierung);
                 WriteOutbox(request);
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is DbException)
@@ -125,7 +122,7 @@ namespace EVSARA.Services.PlausexCentral
             request.Erhebungsjahr = nJahr;
             request.DataFile = "data_" + request.MessageId + Path.GetExtension(sExportFile);
             File.Copy(sExportFile, Path.Combine(m_sedexSettings.Async.Outbox, request.DataFile));
-            SaveRequest(request, BoardArtDatenlieferung);
+            SaveRequest(request, c_nBoardArtDatenlieferung);
             WriteOutbox(request);
         }
 
@@ -142,7 +139,7 @@ namespace EVSARA.Services.PlausexCentral
                 return;
             }
 
-            foreach (string sEnvelopeFile in Directory.GetFiles(sInbox, c_sEnvelopePattern))
+            foreach (string sEnvelopeFile in Directory.GetFiles(sInbox, PlausexMessage.EnvelopeFileName("*")))
             {
                 ImportInboxFile(sEnvelopeFile);
             }
@@ -161,7 +158,7 @@ namespace EVSARA.Services.PlausexCentral
                 return;
             }
 
-            foreach (string sReceiptFile in Directory.GetFiles(sReceipt, c_sReceiptPattern))
+            foreach (string sReceiptFile in Directory.GetFiles(sReceipt, SedexReceipt.FileName("*")))
             {
                 CheckReceipt(sReceiptFile);
             }
@@ -328,7 +325,7 @@ namespace EVSARA.Services.PlausexCentral
                         m_asyncResult.TrySetResult(eResult.Unsuccessful);
                         return;
                     }
-                    foreach (string sEnvelopeFile in Directory.GetFiles(m_sedexSettings.Async.Inbox, c_sEnvelopePattern))
+                    foreach (string sEnvelopeFile in Directory.GetFiles(m_sedexSettings.Async.Inbox, PlausexMessage.EnvelopeFileName("*")))
                     {
                         if (ImportInboxFile(sEnvelopeFile) == m_sAwaitedMessageId)
                         {

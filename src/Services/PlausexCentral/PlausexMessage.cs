@@ -16,8 +16,6 @@ namespace EVSARA.Services.PlausexCentral
     [XmlRoot("plausexMessage")]
     public class PlausexMessage
     {
-        public const string EnvelopePrefix = "envelope_";
-
         [XmlAttribute("messageId")]
         public string MessageId { get; set; }
 
@@ -71,7 +69,7 @@ namespace EVSARA.Services.PlausexCentral
 
         public static string EnvelopeFileName(string sMessageId)
         {
-            return EnvelopePrefix + sMessageId + ".xml";
+            return "envelope_" + sMessageId + ".xml";
         }
 
         public static PlausexMessage Read(Stream stream)
