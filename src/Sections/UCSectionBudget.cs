@@ -384,7 +384,7 @@ namespace EVSARA.Sections
         private void OnIntegrationsbemühungenClicked(object sender, EventArgs e)
         {
             // If the dossier lock cannot be taken, no dialog opens.
-            if (m_ucSectionManager.DossierDetailDlg.TryLock() == LockingState.Failed) return;
+            if (m_ucSectionManager.DossierDetailDlg.TryLock() == LockingState.Locked) return;
 
             ShowIntegrationsbemuehungen(string.Empty);
 
@@ -404,7 +404,7 @@ namespace EVSARA.Sections
         private void OnDetaillierungClicked(object sender, EventArgs e)
         {
             // If the dossier lock cannot be taken, no dialog opens.
-            if (m_ucSectionManager.DossierDetailDlg.TryLock() == LockingState.Failed) return;
+            if (m_ucSectionManager.DossierDetailDlg.TryLock() == LockingState.Locked) return;
 
             ShowIntegrationszulagenDetaillierung(string.Empty);
         }

@@ -669,9 +669,12 @@ namespace EVSARA.Services
             return naFitting.Contains(ShLeistungsartId.Value) ? (int?)null : naFitting[0];
         }
 
+        // the kind that the applicant's section committed (its field may have written it already) is announced to the
+        // sections
         public void SetLeistungsartWithNeubezuegerInit(int? nShLeistungsartId)
         {
-            ShLeistungsartId = nShLeistungsartId;
+            DbRow.GetDbValue("sh_leistungsart_id").Value = nShLeistungsartId;
+            OnLeistungsartChanged(EventArgs.Empty);
         }
 
         public void OnUePersonUpdated(UePersonChangedEventArgs e)

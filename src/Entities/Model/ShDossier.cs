@@ -74,6 +74,11 @@ namespace EVSARA.Entities.Model
         public double? UeMonatsleistungenBedarf { get { return Get<double?>("ue_monatsleistungen_bedarf"); } set { Set("ue_monatsleistungen_bedarf", value); } }
         public double? UeMonatsZusatzeinkommen { get { return Get<double?>("ue_monats_zusatzeinkommen"); } set { Set("ue_monats_zusatzeinkommen", value); } }
     
+        protected void OnLeistungsartChanged(EventArgs e)
+        {
+            LeistungsartChanged?.Invoke(this, e);
+        }
+
         // a changed value is announced to the listeners
         private void SetAndNotify(string sColumn, int? nValue, EventHandler handler)
         {
