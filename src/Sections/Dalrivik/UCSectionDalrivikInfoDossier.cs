@@ -1317,7 +1317,7 @@ namespace EVSARA.Sections.Dalrivik
 
         /// <summary>
         /// After the user types a postcode, resolves the place name and id into the matching label
-        /// box. When the lookup returns a mapped code other than the not-found message, it also
+        /// box. When the lookup returns a mapped code (not empty, not the not-found message), it also
         /// rewrites the NPA box, with TextChanged detached so this handler does not run again.
         /// </summary>
         private void OnPlzTextChanged(object sender, EventArgs e)
@@ -1344,7 +1344,7 @@ namespace EVSARA.Sections.Dalrivik
                     //4.11.16: QTS: mit ZVR2 für das  Feld Gemeinde f. das  Schreiben wird nach Eingabe eine MSG
                     // beim Cursor-Schritt zum nächsten Feld angezeigt:  
                     // message: convert from: "{0} {1}"  to {0}
-                    if (!sMappedPlz.Equals("Map im Int_ZVR2 nicht gefunden!"))
+                    if (sMappedPlz.Length > 0 && !sMappedPlz.Equals("Map im Int_ZVR2 nicht gefunden!"))
                     {
                         textBoxDalrivikSSRNPACommune.TextChanged -= OnPlzTextChanged;
                         this.textBoxDalrivikSSRNPACommune.Text = sMappedPlz;
@@ -1360,7 +1360,7 @@ namespace EVSARA.Sections.Dalrivik
                     //4.11.16: QTS: mit ZVR2 für das  Feld Gemeinde f. das  Schreiben wird nach Eingabe eine MSG
                     // beim Cursor-Schritt zum nächsten Feld angezeigt:  
                     // message: convert from: "{0} {1}"  to {0}
-                    if (!sMappedPlz.Equals("Map im Int_ZVR2 nicht gefunden!"))
+                    if (sMappedPlz.Length > 0 && !sMappedPlz.Equals("Map im Int_ZVR2 nicht gefunden!"))
                     {
                         textBoxDalrivikSSRObligationNPACommune.TextChanged -= OnPlzTextChanged;
                         this.textBoxDalrivikSSRObligationNPACommune.Text = sMappedPlz;
@@ -1376,7 +1376,7 @@ namespace EVSARA.Sections.Dalrivik
                     //4.11.16: QTS: mit ZVR2 für das  Feld Gemeinde f. das  Schreiben wird nach Eingabe eine MSG
                     // beim Cursor-Schritt zum nächsten Feld angezeigt:  
                     // message: convert from: "{0} {1}"  to {0}
-                    if (!sMappedPlz.Equals("Map im Int_ZVR2 nicht gefunden!"))
+                    if (sMappedPlz.Length > 0 && !sMappedPlz.Equals("Map im Int_ZVR2 nicht gefunden!"))
                     {
                         textBoxDalrivikSSRObligationNPACommune2.TextChanged -= OnPlzTextChanged;
                         this.textBoxDalrivikSSRObligationNPACommune2.Text = sMappedPlz;
