@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Concevis.Windows.Controls.Db;
 using EVSARA.DbControls;
 using EVSARA.Entities.Model;
 using EVSARA.Forms;

@@ -13,7 +13,6 @@ using EVSARA.Forms;
 using EVSARA.Sections;
 using EVSARA.Services;
 using EVSARA.Services.Administration;
-using EVSARA.Services.Infrastructure;
 using EVSARA.Services.Interfaces;
 using EVSARA.Services.Repository;
 using EVSARA.UIHelpers;
