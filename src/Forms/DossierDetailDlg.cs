@@ -490,7 +490,8 @@ namespace EVSARA.Forms
                 if (listViewItem != null) {
                     listViewPlausiregeln.SelectItem(listViewItem.Index, true);
 
-                    ShowPlausiError();
+                    // the field is focused once the dialog is shown; a hidden form takes no focus
+                    BeginInvoke(new MethodInvoker(ShowPlausiError));
                 }
 
                 if (!checkBoxPlausis.Checked) {
@@ -1505,6 +1506,11 @@ namespace EVSARA.Forms
                         if (m_shDossierExKlassieren.LoadAll(Program.s_dbObjectFactory, true))
                         {
                             oIDossierClassify.Declassify(m_shDossierExKlassieren);
+
+                            // The declassified version is gone: the version list is queried again
+                            // and version 0 is shown.
+                            this.comboBoxVersion.QueryItems(Program.s_dbObjectFactory, ComboBoxQueryHelper.GetVersionQuery(this.m_eDbOperation, this.m_shDossierEx.DbKey.GetDbValue(0), Program.s_dbObjectFactory));
+                            this.comboBoxVersion.SelectedIndex = 0;
                         }
                     }
                     catch (Exception ex)

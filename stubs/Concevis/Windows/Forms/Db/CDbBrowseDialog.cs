@@ -142,7 +142,7 @@ namespace Concevis.Windows.Forms.Db
 
         protected void DisplayPosition()
         {
-            labelPosition.Text = Operation == DbOperation.New || m_nIndex < 0 ? "Neu" : (m_nIndex + 1) + " / " + ItemCount;
+            labelPosition.Text = Operation == DbOperation.New ? "Neu" : m_nIndex < 0 ? string.Empty : (m_nIndex + 1) + " / " + ItemCount;
         }
 
         // the saved row is shown anew in the list (its row is read again, a new row is added) and is selected
