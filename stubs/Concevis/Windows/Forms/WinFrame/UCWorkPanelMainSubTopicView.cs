@@ -104,6 +104,11 @@ namespace Concevis.Windows.Forms.WinFrame
             {
                 m_SubTopicList.Remove(subTopicView);
                 TabPage tabPage = (TabPage)subTopicView.Parent;
+                if (tabControlSubTopics.GetContainerControl() is ContainerControl container && tabPage.Contains(container.ActiveControl))
+                {
+                    // the active control leaves the page first: Mono's tab control would read its old selected index while removing it
+                    container.ActiveControl = tabControlSubTopics;
+                }
                 tabControlSubTopics.TabPages.Remove(tabPage);
                 tabPage.Dispose();
             }
