@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Reflection;
 using System.Windows.Forms;
 using Concevis.Data.Common;
 using Concevis.Diagnostics;
@@ -84,6 +85,28 @@ namespace Concevis.Windows.Controls.Db
             if (!Equals(previousValue, newValue) && !bShowsBoundValue)
             {
                 OnSelectedIndexChanged(EventArgs.Empty);
+            }
+        }
+
+        // Mono's ComboBox raises MouseWheel with plain MouseEventArgs and moves its selection in a handler of its own;
+        // as on Windows, the handlers get HandledMouseEventArgs, and a wheel that one of them handles moves nothing
+        private static readonly MethodInfo s_monoMouseWheel = typeof(ComboBox).GetMethod("OnMouseWheelCB", BindingFlags.Instance | BindingFlags.NonPublic);
+
+        public CDbBaseComboBoxControl()
+        {
+            if (s_monoMouseWheel != null)
+            {
+                MouseWheel -= (MouseEventHandler)Delegate.CreateDelegate(typeof(MouseEventHandler), this, s_monoMouseWheel);
+            }
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            HandledMouseEventArgs args = e as HandledMouseEventArgs ?? new HandledMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+            base.OnMouseWheel(args);
+            if (!args.Handled && s_monoMouseWheel != null)
+            {
+                s_monoMouseWheel.Invoke(this, new object[] { this, args });
             }
         }
 
