@@ -898,6 +898,7 @@ namespace EVSARA.Sections
             this.ucEntityPanelWeitereMitgliederUe.Size = new Size(630, 386);
             this.ucEntityPanelWeitereMitgliederUe.TabIndex = 186;
             this.ucEntityPanelWeitereMitgliederUe.Visible = false;
+            this.ucEntityPanelWeitereMitgliederUe.SizeChanged += new EventHandler(this.listViewMitgliederUe_SizeChanged);
             // 
             // panelUPI
             // 

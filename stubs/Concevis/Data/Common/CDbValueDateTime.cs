@@ -1,5 +1,6 @@
 // Stand-in for the vendor framework Concevis (data layer): CDbValueDateTime, a date column value
-// (display text dd.MM.yyyy; typed also as month and year, MM.yyyy, the first of the month; no value before StaticMinValue).
+// (display text dd.MM.yyyy; typed also as month and year, MM.yyyy, the first of the month, or as day and month, dd.MM, of
+// the current year; no value before StaticMinValue).
 using System;
 using System.Globalization;
 
@@ -7,7 +8,7 @@ namespace Concevis.Data.Common
 {
     public class CDbValueDateTime : CDbValueBase
     {
-        private static readonly string[] s_saFormats = { "d.M.yyyy", "d.M.yy", "d.M.yyyy H:mm", "d.M.yyyy H:mm:ss", "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss", "ddMMyyyy", "M.yyyy" };
+        private static readonly string[] s_saFormats = { "d.M.yyyy", "d.M.yy", "d.M.yyyy H:mm", "d.M.yyyy H:mm:ss", "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss", "ddMMyyyy", "M.yyyy", "d.M" };
 
         public static DateTime StaticMinValue { get; set; } = DateTime.MinValue;
 
