@@ -933,6 +933,7 @@ namespace EVSARA.Sections
             this.ucEntityPanelWeitereMitgliederHh.Size = new System.Drawing.Size(630, 342);
             this.ucEntityPanelWeitereMitgliederHh.TabIndex = 187;
             this.ucEntityPanelWeitereMitgliederHh.Visible = false;
+            this.ucEntityPanelWeitereMitgliederHh.SizeChanged += new System.EventHandler(this.listViewMitgliederHh_SizeChanged);
             // 
             // panelUPI
             // 
