@@ -2,7 +2,8 @@
 // The mail client is a host program that can't be had here; this stand-in writes the composed mail (recipients,
 // subject, body, attachments) as an .eml file into the mail client's outbox folder, which the registry value
 // HKEY_CURRENT_USER\Software\Concevis\Mapi\Outbox names (start.sh sets it to a folder under the data folder).
-// When the mail can't be written, SendMailError is raised with LastErrorCode 2 and LastErrorMessage.
+// When the mail can't be written (no or an empty recipient, a bad address, no outbox), nothing is left in the outbox and
+// SendMailError is raised with LastErrorCode 2 and LastErrorMessage.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -46,6 +47,7 @@ namespace Concevis.Office
         // writes the mail into the outbox folder; SendMailError when it can't
         private void SendMail(string sSubject, string sBody)
         {
+            string sDraft = null;
             try
             {
                 string sOutbox;
@@ -57,8 +59,12 @@ namespace Concevis.Office
                 {
                     throw new InvalidOperationException("Es ist kein Mailprogramm eingerichtet.");
                 }
+                if (m_Recipients.Count == 0 || m_Recipients.Exists(string.IsNullOrWhiteSpace))
+                {
+                    throw new InvalidOperationException("Es ist keine E-Mail-Adresse angegeben.");
+                }
                 // written into a folder of its own first and then moved, so that the outbox only ever holds whole mails
-                string sDraft = Path.Combine(sOutbox, "." + Guid.NewGuid().ToString("N"));
+                sDraft = Path.Combine(sOutbox, "." + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(sDraft);
                 using (MailMessage message = new MailMessage())
                 using (SmtpClient client = new SmtpClient("localhost"))
@@ -88,6 +94,10 @@ namespace Concevis.Office
             }
             catch (Exception ex)
             {
+                if (sDraft != null && Directory.Exists(sDraft))
+                {
+                    Directory.Delete(sDraft, true);
+                }
                 LastErrorCode = 2;
                 LastErrorMessage = ex.Message;
                 SendMailError?.Invoke(this, EventArgs.Empty);
