@@ -372,6 +372,8 @@ namespace EVSARA.Services
                 {
                     return false;
                 }
+                // the address belongs to the user who saves the dossier (the Adressen topic lists own ones by mut_usr)
+                Adresse.DbRow.GetDbValue("mut_usr").Value = MutUsr;
                 Write(Adresse.DbRow.InsertDb(dbTransaction), Adresse.DbRow);
             }
             CDbKey linkKey = new CDbKey();

@@ -106,6 +106,16 @@ namespace EVSARA.Tests
             Assert.False(again.ShMassnahmeList.First(m => m.MassnahmeId == 21).Deleted);
         }
 
+        // the address of a new dossier is its user's own, so the Adressen topic lists it without Auswertung
+        [Fact]
+        public void NewDossierAddressBelongsToItsUser()
+        {
+            ShDossierEx dossier = NewDossier();
+            dossier.MutUsr = 1;
+            Save(dossier, true);
+            Assert.Equal(1, Db.Scalar("SELECT mut_usr FROM adresse WHERE adresse_id = " + dossier.Adresse.AdresseId));
+        }
+
         // the dossier dialog shows a stored dossier with all its sections; saving it unchanged writes nothing (no new
         // mut_dat, no section log)
         [Fact]
