@@ -62,7 +62,7 @@ namespace EVSARA.Sections.Dalrivik
 
         public override bool IsModified()
         {
-            // the allowances changed in the dialogs count as a change of this section
+            // the allowances changed in the dialogs and a typed budget of the benefits (already in the row) count as a change
             return base.IsModified() || m_bIsModified;
         }
 
@@ -87,6 +87,7 @@ namespace EVSARA.Sections.Dalrivik
         {
             if (!m_bIsUpdateControls && m_ucSectionManager != null)
             {
+                m_bIsModified = true;
                 ShDossierEx.ShDossierZusatzfeldListDalrivik.ShDossierZusatzFeld.First(z => z.ZusatzfeldId == (int)ShDossierZusatzfeld.ShDossierZusatzfeldID.BudgetSASPrestations).Wert = textBoxBudgetSAS.Text;
             }
         }
