@@ -7,9 +7,11 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Concevis.Data.Common;
+using Concevis.Windows;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms.Db;
 using EVSARA.Forms;
+using EVSARA.Properties;
 using EVSARA.Sections;
 using EVSARA.Services;
 using EVSARA.Services.Administration;
@@ -221,6 +223,37 @@ namespace EVSARA.Tests
             Assert.Equal(0, read.GetTotalIZU_SSR());
             Assert.Equal(250.0, Betrag(read.AntragstellerBedarfeDbRow, 21));
             Assert.Equal(300.0, Betrag(read.AntragstellerBedarfeDalrivikDbRow, 21));
+        }
+
+        // Dalrivik: a budget of the benefits typed alone (it goes into its row at once) makes the dossier modified, so
+        // that Speichern writes it; after Speichern's reload the dossier is unmodified again
+        [Fact]
+        public void DalrivikBudgetOfTheBenefitsTypedAloneIsSaved()
+        {
+            string sKey = Program.s_sUserConfigKeyName + "\\user";
+            string sAuswahlBefore = CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", "Standard");
+            bool bDalrivikBefore = Program.s_bIsDalrivikVersion;
+            try
+            {
+                Program.s_bIsDalrivikVersion = true;
+                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", Resources.IDS_KANTONALE_AUSWAHL_DALRIVIK);
+                ShDossierEx dossier = NewDossier(d => { });
+                using (DossierDetailDlg dlg = Open(dossier))
+                {
+                    TextBox textBox = Find<TextBox>(SectionManager(dlg).GetSection(SectionID.DALRIVIK_BUDGET), "textBoxBudgetSAS");
+                    textBox.Text = "2300";
+                    textBox.Modified = true;
+                    Assert.True((bool)Invoke(dlg, typeof(DossierDetailDlg), "IsModified"));
+                    Assert.True((bool)Invoke(dlg, typeof(DossierDetailDlg), "OnSaveAndContinue"));
+                    Assert.False((bool)Invoke(dlg, typeof(DossierDetailDlg), "IsModified"));
+                }
+                Assert.Equal("2300", Db.Scalar("SELECT wert FROM sh_dossier_zusatzfeld WHERE zusatzfeld_id = 211 AND sh_dossier_id = @p0", dossier.ShDossierId));
+            }
+            finally
+            {
+                Program.s_bIsDalrivikVersion = bDalrivikBefore;
+                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", sAuswahlBefore);
+            }
         }
 
         // a change of the survey year (every question answered with yes) saves the dossier, classifies the previous
