@@ -75,12 +75,15 @@ namespace EVSARA.Tests
         }
 
         // a new dossier gets a Dossiernummer; its address, applicant, amounts and UE member read back as saved; empty
-        // rows (the other amounts, unticked measures) are not written
+        // rows (the other amounts, unticked measures) are not written; the address is its user's own, so the Adressen
+        // topic lists it without Auswertung
         [Fact]
         public void NewDossierGetsDossiernummerAndReadsBackItsRows()
         {
             ShDossierEx dossier = NewDossier();
+            dossier.MutUsr = 1;
             Save(dossier, true);
+            Assert.Equal(1, Db.Scalar("SELECT mut_usr FROM adresse WHERE adresse_id = " + dossier.Adresse.AdresseId));
 
             ShDossierEx read = Load(dossier.ShDossierId);
             Assert.NotNull(read.Dossiernummer);
@@ -104,16 +107,6 @@ namespace EVSARA.Tests
             ShDossierEx again = Load(dossier.ShDossierId);
             Assert.Empty(again.UePersonList);
             Assert.False(again.ShMassnahmeList.First(m => m.MassnahmeId == 21).Deleted);
-        }
-
-        // the address of a new dossier is its user's own, so the Adressen topic lists it without Auswertung
-        [Fact]
-        public void NewDossierAddressBelongsToItsUser()
-        {
-            ShDossierEx dossier = NewDossier();
-            dossier.MutUsr = 1;
-            Save(dossier, true);
-            Assert.Equal(1, Db.Scalar("SELECT mut_usr FROM adresse WHERE adresse_id = " + dossier.Adresse.AdresseId));
         }
 
         // the dossier dialog shows a stored dossier with all its sections; saving it unchanged writes nothing (no new
