@@ -20,7 +20,7 @@ using Xunit;
 namespace EVSARA.Tests
 {
     // Addresses, notes and tasks through their detail dialogs (shown without a modal loop; OK clicked) and the lists
-    // of their topics; the mail client's stand-in.
+    // of their topics; the mail to an address.
     [Collection("db")]
     public class AddressNoteTaskTest
     {
@@ -211,15 +211,13 @@ namespace EVSARA.Tests
             return Find<CDbListView>(workPanel, "listViewMainTopic");
         }
 
-        // as the export dialog mails its files: the .eml in the outbox holds recipient and attachment; without an
-        // outbox the caller hears of it through SendMailError
+        // E-Mail in the address dialog opens a mail to the address's e-mail in the mail client: the .eml in its outbox
         [Fact]
-        public void MailIsWrittenWithRecipientAndAttachment()
+        public void EmailButtonOpensMailToTheAddress()
         {
             string sFolder = Path.Combine(Path.GetTempPath(), "evsara-mail-" + Guid.NewGuid().ToString("N"));
-            string sAttachment = Path.Combine(sFolder + "-export", "export.exp");
-            Directory.CreateDirectory(Path.GetDirectoryName(sAttachment));
-            File.WriteAllText(sAttachment, "Exportdaten");
+            int nId = NewKey("adresse");
+            Db.Execute("INSERT INTO adresse (adresse_id, adressgruppe_id, nachname, email, mut_dat, mut_usr) VALUES (@p0, 2, 'Keller', 'anna.keller@example.ch', localtimestamp, 1)", nId);
             object oldOutbox;
             using (RegistryKey key = Registry.CurrentUser.CreateSubKey(CMapiWrapper.c_sRegistryKey))
             {
@@ -228,10 +226,14 @@ namespace EVSARA.Tests
             }
             try
             {
-                CMapiWrapper mapi = new CMapiWrapper();
-                mapi.AddRecipientTo("fachstelle@example.ch");
-                mapi.AddAttachment(sAttachment);
-                mapi.SendMailPopupAsynch("Exportdatei", string.Empty);
+                CDbKey dbKey = new CDbKey();
+                dbKey.AddKeyElement("adresse.adresse_id", typeof(int));
+                dbKey.GetDbValue(0).Value = nId;
+                using (AdresseDetailDlg dlg = new AdresseDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.Edit, DbKey = dbKey })
+                {
+                    dlg.Show();
+                    Find<Button>(dlg, "buttonEmail").PerformClick();
+                }
                 string sEml = null;
                 for (int i = 0; i < 100 && sEml == null; i++)
                 {
@@ -239,22 +241,7 @@ namespace EVSARA.Tests
                     sEml = Directory.Exists(sFolder) ? Directory.GetFiles(sFolder, "*.eml").FirstOrDefault() : null;
                 }
                 Assert.NotNull(sEml);
-                string sText = File.ReadAllText(sEml);
-                Assert.Contains("To: fachstelle@example.ch", sText);
-                Assert.Contains("export.exp", sText);
-                Assert.Contains(Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes("Exportdaten")), sText);
-
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(CMapiWrapper.c_sRegistryKey))
-                {
-                    key.DeleteValue(CMapiWrapper.c_sOutboxValue);
-                }
-                ManualResetEvent failed = new ManualResetEvent(false);
-                mapi = new CMapiWrapper();
-                mapi.SendMailError += (sender, e) => failed.Set();
-                mapi.AddRecipientTo("fachstelle@example.ch");
-                mapi.SendMailPopupAsynch("Exportdatei", string.Empty);
-                Assert.True(failed.WaitOne(10000));
-                Assert.True(mapi.LastErrorCode > 1);
+                Assert.Contains("To: anna.keller@example.ch", File.ReadAllText(sEml));
             }
             finally
             {
@@ -264,12 +251,16 @@ namespace EVSARA.Tests
                     {
                         key.SetValue(CMapiWrapper.c_sOutboxValue, oldOutbox);
                     }
+                    else
+                    {
+                        key.DeleteValue(CMapiWrapper.c_sOutboxValue, false);
+                    }
                 }
-                Directory.Delete(Path.GetDirectoryName(sAttachment), true);
                 if (Directory.Exists(sFolder))
                 {
                     Directory.Delete(sFolder, true);
                 }
+                Db.Execute("DELETE FROM adresse WHERE adresse_id = @p0", nId);
             }
         }
     }

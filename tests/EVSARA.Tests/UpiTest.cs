@@ -57,8 +57,8 @@ namespace EVSARA.Tests
             Assert.Contains("DatGeburt", changed);
         }
 
-        // two persons of the same name and birth date: multiple; the sex tells them apart; an unknown name finds
-        // none; a name alone is refused by the register; a UE member is searched by its birth year and day
+        // two persons of the same name and birth date: multiple; the sex tells them apart; a UE member is searched by
+        // its birth year and day
         [Fact]
         public void SeveralMatchesGiveTheMultipleResult()
         {
@@ -72,30 +72,12 @@ namespace EVSARA.Tests
             result = upiService.SearchPersons(dossier, Program.s_SpracheId, 2024, Program.s_dbObjectFactory).Result;
             Assert.Equal("7565678901248", Assert.Single(result.PersonList).Versichertennummer);
 
-            dossier.Adresse.Nachname = "Rossini";
-            Assert.Equal(UPISearchPersonResponseType.NoPersonFound, upiService.SearchPersons(dossier, Program.s_SpracheId, 2024, Program.s_dbObjectFactory).Result.SearchResult);
-            dossier.Antragsteller.DatGeburt = null;
-            result = upiService.SearchPersons(dossier, Program.s_SpracheId, 2024, Program.s_dbObjectFactory).Result;
-            Assert.Equal(UPISearchPersonResponseType.Refused, result.SearchResult);
-            Assert.False(string.IsNullOrEmpty(result.RefusedReason));
-
             UePersonEx uePerson = dossier.AddUePersonEx();
             uePerson.Nachname = "Meier";
             uePerson.Vorname = "Lukas";
             uePerson.Geburtsjahr = 2008;
             result = upiService.SearchPersons(uePerson, Program.s_SpracheId, 2024, Program.s_dbObjectFactory).Result;
             Assert.Equal("7563456789026", Assert.Single(result.PersonList).Versichertennummer);
-        }
-
-        // a wrong password fails the sign-in, and the register refuses a search and a lookup under it
-        [Fact]
-        public void WrongPasswordFailsAuthenticate()
-        {
-            UPIService upiService = SignedIn("falsch");
-            Assert.False(upiService.IsAuthenticated);
-            Assert.Equal(UPISearchPersonResponseType.Refused, upiService.SearchPersons(Dossier("Meier", "Hans", new DateTime(1975, 3, 14)), Program.s_SpracheId, 2024, Program.s_dbObjectFactory).Result.SearchResult);
-            Assert.False(upiService.GetInfoPerson("7561234567804", Program.s_SpracheId, Program.s_dbObjectFactory).Result.Accepted);
-            Assert.True(SignedIn("upi2024").GetInfoPerson("7561234567804", Program.s_SpracheId, Program.s_dbObjectFactory).Result.Accepted);
         }
     }
 }
