@@ -1092,7 +1092,6 @@ insert into zustaendigkeit (zustaendigkeit_id, sozialleistungstraeger_id, gemein
   (5, 3, 355, 1, '2000-01-01', null), (6, 4, 351, 1, '2000-01-01', null), (7, 4, 371, 1, '2000-01-01', '2019-12-31'), (8, 4, 351, 25, '2005-01-01', null),
   (9, 5, 1061, 1, '2000-01-01', '2015-12-31'), (10, 5, 1058, 1, '2000-01-01', '2009-12-31');
 update key_generator set last_key = 5 where table_name = 'sozialleistungstraeger';
-insert into key_generator (table_name, last_key) values ('zustaendigkeit', 10);
 
 -- sedex (issue 13): captions of the options' sedex tab by label Tag, labels of the steps of the asynchronous mode
 insert into sedex_option_bez (sedex_option_id, sprache_id, bezeichnung) values
