@@ -1,8 +1,8 @@
-using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using EVSARA.Entities.Model;
+using EVSARA.Forms;
 using EVSARA.Forms.Administration;
 using EVSARA.Services.Administration;
 using EVSARA.Services.Interfaces;
@@ -75,10 +75,10 @@ namespace EVSARA.Tests
             }
         }
 
-        // the administrator, his group and right are protected; delete-all removes every other user in one
-        // transaction: rolled back, all stay; committed, only the administrator is left, with his membership
+        // the administrator, his group and right are protected; UserAdministrationDlg's "delete all users" (answered with
+        // yes) removes every other user: only the administrator is left, with his membership
         [Fact]
-        public void DeleteAllRemovesEveryUserButTheAdministratorInOneTransaction()
+        public void DeleteAllRemovesEveryUserButTheAdministrator()
         {
             IAdministration administration = new AdministrationService(Program.s_dbObjectFactory);
             Assert.True(administration.IsAdminName("admin") && administration.IsAdminGroupName("Administratoren") && administration.IsReservedGroupName("Benutzer"));
@@ -88,12 +88,21 @@ namespace EVSARA.Tests
             {
                 Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez) VALUES (9901, 'test.a'), (9902, 'test.b')");
                 Db.Execute("INSERT INTO benutzer_benutzergruppe (benutzer_nr, gruppen_nr) VALUES (9901, 2), (9902, 2)");
-                int nUsers = BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Count;
 
-                Assert.Equal(nUsers - 1, DeleteAllUsers(administration, false));
-                Assert.Equal(nUsers, BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Count);
-
-                Assert.Equal(nUsers - 1, DeleteAllUsers(administration, true));
+                using (UserAdministrationDlg dlg = new UserAdministrationDlg())
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    dlg.Show();
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        {
+                            form.DialogResult = DialogResult.Yes;
+                        }
+                    };
+                    timer.Start();
+                    ((Button)dlg.Controls.Find("buttonAlleBenutzerLoeschen", true).Single()).PerformClick();
+                }
                 Assert.Equal(new[] { "admin" }, BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Cast<Benutzer>().Select(b => b.BenutzerBez));
                 Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM benutzer_benutzergruppe"));
             }
@@ -102,32 +111,6 @@ namespace EVSARA.Tests
                 Db.Execute("DELETE FROM benutzer_benutzergruppe WHERE benutzer_nr IN (9901, 9902)");
                 Db.Execute("DELETE FROM benutzer WHERE benutzer_nr IN (9901, 9902)");
             }
-        }
-
-        // UserAdministrationDlg's "delete all users": every user but the administrator in one transaction
-        private static int DeleteAllUsers(IAdministration administration, bool bCommit)
-        {
-            int nCount = 0;
-            using (DbConnection connection = Program.s_dbObjectFactory.CreateConnection())
-            {
-                connection.Open();
-                using (DbTransaction dbTransaction = connection.BeginTransaction())
-                {
-                    foreach (Benutzer benutzer in BoAdmin.GetBenutzer(Program.s_dbObjectFactory))
-                    {
-                        if (!administration.IsAdminName(benutzer.BenutzerBez))
-                        {
-                            Assert.True(benutzer.Delete(Program.s_dbObjectFactory, dbTransaction));
-                            nCount++;
-                        }
-                    }
-                    if (bCommit)
-                    {
-                        dbTransaction.Commit();
-                    }
-                }
-            }
-            return nCount;
         }
 
         // Neu in Gemeinde-Institution einrichten: an institution with assignments active in the year takes those over
