@@ -11,7 +11,6 @@ namespace EVSARA.Services.PlausexCentral
     {
         private SedexSettings m_sedexSettings;
         private IPlausexCentralSynchronTest m_synchronTest;
-        private bool m_bRunning;
 
         private Label labelUrl;
         private ProgressBar progressBar;
@@ -32,9 +31,7 @@ namespace EVSARA.Services.PlausexCentral
         protected override async void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            m_bRunning = true;
             eResult result = await m_synchronTest.ExecuteTest();
-            m_bRunning = false;
             if (Visible)
             {
                 Result = result;
@@ -48,14 +45,6 @@ namespace EVSARA.Services.PlausexCentral
         private void buttonSchliessen_Click(object sender, EventArgs e)
         {
             Close();
-        }
-
-        private void PlausexCentralSynchronTestDialog_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (m_bRunning)
-            {
-                Result = eResult.Canceled;
-            }
         }
 
         private void InitializeComponent()
@@ -109,7 +98,6 @@ namespace EVSARA.Services.PlausexCentral
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Test des Webservice-Proxys";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.PlausexCentralSynchronTestDialog_FormClosing);
             this.ResumeLayout(false);
         }
     }
