@@ -4,13 +4,8 @@ namespace EVSARA.Entities.Model
 {
     public class ShAuszahlungMonat : RowBase
     {
-        public ShAuszahlungMonat()
-            : base("sh_auszahlung_monat", "sh_dossier_id", "version", "monat_id")
-        {
-        }
-
-        public int MonatId { get { return Get<int?>("monat_id") ?? 0; } set { Set("monat_id", value); } }
-        public double? Betrag { get { return Get<double?>("betrag"); } set { Set("betrag", value); } }
+        public int MonatId { get; set; }
+        public double? Betrag { get; set; }
     }
 
     public class ShAuszahlungMonatChangedEventArgs : EventArgs
