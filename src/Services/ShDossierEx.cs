@@ -395,13 +395,7 @@ namespace EVSARA.Services
             Write(Adresse.DbRow.UpdateDb(dbTransaction), Adresse.DbRow);
             foreach (string sTableName in s_DependentTables)
             {
-                using (DbCommand command = dbTransaction.Connection.CreateCommand())
-                {
-                    command.Transaction = dbTransaction;
-                    command.CommandText = "DELETE FROM " + sTableName + " WHERE sh_dossier_id = @sh_dossier_id AND version = @version";
-                    AddKeyParameters(command);
-                    command.ExecuteNonQuery();
-                }
+                DbCommandHelper.Execute(null, dbTransaction, "DELETE FROM " + sTableName + " WHERE sh_dossier_id = @p0 AND version = @p1", ShDossierId, Version);
             }
             return WriteDependentRows(dbTransaction);
         }

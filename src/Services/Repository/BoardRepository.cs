@@ -21,7 +21,7 @@ namespace EVSARA.Services.Repository
         public List<Etappe> GetEtappen(int nBoardId)
         {
             List<Etappe> etappen = new List<Etappe>();
-            Read("SELECT phase_nr, etappe_nr, etappe_status FROM etappe WHERE board_id = @board_id ORDER BY phase_nr, etappe_nr", nBoardId,
+            Read("SELECT phase_nr, etappe_nr, etappe_status FROM etappe WHERE board_id = @p0 ORDER BY phase_nr, etappe_nr", nBoardId,
                 reader => etappen.Add(new Etappe { PhaseNr = reader.GetInt32(0), EtappeNr = reader.GetInt32(1), EtappeStatus = reader.IsDBNull(2) ? 0 : reader.GetInt32(2) }));
             return etappen;
         }
@@ -32,26 +32,20 @@ namespace EVSARA.Services.Repository
         public List<Phase> GetPhasen(int nBoardId)
         {
             List<Phase> phasen = new List<Phase>();
-            Read("SELECT phase_nr, MIN(ISNULL(etappe_status, 0)) FROM etappe WHERE board_id = @board_id GROUP BY phase_nr ORDER BY phase_nr", nBoardId,
+            Read("SELECT phase_nr, MIN(ISNULL(etappe_status, 0)) FROM etappe WHERE board_id = @p0 GROUP BY phase_nr ORDER BY phase_nr", nBoardId,
                 reader => phasen.Add(new Phase { PhaseNr = reader.GetInt32(0), PhaseStatus = reader.GetInt32(1) }));
             return phasen;
         }
 
         private void Read(string sSql, int nBoardId, Action<DbDataReader> readRow)
         {
-            using (DbCommand command = m_dbObjectFactory.CreateCommand(sSql))
+            using (DbCommand command = DbCommandHelper.Command(m_dbObjectFactory, null, sSql, nBoardId))
             using (command.Connection)
+            using (DbDataReader reader = command.ExecuteReader())
             {
-                DbParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "board_id";
-                parameter.Value = nBoardId;
-                command.Parameters.Add(parameter);
-                using (DbDataReader reader = command.ExecuteReader())
+                while (reader.Read())
                 {
-                    while (reader.Read())
-                    {
-                        readRow(reader);
-                    }
+                    readRow(reader);
                 }
             }
         }

@@ -30,7 +30,7 @@ namespace EVSARA.Services.Repository
         public static string GetPlz2SelectCommand(string sPlz, int? nErhebungsjahr, CDbValueInt32 spracheId, CDbObjectFactory dbObjectFactory)
         {
             return GetPlzSelectCommand(sPlz, nErhebungsjahr, dbObjectFactory).Replace(" ORDER BY", " UNION ALL SELECT '-1', bezeichnung, -1 FROM land_bez WHERE land_id = 8999 AND sprache_id = "
-                + Convert.ToInt32(spracheId.Value) + " AND " + PlzLiteral(sPlz) + " = '-1' ORDER BY");
+                + Convert.ToInt32(spracheId.Value) + " AND " + Quote(sPlz) + " = '-1' ORDER BY");
         }
 
         /// <summary>
@@ -38,18 +38,12 @@ namespace EVSARA.Services.Repository
         /// </summary>
         public static string GetPlzSelectCommand(string sPlz, int? nErhebungsjahr, CDbObjectFactory dbObjectFactory)
         {
-            string sSql = "SELECT plz, ort, plz_id FROM plz WHERE plz = " + PlzLiteral(sPlz);
+            string sSql = "SELECT plz, ort, plz_id FROM plz WHERE plz = " + Quote(sPlz);
             if (nErhebungsjahr.HasValue)
             {
                 sSql += " AND (dat_von IS NULL OR YEAR(dat_von) <= " + nErhebungsjahr.Value + ") AND (dat_bis IS NULL OR YEAR(dat_bis) >= " + nErhebungsjahr.Value + ")";
             }
             return sSql + " ORDER BY 1, 2";
-        }
-
-        // the postcode as a quoted SQL literal
-        private static string PlzLiteral(string sPlz)
-        {
-            return Quote(sPlz);
         }
 
         // true if the number is a valid AHV number (756, nine digits, EAN-13 check digit)

@@ -9,6 +9,7 @@ using System.Xml.Xsl;
 using Concevis.Data.Common;
 using Concevis.Diagnostics;
 using EVSARA.Entities.Model;
+using EVSARA.Services.Repository;
 using EVSARA.UIHelpers;
 
 namespace EVSARA.Services.Impex.Transformation
@@ -212,8 +213,7 @@ namespace EVSARA.Services.Impex.Transformation
         /// </summary>
         private int Count(string sTableName, string sKey, int nId, DataRow row)
         {
-            string sSql = "SELECT COUNT(*) FROM " + sTableName + " WHERE " + sKey + " = @id";
-            List<string> names = new List<string> { "id" };
+            string sSql = "SELECT COUNT(*) FROM " + sTableName + " WHERE " + sKey + " = @p0";
             List<object> values = new List<object> { nId };
             foreach (string sColumn in new[] { "version", "mut_dat" }.Where(sColumn => row != null && row.Table.Columns.Contains(sColumn)))
             {
@@ -223,12 +223,11 @@ namespace EVSARA.Services.Impex.Transformation
                 }
                 else
                 {
-                    sSql += " AND " + sColumn + " = @" + sColumn;
-                    names.Add(sColumn);
+                    sSql += " AND " + sColumn + " = @p" + values.Count;
                     values.Add(row[sColumn]);
                 }
             }
-            return Convert.ToInt32(Execute(sSql, names, values));
+            return Convert.ToInt32(DbCommandHelper.Scalar(null, m_dbTransaction, sSql, values.ToArray()));
         }
 
         /// <summary>
@@ -239,7 +238,7 @@ namespace EVSARA.Services.Impex.Transformation
             List<string> columns = row.Table.Columns.Cast<DataColumn>().Select(column => column.ColumnName).ToList();
             List<object> values = columns.Select(sColumn => m_newIds.ContainsKey(sColumn) && !row.IsNull(sColumn) && m_newIds[sColumn].ContainsKey((int)row[sColumn])
                 ? m_newIds[sColumn][(int)row[sColumn]] : row[sColumn]).ToList();
-            Execute("INSERT INTO " + sTableName + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select(sColumn => "@" + sColumn)) + ")", columns, values);
+            DbCommandHelper.Execute(null, m_dbTransaction, "INSERT INTO " + sTableName + " (" + string.Join(", ", columns) + ") VALUES (" + string.Join(", ", columns.Select((sColumn, i) => "@p" + i)) + ")", values.ToArray());
         }
 
         private int NewKey(string sTableName, string sKey)
@@ -255,33 +254,11 @@ namespace EVSARA.Services.Impex.Transformation
         /// </summary>
         private void RaiseKeyGenerator(string sTableName, string sKey)
         {
-            object max = Execute("SELECT MAX(" + sKey + ") FROM " + sTableName, new string[0], new object[0]);
-            if (!(max is DBNull))
+            object max = DbCommandHelper.Scalar(null, m_dbTransaction, "SELECT MAX(" + sKey + ") FROM " + sTableName);
+            if (max != null)
             {
-                string[] names = { "table_name", "last_key" };
-                object[] values = { sTableName, Convert.ToInt32(max) };
-                Execute("UPDATE key_generator SET last_key = @last_key WHERE table_name = @table_name AND last_key < @last_key", names, values);
-                Execute("INSERT INTO key_generator (table_name, last_key) SELECT @table_name, @last_key WHERE NOT EXISTS (SELECT 1 FROM key_generator WHERE table_name = @table_name)", names, values);
-            }
-        }
-
-        /// <summary>
-        /// Runs sSql in the import's transaction and returns its first value.
-        /// </summary>
-        private object Execute(string sSql, IList<string> names, IList<object> values)
-        {
-            using (DbCommand command = m_dbConnection.CreateCommand())
-            {
-                command.Transaction = m_dbTransaction;
-                command.CommandText = sSql;
-                for (int i = 0; i < values.Count; i++)
-                {
-                    DbParameter parameter = command.CreateParameter();
-                    parameter.ParameterName = names[i];
-                    parameter.Value = values[i];
-                    command.Parameters.Add(parameter);
-                }
-                return command.ExecuteScalar();
+                DbCommandHelper.Execute(null, m_dbTransaction, "UPDATE key_generator SET last_key = @p1 WHERE table_name = @p0 AND last_key < @p1", sTableName, Convert.ToInt32(max));
+                DbCommandHelper.Execute(null, m_dbTransaction, "INSERT INTO key_generator (table_name, last_key) SELECT @p0, @p1 WHERE NOT EXISTS (SELECT 1 FROM key_generator WHERE table_name = @p0)", sTableName, Convert.ToInt32(max));
             }
         }
     }
