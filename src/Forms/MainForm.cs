@@ -352,8 +352,6 @@ namespace EVSARA.Forms
 		/// Logs in again as a different user. The active panel must agree to deactivate first. On
 		/// success the navigation is rebuilt and every panel gets the new factory and permissions.
 		/// If login fails, the old panel is reactivated and the previous session stays in effect.
-		/// The tests panel is added after the admin panel here, which is the reverse of the order
-		/// in MainForm_Load.
 		/// </summary>
 		private void toolStripMenuItemLogin_Click(object sender, EventArgs e)
 		{
@@ -366,11 +364,11 @@ namespace EVSARA.Forms
 					infrastructureService.CheckInfrastructure();
 					m_NavigationPanel.RemoveAllNavigationDescriptors();
 					this.InitNavigation();
+					this.AddTestsPanel();
 					UpdateDbObjectReferences();
 					ShowDatabaseInfo();
 					winFrameSplitContainer.OnWorkPanelCommand(winFrameSplitContainer.WorkPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
 					this.AddAdminPanel();
-					this.AddTestsPanel();
 					this.EnableCommands();
 				}
 				else
