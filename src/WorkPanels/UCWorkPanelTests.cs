@@ -32,7 +32,7 @@ namespace EVSARA.WorkPanels
 		private IContainer components;
 
 		/// <summary>
-		/// Column order fixes the sub-item indexes used elsewhere: index 2 is the name shown in the
+		/// Column order fixes the sub-item indexes used elsewhere: index 1 is the name shown in the
 		/// title. The status column maps the stored codes -1, 0 and 1 to the names Fehler, OK and
 		/// Warnung; any other value, including NULL, shows as NoResult.
 		/// </summary>
@@ -142,7 +142,7 @@ namespace EVSARA.WorkPanels
 			{
 				// The name column is trimmed of spaces and of leading and trailing commas before
 				// it becomes the header text.
-				title = listViewMainTopic.FocusedItem.SubItems[2].Text;
+				title = listViewMainTopic.FocusedItem.SubItems[1].Text;
 				title = title.Trim();
 				char[] arr = new char[] { ',' };
 				title = title.TrimStart(arr);

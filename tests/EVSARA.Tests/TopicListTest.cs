@@ -57,6 +57,33 @@ namespace EVSARA.Tests
             }
         }
 
+        // the Tests topic's header shows the name of the selected test case
+        [Fact]
+        public void TestsTopicHeaderShowsTheSelectedTestsName()
+        {
+            CDbObjectFactory factory = Db.Factory();
+            Program.s_dbObjectFactory = factory;
+            Program.s_UserPermissions = new UserPermissionService(1, false, factory);
+            CDbListView.SpracheId = 1;
+            TestSettings settings = new TestSettings();
+            settings.TestfallSettings.Add(new TestfallSetting(4) { Aktiv = true });
+            using (CWinFrameSplitContainer splitContainer = new CWinFrameSplitContainer())
+            {
+                UCNavigationPanel navigationPanel = new UCNavigationPanel();
+                splitContainer.NavigationPanel = navigationPanel;
+                UCWorkPanelTests workPanel = new UCWorkPanelTests(settings);
+                navigationPanel.AddNavigationDescriptor(new CNavigationDescriptor(workPanel.TopicName, Resources.IDS_TOPIC_TITLE_TESTS, Resources.IDS_TOPIC_TITLE_TESTS, null, workPanel, new UCSubNavigationPanelToolStrip()));
+                workPanel.DbObjectFactory = factory;
+                workPanel.SpracheId = Program.s_SpracheId;
+
+                navigationPanel.SelectTopic(workPanel.TopicName);
+                ((CDbListView)workPanel.Controls.Find("listViewMainTopic", true).Single()).Items[0].Focused = true;
+                workPanel.OnSetTitle();
+
+                Assert.Equal("Klassieren: Anfangszustand, Stichtag und freiwillig", workPanel.Controls.Find("headerBarMainTopic", true).Single().Text);
+            }
+        }
+
         private static void AssertListed(CDbListView listView, int nTerminId)
         {
             ListViewItem item = listView.Items.Cast<ListViewItem>().SingleOrDefault(i => (int)((CDbKey)i.Tag).GetDbValue(0).Value == nTerminId);
