@@ -1104,8 +1104,7 @@ namespace EVSARA.Sections
                         Program.s_dbObjectFactory,
                         ShDossierEx.Antragsteller?.ZuzugGemLandId, ShDossierEx.Jahr);
 
-                    // The text box receives dlg.Id while the lookup above used dlg.Code.
-                    this.textBoxAntragstellerZuzugGemLandCode.Text = dlg.Id;
+                    this.textBoxAntragstellerZuzugGemLandCode.Text = dlg.Code;
                 }
             }
 		}
@@ -1135,7 +1134,7 @@ namespace EVSARA.Sections
                     Program.s_dbObjectFactory,
                     ShDossierEx.Antragsteller?.ZuzugKantLandId);
 
-                    this.textBoxAntragstellerZuzugKantLandCode.Text = dlg.Id;
+                    this.textBoxAntragstellerZuzugKantLandCode.Text = dlg.Code;
                 }
 			}
 		}
