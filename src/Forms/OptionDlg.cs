@@ -564,7 +564,7 @@ namespace EVSARA.Forms
                     // values then stay as they were and the method returns false.
                     var request = System.Net.WebRequest.Create(ConfigurationManager.AppSettings["CheckInternetConnection"]);
                     request.Proxy = Proxy;
-                    request.GetResponse();
+                    request.GetResponse().Close();
                 }
                 // Werte in Options-Array sichern
                 m_dicOptionValues["ProxyBenutzer"] = textBoxProxyUser.Text;
