@@ -79,6 +79,21 @@ namespace EVSARA.Tests
             Assert.Empty(Messages(nMitGeburt));
         }
 
+        // a clean synchronous check after a local run with messages is the latest run: the dossier shows the central
+        // messages (none), not the local ones
+        [Fact]
+        public void CleanSynchronousCheckIsLatestRun()
+        {
+            StartAdapter();
+            int nDossier = InsertDossier(null);
+            Assert.True(BoPlausi.ExecutePlausis(1, nDossier, 0, "", m_Factory));
+            Db.Execute("UPDATE antragsteller SET dat_geburt = '1970-01-01' WHERE sh_dossier_id = @p0", nDossier);
+
+            Assert.Equal(eResult.Successful, ((IPlausexCentralSynchronStrategy)Service(false)).ExecutePlausis(new List<ShDossierEx> { Load(nDossier) }).Result);
+            Assert.Empty(Messages(nDossier));
+            Assert.Equal(BoPlausi.ePlausiSource.PLAUSEX, BoPlausi.GetLatestPlausiSource(m_Factory, nDossier, 0));
+        }
+
         // a check sent while the adapter is down waits in the outbox; once the adapter has answered, the import after
         // login takes the answer into the board entry (faulty) and the dossier's messages, and deletes it: a second
         // import changes nothing
