@@ -331,6 +331,9 @@ namespace EVSARA.SubTopics
             this.toolTipPlausi = new System.Windows.Forms.ToolTip(this.components);
             this.SuspendLayout();
             this.listViewSubTopic.OwnerDraw = true;
+            // the status images (image 3 of the status column) are the local tab's
+            this.listViewSubTopic.SmallImageList = new System.Windows.Forms.ImageList(this.components);
+            this.listViewSubTopic.SmallImageList.ImageStream = (System.Windows.Forms.ImageListStreamer)new System.ComponentModel.ComponentResourceManager(typeof(UCSubTopicViewPlausifehler)).GetObject("imageListListView.ImageStream");
             this.listViewSubTopic.DrawColumnHeader += new System.Windows.Forms.DrawListViewColumnHeaderEventHandler(this.listViewSubTopic_DrawColumnHeader);
             this.listViewSubTopic.DrawItem += new System.Windows.Forms.DrawListViewItemEventHandler(this.listViewSubTopic_DrawItem);
             this.listViewSubTopic.DrawSubItem += new System.Windows.Forms.DrawListViewSubItemEventHandler(this.listViewSubTopic_DrawSubItem);

@@ -11,6 +11,7 @@ using EVSARA.Services;
 using EVSARA.Services.Administration;
 using EVSARA.Services.Klassieren;
 using EVSARA.Services.Repository;
+using EVSARA.SubTopics;
 using EVSARA.WorkPanels;
 using Xunit;
 
@@ -36,6 +37,7 @@ namespace EVSARA.Tests
         {
             foreach (int nId in m_Dossiers)
             {
+                Db.Execute("DELETE FROM board WHERE board_id IN (SELECT board_id FROM board_sh_dossier WHERE sh_dossier_id = @p0)", nId);
                 Db.Execute(SqlStatementsDossier.DeleteShDossier(nId));
             }
         }
@@ -153,6 +155,28 @@ namespace EVSARA.Tests
 
             Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_plausi WHERE plausimeldung_id = 1 AND version = 0 AND sh_dossier_id = " + nOhneGeburt));
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_plausi WHERE sh_dossier_id = " + nMitGeburt));
+        }
+
+        // a dossier whose last check was central has the central Plausifehler tab; its message has the local tab's status image
+        [Fact]
+        public void CentralPlausifehlerTabShowsStatusImage()
+        {
+            int nDossier = InsertDossier(2026, null);
+            int nBoard = Convert.ToInt32(Db.Scalar("SELECT next_key('board')"));
+            Db.Execute("INSERT INTO board (board_id, board_art_id, export_date_time, plausiversion) VALUES (@p0, 1, GETDATE(), '3.12')", nBoard);
+            Db.Execute("INSERT INTO board_sh_dossier (board_id, sh_dossier_id, version) VALUES (@p0, @p1, 0)", nBoard, nDossier);
+            Db.Execute("INSERT INTO sh_dossier_plausi_plausex (board_id, sh_dossier_id, version, plausi_nr) VALUES (@p0, @p1, 0, 2001)", nBoard, nDossier);
+            WithDossierPanel((splitContainer, listView) =>
+            {
+                listView.Items.Cast<ListViewItem>().Single(i => Id(i) == nDossier).Selected = true;
+                UCWorkPanelDossiers workPanel = (UCWorkPanelDossiers)splitContainer.WorkPanel;
+                workPanel.OnSelectionChanged();
+                UCSubTopicView plausEx = workPanel.Controls.Find("tab" + Resources.IDS_SUBTOPIC_NAME_PLAUSIFEHLER_PLAUSEX, true).Single().Controls.OfType<UCSubTopicViewPlausifehlerPlausEx>().Single();
+                plausEx.OnRefresh();
+                CDbListView messages = (CDbListView)plausEx.Controls.Find("listViewSubTopic", true).Single();
+                Assert.Equal(3, messages.GetSubItemImage(messages.Items.Cast<ListViewItem>().Single().Index, 0));
+                Assert.True(messages.SmallImageList?.Images.Count > 3);
+            });
         }
 
         // classifying writes the month version 32026 and the cut-off 132026 with the dependent rows; declassifying the
