@@ -256,6 +256,30 @@ namespace EVSARA.Tests
             }
         }
 
+        // Dalrivik Info Dossier: the SSR collaborator is the dossier's user, shown by name and login
+        [Fact]
+        public void DalrivikSsrCollaboratorIsTheDossiersUser()
+        {
+            string sKey = Program.s_sUserConfigKeyName + "\\user";
+            string sAuswahlBefore = CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", "Standard");
+            bool bDalrivikBefore = Program.s_bIsDalrivikVersion;
+            try
+            {
+                Program.s_bIsDalrivikVersion = true;
+                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", Resources.IDS_KANTONALE_AUSWAHL_DALRIVIK);
+                using (DossierDetailDlg dlg = Open(NewDossier(d => d.MutUsr = 1)))
+                {
+                    UCSectionPanelBase section = SectionManager(dlg).GetSection(SectionID.GESETZLICHER_UNTERHALT_INFO_DOSSIER);
+                    Assert.Equal("Administrator EVSARA (admin)", Find<TextBox>(section, "textBoxDalrivikCollaborateurSSR").Text);
+                }
+            }
+            finally
+            {
+                Program.s_bIsDalrivikVersion = bDalrivikBefore;
+                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", sAuswahlBefore);
+            }
+        }
+
         // a change of the survey year (every question answered with yes) saves the dossier, classifies the previous
         // year as its cut-off version 13YYYY with the year's payments and clears the payments of the dossier
         [Fact]

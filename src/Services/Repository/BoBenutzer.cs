@@ -38,6 +38,8 @@ namespace EVSARA.Services.Repository
                     benutzer.Nachname = dbRow.GetDbValue("nachname").Value as string;
                     benutzer.Vorname = dbRow.GetDbValue("vorname").Value as string;
                     benutzer.Email = dbRow.GetDbValue("email").Value as string;
+                    // the user as the choice of the dossier's user shows him: "Nachname Vorname (benutzer_bez)"
+                    benutzer.UserInfo = (benutzer.Nachname == null ? "" : benutzer.Nachname + " ") + (benutzer.Vorname == null ? "" : benutzer.Vorname + " ") + "(" + benutzer.BenutzerBez + ")";
                 }
                 else
                 {
