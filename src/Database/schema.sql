@@ -875,9 +875,9 @@ create table notiz (
 );
 create table termin (
   termin_id integer primary key,
-  pendenztyp_id integer,
-  terminprioritaet_id integer,
-  terminstatus_id integer,
+  pendenztyp_id integer not null,
+  terminprioritaet_id integer not null,
+  terminstatus_id integer not null,
   betreff varchar(255),
   kommentar text,
   dat_faelligkeit timestamp,

@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Runtime.CompilerServices;
 using Concevis.Data.Common;
 using Concevis.Data.Common.Entities;
+using EVSARA.Services.Repository;
 
 namespace EVSARA.Entities
 {
@@ -16,6 +17,8 @@ namespace EVSARA.Entities
         public const string DBC_MUT_DAT = "mut_dat";
 
         private static readonly Dictionary<string, List<KeyValuePair<string, Type>>> s_TableColumns = new Dictionary<string, List<KeyValuePair<string, Type>>>();
+        // table.column of the columns NOT NULL without a default, read with the table's columns
+        private static readonly HashSet<string> s_RequiredColumns = new HashSet<string>();
 
         public RowBase()
         {
@@ -33,7 +36,8 @@ namespace EVSARA.Entities
         }
 
         /// <summary>
-        /// A row of the table with all its non-key columns (empty values) and the given key.
+        /// A row of the table with all its non-key columns (empty values) and the given key; a value is required
+        /// (not nullable) where its column is NOT NULL without a default.
         /// </summary>
         public static CDbRow CreateRow(string sTableName, CDbKey dbKey)
         {
@@ -42,7 +46,7 @@ namespace EVSARA.Entities
             {
                 if (dbKey.GetDbValue(column.Key) == null)
                 {
-                    dbRow.AddDbValue(CDbValueFactory.CreateDbValue(column.Key, column.Value, true));
+                    dbRow.AddDbValue(CDbValueFactory.CreateDbValue(column.Key, column.Value, !s_RequiredColumns.Contains(sTableName + "." + column.Key)));
                 }
             }
             return dbRow;
@@ -56,6 +60,15 @@ namespace EVSARA.Entities
                 if (!s_TableColumns.TryGetValue(sTableName, out columns))
                 {
                     columns = new List<KeyValuePair<string, Type>>();
+                    using (DbCommand command = DbCommandHelper.Command(Program.s_dbObjectFactory, null, "SELECT column_name FROM information_schema.columns WHERE table_name = @p0 AND is_nullable = 'NO' AND column_default IS NULL", sTableName))
+                    using (command.Connection)
+                    using (DbDataReader reader = command.ExecuteReader())
+                    {
+                        while (reader.Read())
+                        {
+                            s_RequiredColumns.Add(sTableName + "." + reader.GetString(0));
+                        }
+                    }
                     using (DbCommand command = Program.s_dbObjectFactory.CreateCommand("SELECT * FROM " + sTableName + " WHERE 1 = 0"))
                     using (command.Connection)
                     {

@@ -197,6 +197,22 @@ namespace EVSARA.Tests
             }
         }
 
+        // a task without type, priority and status (NOT NULL in termin) is refused, the three fields marked
+        [Fact]
+        public void TaskWithoutTypePriorityStatusIsRefused()
+        {
+            using (UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen())
+            using (PendenzDetailDlg dlg = new PendenzDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.New, DbListView = Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN) })
+            {
+                dlg.Show();
+                Find<TextBox>(dlg, "textBoxBetreff").Text = "Pendenz ohne Typ";
+                Assert.Equal(0, ClickOk(dlg));
+                Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+                Assert.All(new[] { "comboBoxPendenztyp", "comboBoxPrioritaet", "comboBoxPendenzStatus" }, s => Assert.True(Find<CDbEvsaraComboBox>(dlg, s).ErrorState));
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM termin WHERE betreff = 'Pendenz ohne Typ'"));
+            }
+        }
+
         // the topic's work panel in the shell, after the login: its list
         private CDbListView Open(UCWorkPanelListView workPanel, string sTitle)
         {
