@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms.Db;
 using EVSARA.Entities.Model;
-using EVSARA.Properties;
 using EVSARA.Services.Administration;
 using EVSARA.Services.Utils;
 
@@ -100,16 +99,6 @@ namespace EVSARA.Forms
 
             m_DbRow.SetDbValue("pwd", AESHelper.EncryptString(textBoxPasswort.Text));
 
-            return bOk;
-        }
-
-        protected override bool SaveDb()
-        {
-            bool bOk = base.SaveDb();
-            if (!bOk)
-            {
-                MessageBox.Show(Resources.IDS_PASSWORD_UPDATE_FAILED, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-            }
             return bOk;
         }
 

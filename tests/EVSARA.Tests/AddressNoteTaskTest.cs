@@ -45,7 +45,7 @@ namespace EVSARA.Tests
         }
 
         // clicks OK; a message box that the save shows is closed and counted
-        private static int ClickOk(CDbDialog dlg)
+        internal static int ClickOk(CDbDialog dlg)
         {
             int nMessages = 0;
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })

@@ -13,7 +13,7 @@ using Xunit;
 namespace EVSARA.Tests
 {
     // The Administration topic: users, groups and rights as UserAdministrationDlg saves them, the institutions'
-    // assignments, the dossier number reset.
+    // assignments, the dossier number reset; the user's own password change (Datei > Passwort ändern).
     [Collection("db")]
     public class AdministrationTest
     {
@@ -73,6 +73,23 @@ namespace EVSARA.Tests
                 Db.Execute("DELETE FROM benutzer WHERE benutzer_bez = 'test.sachbearbeiter'");
                 Db.Execute("DELETE FROM benutzergruppe WHERE gruppen_bez = 'Test-Sachbearbeitung'");
             }
+        }
+
+        // Datei > Passwort ändern with a wrong current password: the refused check's one message, the password kept
+        [Fact]
+        public void OwnPasswordChangeWithWrongOldPasswordShowsOneMessage()
+        {
+            string sPwd = BoBenutzer.GetBenutzerPwd("admin", Program.s_dbObjectFactory);
+            using (BenutzerPasswortAendernDlg dlg = new BenutzerPasswortAendernDlg(BoBenutzer.GetBenutzer("admin", Program.s_dbObjectFactory)) { DbObjectFactory = Program.s_dbObjectFactory })
+            {
+                dlg.Show();
+                foreach (string[] control in new[] { new[] { "textBoxPasswortAlt", "falsch" }, new[] { "textBoxPasswort", "Neu-1" }, new[] { "textBoxPasswortBestaetigen", "Neu-1" } })
+                {
+                    dlg.Controls.Find(control[0], true).Single().Text = control[1];
+                }
+                Assert.Equal(1, AddressNoteTaskTest.ClickOk(dlg));
+            }
+            Assert.Equal(sPwd, BoBenutzer.GetBenutzerPwd("admin", Program.s_dbObjectFactory));
         }
 
         // the administrator, his group and right are protected; UserAdministrationDlg's "delete all users" (answered with
