@@ -574,9 +574,9 @@ insert into plz (plz_id, plz, ort, gemeinde_id, dat_von) values (10, '1204', 'Ge
 -- database options: version (Major.Minor must equal the program's FileVersion) and type
 insert into db_option (option_name, option_value) values ('version', '3.12.0.0'), ('database_type', 'Sozial');
 
--- first administrator (benutzer.pwd holds AES text; plain text is compared where it does not decrypt), groups, rights
+-- first administrator (benutzer.pwd holds the AES text that the program writes, here of 'admin'), groups, rights
 insert into benutzer (benutzer_nr, benutzer_bez, pwd, nachname, vorname, telefon, email, sprache_id, b_aktiv, ins_dat, mut_dat, mut_usr)
-  values (1, 'admin', 'admin', 'Administrator', 'EVSARA', null, null, 1, 1, localtimestamp(0), localtimestamp(0), 1);
+  values (1, 'admin', 'qbHF+ghBD1ospc1Gwx/IPg==', 'Administrator', 'EVSARA', null, null, 1, 1, localtimestamp(0), localtimestamp(0), 1);
 insert into benutzergruppe (gruppen_nr, gruppen_bez, ins_dat, mut_dat, mut_usr) values (1, 'Administratoren', localtimestamp(0), localtimestamp(0), 1), (2, 'Benutzer', localtimestamp(0), localtimestamp(0), 1);
 insert into benutzer_benutzergruppe (benutzer_nr, gruppen_nr) values (1, 1);
 insert into recht (recht_id, name) values (1, 'IsAdmin');

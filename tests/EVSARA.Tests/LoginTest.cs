@@ -22,8 +22,8 @@ namespace EVSARA.Tests
             Program.s_dbObjectFactory = Db.Factory();
         }
 
-        // the seeded administrator admin/admin (plain text in benutzer.pwd) logs in, a wrong or empty password doesn't;
-        // a password stored as AESHelper text is compared decrypted
+        // the seeded administrator admin/admin logs in, a wrong or empty password doesn't; a password stored as
+        // AESHelper text is compared decrypted
         [Fact]
         public void LoginAcceptsSeededAdministratorAndRefusesWrongPassword()
         {
@@ -43,6 +43,24 @@ namespace EVSARA.Tests
                 Db.Execute("UPDATE benutzer SET pwd = @p0 WHERE benutzer_nr = 1", AESHelper.EncryptString("Geheim-7"));
                 Assert.True(userProvider.CheckBenutzer("admin", "Geheim-7"));
                 Assert.False(userProvider.CheckBenutzer("admin", "admin"));
+            }
+            finally
+            {
+                Db.Execute("UPDATE benutzer SET pwd = @p0 WHERE benutzer_nr = 1", sPwd);
+            }
+        }
+
+        // the seeded administrator's password is the AESHelper text of admin, as the program writes it; a password
+        // stored as plain text, which the program never writes, logs no one in
+        [Fact]
+        public void SeededPasswordIsAesTextAndPlainTextDoesNotLogIn()
+        {
+            string sPwd = (string)Db.Scalar("SELECT pwd FROM benutzer WHERE benutzer_nr = 1");
+            Assert.Equal(AESHelper.EncryptString("admin"), sPwd);
+            try
+            {
+                Db.Execute("UPDATE benutzer SET pwd = 'admin' WHERE benutzer_nr = 1");
+                Assert.False(new UserProvider(Program.s_dbObjectFactory).CheckBenutzer("admin", "admin"));
             }
             finally
             {

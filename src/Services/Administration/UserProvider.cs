@@ -8,8 +8,8 @@ using EVSARA.Services.Utils;
 namespace EVSARA.Services.Administration
 {
     /// <summary>
-    /// Checks a login against the user table: benutzer.pwd holds AESHelper text; where it does not decrypt, it is
-    /// compared as plain text. An empty password never logs in.
+    /// Checks a login against the user table: benutzer.pwd holds AESHelper text; a value that does not decrypt and an
+    /// empty password never log in.
     /// </summary>
     public class UserProvider : IUserProvider
     {
@@ -37,12 +37,7 @@ namespace EVSARA.Services.Administration
                 }
                 catch (Exception e)
                 {
-                    // not AESHelper text: the stored password is plain text
-                    bRetVal = sPasswortStored == sPasswort;
-                    if (!bRetVal)
-                    {
-                        CTrace.TraceException(e.StackTrace, e.Message, string.Empty);
-                    }
+                    CTrace.TraceException(e.StackTrace, e.Message, string.Empty);
                 }
             }
 
