@@ -45,7 +45,7 @@ namespace EVSARA.Tests
         }
 
         // clicks OK; a message box that the save shows is closed and counted
-        private static int ClickOk(CDbDialog dlg)
+        internal static int ClickOk(CDbDialog dlg)
         {
             int nMessages = 0;
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -194,6 +194,22 @@ namespace EVSARA.Tests
             {
                 Db.Execute("DELETE FROM termin WHERE mut_usr = @p0", nRecipient);
                 Db.Execute("DELETE FROM benutzer WHERE benutzer_nr IN (@p0, @p1)", nRecipient, nThird);
+            }
+        }
+
+        // a task without type, priority and status (NOT NULL in termin) is refused, the three fields marked
+        [Fact]
+        public void TaskWithoutTypePriorityStatusIsRefused()
+        {
+            using (UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen())
+            using (PendenzDetailDlg dlg = new PendenzDetailDlg { DbObjectFactory = m_Factory, Operation = CDbDialog.DbOperation.New, DbListView = Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN) })
+            {
+                dlg.Show();
+                Find<TextBox>(dlg, "textBoxBetreff").Text = "Pendenz ohne Typ";
+                Assert.Equal(0, ClickOk(dlg));
+                Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+                Assert.All(new[] { "comboBoxPendenztyp", "comboBoxPrioritaet", "comboBoxPendenzStatus" }, s => Assert.True(Find<CDbEvsaraComboBox>(dlg, s).ErrorState));
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM termin WHERE betreff = 'Pendenz ohne Typ'"));
             }
         }
 
