@@ -5,13 +5,16 @@ using System.Data.Common;
 using System.Linq;
 using System.Reflection;
 using Concevis.Data.Common;
+using Concevis.Windows.Controls.Db;
 using Concevis.Windows.Forms.Db;
 using EVSARA.Entities.Locking;
 using EVSARA.Entities.Model;
 using EVSARA.Forms;
+using EVSARA.Sections;
 using EVSARA.Services;
 using EVSARA.Services.Administration;
 using EVSARA.Services.Infrastructure;
+using EVSARA.Services.Interfaces;
 using EVSARA.Services.Repository;
 using EVSARA.UIHelpers;
 using Xunit;
@@ -132,6 +135,32 @@ namespace EVSARA.Tests
             }
             Assert.Equal(mutDat, Db.Scalar("SELECT mut_dat FROM sh_dossier WHERE sh_dossier_id = " + dossier.ShDossierId));
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sektion_mutation WHERE sh_dossier_id = " + dossier.ShDossierId));
+        }
+
+        // choosing the other member of the unit in Weitere Mitglieder UE shows it and is no edit: the dossier takes no
+        // record lock and stays unmodified
+        [Fact]
+        public void ChoosingAnotherMemberIsNoEdit()
+        {
+            ShDossierEx dossier = NewDossier();
+            dossier.UePersonList[0].GeschlechtId = 1;
+            dossier.AddUePersonEx().GeschlechtId = 2;
+            Save(dossier, true);
+            Program.s_dbConnectedBenutzerNr.Value = 1;
+            Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
+            Program.s_SedexProfile = new SedexProfileManager();
+            CDbKey key = new CDbKey();
+            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", dossier.ShDossierId));
+            key.AddKeyElement(new CDbValueInt32("version", 0));
+            using (DossierDetailDlg dlg = new DossierDetailDlg { DbObjectFactory = Program.s_dbObjectFactory, Operation = CDbDialog.DbOperation.Edit, DbKey = key })
+            {
+                Assert.True((bool)Invoke(dlg, "InitDialogData"));
+                dlg.Show();
+                UCSectionManager sectionManager = (UCSectionManager)dlg.Controls.Find("ucSectionManager", true).Single();
+                ((CDbListView)sectionManager.GetSection(SectionID.MitgliederUeSection).Controls.Find("listViewMitgliederUe", true).Single()).SelectItem(1, true);
+                Assert.False((bool)Invoke(dlg, "IsModified"));
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM record_locking WHERE id1 = " + dossier.ShDossierId));
+            }
         }
 
         private static object Invoke(CDbDialog dlg, string sMethod)
