@@ -134,6 +134,30 @@ namespace EVSARA.Tests
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sektion_mutation WHERE sh_dossier_id = " + dossier.ShDossierId));
         }
 
+        // Speichern writes the changed name and shows the dossier again without locking it anew, so that after OK the
+        // dossier has no record lock
+        [Fact]
+        public void SaveAndEditThenOkLeavesNoLock()
+        {
+            ShDossierEx dossier = NewDossier();
+            Save(dossier, true);
+            Program.s_dbConnectedBenutzerNr.Value = 1;
+            Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
+            Program.s_SedexProfile = new SedexProfileManager();
+            CDbKey key = new CDbKey();
+            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", dossier.ShDossierId));
+            key.AddKeyElement(new CDbValueInt32("version", 0));
+            using (DossierDetailDlg dlg = new DossierDetailDlg { DbObjectFactory = Program.s_dbObjectFactory, Operation = CDbDialog.DbOperation.Edit, DbKey = key })
+            {
+                dlg.Show();
+                dlg.Controls.Find("textBoxAdresseNachname", true).Single().Text = "Neu";
+                Invoke(dlg, "OnSaveAndEdit");
+                Invoke(dlg, "OnOk");
+            }
+            Assert.Equal("Neu", Load(dossier.ShDossierId).Adresse.Nachname);
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM record_locking WHERE id1 = " + dossier.ShDossierId));
+        }
+
         private static object Invoke(CDbDialog dlg, string sMethod)
         {
             return typeof(CDbDialog).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dlg, null);

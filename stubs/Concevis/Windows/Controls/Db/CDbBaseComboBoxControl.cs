@@ -15,8 +15,8 @@ namespace Concevis.Windows.Controls.Db
         private bool m_bRequery;
 
         // replaces the items by the query's rows (value, text); the item of the bound value (else of the value selected
-        // before) is selected. SelectedIndexChanged is raised once, only if another value than before is shown and it is
-        // not the bound value.
+        // before) is selected. SelectedIndexChanged and SelectedValueChanged are raised once, only if another value than
+        // before is shown and it is not the bound value.
         public void QueryItems(CDbObjectFactory dbObjectFactory, CDbQueryObject queryObject)
         {
             CDbComboBox.CDbComboBoxItem selectedItem = SelectedItem as CDbComboBox.CDbComboBoxItem;
@@ -85,6 +85,7 @@ namespace Concevis.Windows.Controls.Db
             if (!Equals(previousValue, newValue) && !bShowsBoundValue)
             {
                 OnSelectedIndexChanged(EventArgs.Empty);
+                OnSelectedValueChanged(EventArgs.Empty);
             }
         }
 
@@ -115,6 +116,15 @@ namespace Concevis.Windows.Controls.Db
             if (!m_bRequery)
             {
                 base.OnSelectedIndexChanged(e);
+            }
+        }
+
+        // Mono's combo raises SelectedValueChanged apart from SelectedIndexChanged; the refill raises neither
+        protected override void OnSelectedValueChanged(EventArgs e)
+        {
+            if (!m_bRequery)
+            {
+                base.OnSelectedValueChanged(e);
             }
         }
     }
