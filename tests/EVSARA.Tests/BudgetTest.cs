@@ -89,6 +89,25 @@ namespace EVSARA.Tests
             return rows[nId].GetDbValue("betrag").Value;
         }
 
+        // the action with the Dalrivik variant and its cantonal selection, both put back afterwards
+        private static void InDalrivik(Action action)
+        {
+            string sKey = Program.s_sUserConfigKeyName + "\\user";
+            string sAuswahlBefore = CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", "Standard");
+            bool bDalrivikBefore = Program.s_bIsDalrivikVersion;
+            try
+            {
+                Program.s_bIsDalrivikVersion = true;
+                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", Resources.IDS_KANTONALE_AUSWAHL_DALRIVIK);
+                action();
+            }
+            finally
+            {
+                Program.s_bIsDalrivikVersion = bDalrivikBefore;
+                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", sAuswahlBefore);
+            }
+        }
+
         // the dossier dialog on the stored dossier
         private static DossierDetailDlg Open(ShDossierEx dossier)
         {
@@ -230,13 +249,8 @@ namespace EVSARA.Tests
         [Fact]
         public void DalrivikBudgetOfTheBenefitsTypedAloneIsSaved()
         {
-            string sKey = Program.s_sUserConfigKeyName + "\\user";
-            string sAuswahlBefore = CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", "Standard");
-            bool bDalrivikBefore = Program.s_bIsDalrivikVersion;
-            try
+            InDalrivik(() =>
             {
-                Program.s_bIsDalrivikVersion = true;
-                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", Resources.IDS_KANTONALE_AUSWAHL_DALRIVIK);
                 ShDossierEx dossier = NewDossier(d => { });
                 using (DossierDetailDlg dlg = Open(dossier))
                 {
@@ -248,36 +262,21 @@ namespace EVSARA.Tests
                     Assert.False((bool)Invoke(dlg, typeof(DossierDetailDlg), "IsModified"));
                 }
                 Assert.Equal("2300", Db.Scalar("SELECT wert FROM sh_dossier_zusatzfeld WHERE zusatzfeld_id = 211 AND sh_dossier_id = @p0", dossier.ShDossierId));
-            }
-            finally
-            {
-                Program.s_bIsDalrivikVersion = bDalrivikBefore;
-                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", sAuswahlBefore);
-            }
+            });
         }
 
         // Dalrivik Info Dossier: the SSR collaborator is the dossier's user, shown by name and login
         [Fact]
         public void DalrivikSsrCollaboratorIsTheDossiersUser()
         {
-            string sKey = Program.s_sUserConfigKeyName + "\\user";
-            string sAuswahlBefore = CConfigurationManager.ReadConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", "Standard");
-            bool bDalrivikBefore = Program.s_bIsDalrivikVersion;
-            try
+            InDalrivik(() =>
             {
-                Program.s_bIsDalrivikVersion = true;
-                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", Resources.IDS_KANTONALE_AUSWAHL_DALRIVIK);
                 using (DossierDetailDlg dlg = Open(NewDossier(d => d.MutUsr = 1)))
                 {
                     UCSectionPanelBase section = SectionManager(dlg).GetSection(SectionID.GESETZLICHER_UNTERHALT_INFO_DOSSIER);
                     Assert.Equal("Administrator EVSARA (admin)", Find<TextBox>(section, "textBoxDalrivikCollaborateurSSR").Text);
                 }
-            }
-            finally
-            {
-                Program.s_bIsDalrivikVersion = bDalrivikBefore;
-                CConfigurationManager.WriteConfigString(CConfigurationManager.Scope.User, sKey, "KantonaleAuswahl", sAuswahlBefore);
-            }
+            });
         }
 
         // a change of the survey year (every question answered with yes) saves the dossier, classifies the previous

@@ -120,13 +120,7 @@ namespace EVSARA.Tests
             ShDossierEx dossier = NewDossier();
             Save(dossier, true);
             object mutDat = Db.Scalar("SELECT mut_dat FROM sh_dossier WHERE sh_dossier_id = " + dossier.ShDossierId);
-            Program.s_dbConnectedBenutzerNr.Value = 1;
-            Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
-            Program.s_SedexProfile = new SedexProfileManager();
-            CDbKey key = new CDbKey();
-            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", dossier.ShDossierId));
-            key.AddKeyElement(new CDbValueInt32("version", 0));
-            using (DossierDetailDlg dlg = new DossierDetailDlg { DbObjectFactory = Program.s_dbObjectFactory, Operation = CDbDialog.DbOperation.Edit, DbKey = key })
+            using (DossierDetailDlg dlg = Open(dossier))
             {
                 Assert.True((bool)Invoke(dlg, "InitDialogData"));
                 Assert.Equal("Muster", dlg.ShDossierEx.Adresse.Nachname);
@@ -146,13 +140,7 @@ namespace EVSARA.Tests
             dossier.UePersonList[0].GeschlechtId = 1;
             dossier.AddUePersonEx().GeschlechtId = 2;
             Save(dossier, true);
-            Program.s_dbConnectedBenutzerNr.Value = 1;
-            Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
-            Program.s_SedexProfile = new SedexProfileManager();
-            CDbKey key = new CDbKey();
-            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", dossier.ShDossierId));
-            key.AddKeyElement(new CDbValueInt32("version", 0));
-            using (DossierDetailDlg dlg = new DossierDetailDlg { DbObjectFactory = Program.s_dbObjectFactory, Operation = CDbDialog.DbOperation.Edit, DbKey = key })
+            using (DossierDetailDlg dlg = Open(dossier))
             {
                 Assert.True((bool)Invoke(dlg, "InitDialogData"));
                 dlg.Show();
@@ -170,13 +158,7 @@ namespace EVSARA.Tests
         {
             ShDossierEx dossier = NewDossier();
             Save(dossier, true);
-            Program.s_dbConnectedBenutzerNr.Value = 1;
-            Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
-            Program.s_SedexProfile = new SedexProfileManager();
-            CDbKey key = new CDbKey();
-            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", dossier.ShDossierId));
-            key.AddKeyElement(new CDbValueInt32("version", 0));
-            using (DossierDetailDlg dlg = new DossierDetailDlg { DbObjectFactory = Program.s_dbObjectFactory, Operation = CDbDialog.DbOperation.Edit, DbKey = key })
+            using (DossierDetailDlg dlg = Open(dossier))
             {
                 dlg.Show();
                 dlg.Controls.Find("textBoxAdresseNachname", true).Single().Text = "Neu";
@@ -185,6 +167,18 @@ namespace EVSARA.Tests
             }
             Assert.Equal("Neu", Load(dossier.ShDossierId).Adresse.Nachname);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM record_locking WHERE id1 = " + dossier.ShDossierId));
+        }
+
+        // the dossier dialog on the stored dossier, for the administrator
+        private static DossierDetailDlg Open(ShDossierEx dossier)
+        {
+            Program.s_dbConnectedBenutzerNr.Value = 1;
+            Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
+            Program.s_SedexProfile = new SedexProfileManager();
+            CDbKey key = new CDbKey();
+            key.AddKeyElement(new CDbValueInt32("sh_dossier_id", dossier.ShDossierId));
+            key.AddKeyElement(new CDbValueInt32("version", 0));
+            return new DossierDetailDlg { DbObjectFactory = Program.s_dbObjectFactory, Operation = CDbDialog.DbOperation.Edit, DbKey = key };
         }
 
         private static object Invoke(CDbDialog dlg, string sMethod)
