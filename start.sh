@@ -8,7 +8,8 @@
 # EVSARA_DB names another database than evsara (create-db.sh and the tests read it too).
 #
 # Mono keeps the registry in files: ~/.mono/registry/CurrentUser/<key path, lower case>/values.xml, one
-# <value name=".." type="string|int">..</value> per value. reg_set writes such a value (perl edits the file).
+# <value name=".." type="string|int">..</value> per value (<value .../> where empty, <values/> where none). reg_set
+# writes such a value (perl edits the file).
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$(pwd)
@@ -35,9 +36,10 @@ reg_set() {
   [ -f "$dir/values.xml" ] || printf '<values>\n</values>\n' > "$dir/values.xml"
   NAME="$2" TYPE="$3" VALUE="$4" IFABSENT="${5:-}" perl -0777 -i -pe '
     my ($n, $t, $v, $ifabsent) = @ENV{qw(NAME TYPE VALUE IFABSENT)};
-    my $re = qr/<value\s+name="\Q$n\E"\s[^>]*>.*?<\/value>\s*/s;
+    my $re = qr/<value\s+name="\Q$n\E"\s[^>]*?(?:\/>|>[^<]*<\/value>)\s*/s;
     unless ($ifabsent && /$re/) {
       s/$re//g;
+      s/<values\s*\/>/<values>\n<\/values>/;
       $v =~ s/&/&amp;/g; $v =~ s/</&lt;/g; $v =~ s/>/&gt;/g; $v =~ s/"/&quot;/g;
       s/<\/values>/<value name="$n" type="$t">$v<\/value>\n<\/values>/;
     }' "$dir/values.xml"

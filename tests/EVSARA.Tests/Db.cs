@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Common;
 using Concevis.Data.Common;
+using Microsoft.Win32;
 using Xunit;
 
 namespace EVSARA.Tests
@@ -41,7 +43,81 @@ namespace EVSARA.Tests
     }
 
     [CollectionDefinition("db", DisableParallelization = true)]
-    public class DbCollection
+    public class DbCollection : ICollectionFixture<UserRegistry>
     {
+    }
+
+    // The user's registry (HKEY_CURRENT_USER\Software) as the tests found it, put back after the last test: the tests
+    // and the program's code that they run write values there, and a key or value that was absent is removed again.
+    public sealed class UserRegistry : IDisposable
+    {
+        private const string c_sRoot = "Software";
+        private readonly Dictionary<string, List<Tuple<string, object, RegistryValueKind>>> m_Keys = new Dictionary<string, List<Tuple<string, object, RegistryValueKind>>>(StringComparer.OrdinalIgnoreCase);
+
+        public UserRegistry()
+        {
+            Read(c_sRoot);
+        }
+
+        private void Read(string sKey)
+        {
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(sKey))
+            {
+                if (key == null)
+                {
+                    return;
+                }
+                List<Tuple<string, object, RegistryValueKind>> values = new List<Tuple<string, object, RegistryValueKind>>();
+                foreach (string sName in key.GetValueNames())
+                {
+                    values.Add(Tuple.Create(sName, key.GetValue(sName, null, RegistryValueOptions.DoNotExpandEnvironmentNames), key.GetValueKind(sName)));
+                }
+                m_Keys.Add(sKey, values);
+                foreach (string sSubKey in key.GetSubKeyNames())
+                {
+                    Read(sKey + "\\" + sSubKey);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            RemoveAbsentKeys(c_sRoot);
+            foreach (KeyValuePair<string, List<Tuple<string, object, RegistryValueKind>>> pair in m_Keys)
+            {
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey(pair.Key))
+                {
+                    foreach (string sName in key.GetValueNames())
+                    {
+                        if (!pair.Value.Exists(value => string.Equals(value.Item1, sName, StringComparison.OrdinalIgnoreCase)))
+                        {
+                            key.DeleteValue(sName);
+                        }
+                    }
+                    foreach (Tuple<string, object, RegistryValueKind> value in pair.Value)
+                    {
+                        key.SetValue(value.Item1, value.Item2, value.Item3);
+                    }
+                }
+            }
+        }
+
+        private void RemoveAbsentKeys(string sKey)
+        {
+            if (!m_Keys.ContainsKey(sKey))
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(sKey, false);
+                return;
+            }
+            string[] subKeys;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(sKey))
+            {
+                subKeys = key == null ? new string[0] : key.GetSubKeyNames();
+            }
+            foreach (string sSubKey in subKeys)
+            {
+                RemoveAbsentKeys(sKey + "\\" + sSubKey);
+            }
+        }
     }
 }
