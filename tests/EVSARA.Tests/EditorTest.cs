@@ -15,6 +15,7 @@ using EVSARA.Services;
 using EVSARA.Services.Administration;
 using EVSARA.Services.Infrastructure;
 using EVSARA.Services.Interfaces;
+using EVSARA.Services.Klassieren;
 using EVSARA.Services.Repository;
 using EVSARA.UIHelpers;
 using Xunit;
@@ -35,6 +36,7 @@ namespace EVSARA.Tests
 
         public void Dispose()
         {
+            m_Dossiers.ForEach(n => BoDossier.DeleteDossier(n, 132024, Program.s_dbObjectFactory));
             m_Dossiers.ForEach(n => BoDossier.DeleteDossier(n, 0, Program.s_dbObjectFactory));
         }
 
@@ -167,6 +169,28 @@ namespace EVSARA.Tests
             }
             Assert.Equal("Neu", Load(dossier.ShDossierId).Adresse.Nachname);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM record_locking WHERE id1 = " + dossier.ShDossierId));
+        }
+
+        // choosing a classified version in the dossier opened from the list shows that version and leaves the list's row
+        // with its key (version 0), which browsing and opening from the list show
+        [Fact]
+        public void ChoosingAVersionKeepsTheListsKey()
+        {
+            ShDossierEx dossier = NewDossier();
+            Save(dossier, true);
+            Assert.True(new DossierClassifyService(Program.s_dbObjectFactory).Classify(Load(dossier.ShDossierId), 132024, false));
+            using (DossierDetailDlg dlg = Open(dossier))
+            using (CDbListView list = new CDbListView())
+            {
+                CDbKey rowKey = dlg.DbKey;
+                list.Items.Add(new System.Windows.Forms.ListViewItem("Muster") { Tag = rowKey });
+                dlg.DbKey = null;
+                dlg.DbListView = list;
+                Assert.True((bool)Invoke(dlg, "InitDialogData"));
+                ((CDbComboBox)dlg.Controls.Find("comboBoxVersion", true).Single()).SelectItem(new CDbValueInt32("version", 132024));
+                Assert.Equal(132024, dlg.ShDossierEx.Version);
+                Assert.Equal(0, rowKey.GetDbValue(1).Value);
+            }
         }
 
         // the dossier dialog on the stored dossier, for the administrator

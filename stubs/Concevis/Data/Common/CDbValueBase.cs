@@ -69,6 +69,12 @@ namespace Concevis.Data.Common
             return m_Value == null ? "NULL" : SqlText(m_Value);
         }
 
+        // a value of its own with this one's kind, name and value
+        internal CDbValueBase Copy()
+        {
+            return (CDbValueBase)MemberwiseClone();
+        }
+
         protected virtual string SqlText(object value)
         {
             return System.Convert.ToString(value, CultureInfo.InvariantCulture);

@@ -1,6 +1,7 @@
 // Stand-in for the vendor framework Concevis (data dialogs): CDbBrowseDialog, a CDbDialog on the rows of a CDbListView
-// (each item's Tag is the row's CDbKey): it edits the selected row (DbKey) and pages through the list with the browse
-// bar (first, previous, next, last); after a save it shows the saved row anew in the list and selects it.
+// (each item's Tag is the row's CDbKey): it edits the selected row (DbKey, a copy of the row's key, so that the list keeps
+// its keys) and pages through the list with the browse bar (first, previous, next, last); after a save it shows the
+// saved row anew in the list and selects it.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -89,7 +90,7 @@ namespace Concevis.Windows.Forms.Db
             if (Operation != DbOperation.New && DbListView != null && DbKey == null && ItemCount > 0)
             {
                 m_nIndex = DbListView.SelectedIndices.Count > 0 ? DbListView.SelectedIndices[0] : DbListView.FocusedItem != null ? DbListView.FocusedItem.Index : 0;
-                DbKey = (CDbKey)DbListView.Items[m_nIndex].Tag;
+                DbKey = RowKey(m_nIndex);
             }
             bool bOk = base.InitDialogData();
             EnableBrowseButtons();
@@ -100,12 +101,23 @@ namespace Concevis.Windows.Forms.Db
         protected virtual bool EditItem(int nIndex)
         {
             m_nIndex = nIndex;
-            DbKey = (CDbKey)DbListView.Items[nIndex].Tag;
+            DbKey = RowKey(nIndex);
             DbListView.SelectedIndices.Clear();
             DbListView.Items[nIndex].Selected = true;
             DbListView.Items[nIndex].Focused = true;
             Operation = DbOperation.Edit;
             return InitDialogData();
+        }
+
+        // the dialog's own copy of the key of the list's row at nIndex
+        private CDbKey RowKey(int nIndex)
+        {
+            CDbKey dbKey = new CDbKey();
+            foreach (CDbValueBase dbValue in ((CDbKey)DbListView.Items[nIndex].Tag).DbValues)
+            {
+                dbKey.AddKeyElement(dbValue.Copy());
+            }
+            return dbKey;
         }
 
         // called when the next row is asked for, before the dialog moves to it
@@ -186,7 +198,7 @@ namespace Concevis.Windows.Forms.Db
             DbKey = m_DbRow.DbKey;
             if (m_nIndex >= 0)
             {
-                DbKey = (CDbKey)DbListView.Items[m_nIndex].Tag;
+                DbKey = RowKey(m_nIndex);
                 DbListView.SelectedIndices.Clear();
                 DbListView.Items[m_nIndex].Selected = true;
                 DbListView.Items[m_nIndex].Focused = true;
