@@ -279,6 +279,27 @@ namespace EVSARA.Tests
             });
         }
 
+        // a first survey year typed alone into a dossier without one is saved (leaving the box marks it modified) and
+        // shown; after Speichern the dossier is unmodified
+        [Fact]
+        public void FirstYearAloneIsSaved()
+        {
+            ShDossierEx dossier = NewDossier(d => { d.Jahr = null; d.UePersonList.Clear(); });
+            using (DossierDetailDlg dlg = Open(dossier))
+            {
+                dlg.Show();
+                TextBox textBox = Find<TextBox>(SectionManager(dlg).GetSection(SectionID.VerwLeistungen), "textBoxShDossierJahr");
+                textBox.Text = "2026";
+                textBox.Modified = true;
+                Invoke(textBox, typeof(Control), "OnLeave", EventArgs.Empty);
+                Assert.True((bool)Invoke(dlg, typeof(CDbDialog), "IsModified"));
+                Assert.True((bool)Invoke(dlg, typeof(CDbDialog), "OnSaveAndEdit"));
+                Assert.Equal("2026", Find<TextBox>(SectionManager(dlg).GetSection(SectionID.VerwLeistungen), "textBoxShDossierJahr").Text);
+                Assert.False((bool)Invoke(dlg, typeof(CDbDialog), "IsModified"));
+            }
+            Assert.Equal(2026, Db.Scalar("SELECT jahr FROM sh_dossier WHERE version = 0 AND sh_dossier_id = @p0", dossier.ShDossierId));
+        }
+
         // a change of the survey year (every question answered with yes) saves the dossier, classifies the previous
         // year as its cut-off version 13YYYY with the year's payments and clears the payments of the dossier
         [Fact]

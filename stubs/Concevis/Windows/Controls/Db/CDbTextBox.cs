@@ -1,6 +1,7 @@
 // Stand-in for the vendor framework Concevis (data-bound controls): CDbTextBox, a text box bound to one value (DbValue):
 // UpdateControl shows the value's display text, ValidateControl checks the text against the value's kind (error
 // state otherwise), UpdateData writes the text into the value; it is modified while its text differs from the value's.
+// Modified (the Windows Forms mark of typed text) is cleared when the program changes the text or binds the box anew.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -15,11 +16,21 @@ namespace Concevis.Windows.Controls.Db
         public static Color s_ErrorBackColor = Color.Red;
 
         private bool m_bErrorState;
+        private CDbValueBase m_DbValue;
 
         public static bool StaticSelectTextOnEnter { get; set; }
 
+        // a box bound to a value (anew, as its dialog loads the record) is unmodified
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public CDbValueBase DbValue { get; set; }
+        public CDbValueBase DbValue
+        {
+            get { return m_DbValue; }
+            set
+            {
+                m_DbValue = value;
+                Modified = false;
+            }
+        }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool ErrorState
@@ -41,14 +52,18 @@ namespace Concevis.Windows.Controls.Db
 
         public bool SelectTextOnEnter { get; set; }
 
-        // text that the program sets (not typed) leaves the box unmodified, as Windows Forms does
+        // text that the program changes (not typed) leaves the box unmodified, as Windows Forms does; setting the text
+        // it has keeps the mark
         public override string Text
         {
             get { return base.Text; }
             set
             {
-                base.Text = value;
-                Modified = false;
+                if (value != base.Text)
+                {
+                    base.Text = value;
+                    Modified = false;
+                }
             }
         }
 
