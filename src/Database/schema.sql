@@ -863,7 +863,7 @@ create table notiz (
   sh_dossier_id integer not null,
   version integer not null,
   notiz_id integer not null,
-  notiztyp_id integer,
+  notiztyp_id integer not null,
   betreff varchar(255),
   kommentar text,
   dauer_std integer,

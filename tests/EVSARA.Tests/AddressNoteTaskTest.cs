@@ -131,6 +131,11 @@ namespace EVSARA.Tests
                     {
                         dlg.Show();
                         Find<TextBox>(dlg, "textBoxBetreff").Text = "Erstgespräch";
+                        // without a type (NOT NULL in notiz) the note is refused, the field marked
+                        Assert.Equal(0, ClickOk(dlg));
+                        Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+                        Assert.True(Find<CDbEvsaraComboBox>(dlg, "comboBoxNotiztyp").ErrorState);
+                        Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM notiz WHERE sh_dossier_id = @p0", nId));
                         Choose(Find<CDbEvsaraComboBox>(dlg, "comboBoxNotiztyp"), 2);
                         Assert.Equal(0, ClickOk(dlg));
                         Assert.Equal(DialogResult.OK, dlg.DialogResult);

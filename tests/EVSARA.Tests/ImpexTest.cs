@@ -152,7 +152,7 @@ namespace EVSARA.Tests
                 Db.Execute("INSERT INTO sh_dossier_adresse (sh_dossier_id, version, adresse_id) VALUES (@p0, @p1, @p2)", nId, nVersion, nAdresseId);
                 Db.Execute("INSERT INTO antragsteller (sh_dossier_id, version, zivilstand_id) VALUES (@p0, @p1, 1)", nId, nVersion);
                 Db.Execute("INSERT INTO ue_person (sh_dossier_id, version, ue_person_id, vorname) VALUES (@p0, @p1, 1, 'Kind')", nId, nVersion);
-                Db.Execute("INSERT INTO notiz (sh_dossier_id, version, notiz_id, betreff, mut_dat) VALUES (@p0, @p1, 1, 'Notiz', localtimestamp)", nId, nVersion);
+                Db.Execute("INSERT INTO notiz (sh_dossier_id, version, notiz_id, notiztyp_id, betreff, mut_dat) VALUES (@p0, @p1, 1, 1, 'Notiz', localtimestamp)", nId, nVersion);
             }
             return nId;
         }
