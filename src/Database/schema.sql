@@ -1324,6 +1324,13 @@ create table sh_dossier_plausi (
   mut_usr integer,
   primary key (sh_dossier_id, version, plausimeldung_id)
 );
+-- the last local run of a dossier version, with or without messages (the latest run's source is dated by it)
+create table sh_dossier_plausi_lauf (
+  sh_dossier_id integer not null,
+  version integer not null,
+  ins_dat timestamp,
+  primary key (sh_dossier_id, version)
+);
 create table board (
   board_id integer primary key,
   board_art_id integer,

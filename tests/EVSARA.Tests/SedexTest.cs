@@ -94,6 +94,26 @@ namespace EVSARA.Tests
             Assert.Equal(BoPlausi.ePlausiSource.PLAUSEX, BoPlausi.GetLatestPlausiSource(m_Factory, nDossier, 0));
         }
 
+        // a clean local check after a central check with messages is the latest run: the dossier shows the local messages
+        // (none); the central reply's messages stay
+        [Fact]
+        public void CleanLocalCheckIsLatestRun()
+        {
+            StartAdapter();
+            int nDossier = InsertDossier(null);
+            Assert.Equal(eResult.Successful, ((IPlausexCentralSynchronStrategy)Service(false)).ExecutePlausis(new List<ShDossierEx> { Load(nDossier) }).Result);
+            Db.Execute("UPDATE antragsteller SET dat_geburt = '1970-01-01' WHERE sh_dossier_id = @p0", nDossier);
+            CDbKey address = new CDbKey();
+            address.AddKeyElement("adresse_id", typeof(int));
+            Assert.True(address.QueryNewKey("adresse", m_Factory));
+            Db.Execute("INSERT INTO adresse (adresse_id, nachname) VALUES (@p0, 'Plausi'); INSERT INTO sh_dossier_adresse (sh_dossier_id, version, adresse_id) VALUES (@p1, 0, @p0)", address.GetDbValue(0).Value, nDossier);
+
+            Assert.True(BoPlausi.ExecutePlausis(1, nDossier, 0, "", m_Factory));
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_plausi WHERE sh_dossier_id = @p0", nDossier));
+            Assert.Equal(new[] { 2001 }, Messages(nDossier));
+            Assert.Equal(BoPlausi.ePlausiSource.EVSARA, BoPlausi.GetLatestPlausiSource(m_Factory, nDossier, 0));
+        }
+
         // a check sent while the adapter is down waits in the outbox; once the adapter has answered, the import after
         // login takes the answer into the board entry (faulty) and the dossier's messages, and deletes it: a second
         // import changes nothing

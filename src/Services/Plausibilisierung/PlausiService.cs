@@ -10,7 +10,8 @@ namespace EVSARA.Services.Plausibilisierung
     /// <summary>
     /// The local plausibility check: every active message (v_plausimeldung) whose rule (plausi.bedingung, SQL over
     /// sh_dossier and antragsteller) holds for the dossier version is written to sh_dossier_plausi, under the
-    /// plausibility version in force; the results of the previous run are replaced. Runs in the given transaction.
+    /// plausibility version in force; the results of the previous run are replaced, and the run's time is kept
+    /// (sh_dossier_plausi_lauf), also for a run without messages. Runs in the given transaction.
     /// </summary>
     public class PlausiService
     {
@@ -27,6 +28,8 @@ namespace EVSARA.Services.Plausibilisierung
             {
                 object plausiversionId = DbCommandHelper.Scalar(null, m_dbTransaction, "SELECT MAX(plausiversion_id) FROM v_plausiversion WHERE dat_von <= GETDATE() AND (dat_bis IS NULL OR dat_bis >= GETDATE())");
                 DbCommandHelper.Execute(null, m_dbTransaction, "DELETE FROM sh_dossier_plausi WHERE sh_dossier_id = @p0 AND version = @p1", nShDossierId, nVersion);
+                DbCommandHelper.Execute(null, m_dbTransaction, "DELETE FROM sh_dossier_plausi_lauf WHERE sh_dossier_id = @p0 AND version = @p1", nShDossierId, nVersion);
+                DbCommandHelper.Execute(null, m_dbTransaction, "INSERT INTO sh_dossier_plausi_lauf (sh_dossier_id, version, ins_dat) VALUES (@p0, @p1, GETDATE())", nShDossierId, nVersion);
 
                 List<KeyValuePair<int, string>> rules = new List<KeyValuePair<int, string>>();
                 using (DbCommand command = DbCommandHelper.Command(null, m_dbTransaction, "SELECT v_plausimeldung.plausimeldung_id, plausi.bedingung FROM v_plausimeldung " +

@@ -42,10 +42,12 @@ namespace EVSARA.Services.Repository
 
         public static ePlausiSource GetLatestPlausiSource(CDbObjectFactory dbObjectFactory, int nShDossierId, int nVersion)
         {
-            // the later of the last local run (sh_dossier_plausi) and the last central run (board entry of the dossier
-            // whose reply came, with or without messages: the reply sets its plausiversion)
+            // the later of the last local run (sh_dossier_plausi_lauf, with or without messages; the messages date a run
+            // that came without it, e.g. by an import) and the last central run (board entry of the dossier whose reply
+            // came, with or without messages: the reply sets its plausiversion)
             string sSql = "SELECT CASE WHEN central.dat IS NOT NULL AND (local.dat IS NULL OR central.dat > local.dat) THEN @plausex ELSE @evsara END " +
-                "FROM (SELECT MAX(ins_dat) AS dat FROM sh_dossier_plausi WHERE sh_dossier_id = @id AND version = @version) local, " +
+                "FROM (SELECT MAX(ins_dat) AS dat FROM (SELECT ins_dat FROM sh_dossier_plausi WHERE sh_dossier_id = @id AND version = @version " +
+                "UNION ALL SELECT ins_dat FROM sh_dossier_plausi_lauf WHERE sh_dossier_id = @id AND version = @version) runs) local, " +
                 "(SELECT MAX(board.export_date_time) AS dat FROM board_sh_dossier JOIN board ON board.board_id = board_sh_dossier.board_id " +
                 "WHERE board_sh_dossier.sh_dossier_id = @id AND board_sh_dossier.version = @version AND board.plausiversion IS NOT NULL) central";
             using (DbCommand command = dbObjectFactory.CreateCommand(sSql))

@@ -19,7 +19,8 @@ namespace EVSARA.Services.Repository
         // what else belongs to a dossier version: notes, corrections, change log, plausibility results, board entries
         private static readonly string[] s_VersionTables =
         {
-            "notiz", "zzz_korr_nettobedarf", "sektion_mutation", "sh_dossier_plausi", "sh_dossier_plausi_plausex", "board_sh_dossier"
+            "notiz", "zzz_korr_nettobedarf", "sektion_mutation", "sh_dossier_plausi", "sh_dossier_plausi_lauf", "sh_dossier_plausi_plausex",
+            "board_sh_dossier"
         };
 
         /// <summary>
