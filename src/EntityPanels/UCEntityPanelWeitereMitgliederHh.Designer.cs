@@ -336,7 +336,7 @@ namespace EVSARA.EntityPanels
             this.buttonHhPersonNationalitaetLand.Location = new System.Drawing.Point(285, 3);
             this.buttonHhPersonNationalitaetLand.Name = "buttonHhPersonNationalitaetLand";
             this.buttonHhPersonNationalitaetLand.Size = new System.Drawing.Size(22, 21);
-            this.buttonHhPersonNationalitaetLand.TabIndex = 1;
+            this.buttonHhPersonNationalitaetLand.TabIndex = 19;
             this.buttonHhPersonNationalitaetLand.UseVisualStyleBackColor = true;
             this.buttonHhPersonNationalitaetLand.Click += new System.EventHandler(this.buttonHhPersonNationalitaetLand_Click);
             this.buttonHhPersonNationalitaetLand.Enter += new System.EventHandler(this.buttonHhPersonNationalitaetLand_Enter);

@@ -1426,7 +1426,7 @@ namespace EVSARA.Forms
                 CheckPath((string)m_dicOptionValues["BkUpFilePath"]);
             }
 
-            if (!IsDirParent(textBoxFormularPfad.Text))
+            if (!Directory.Exists(textBoxFormularPfad.Text))
             {
                 // The default form path is PGM\Formular\ followed by "français" when the program
                 // language is French, and "deutsch" for every other language.

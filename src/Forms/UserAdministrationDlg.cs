@@ -694,9 +694,7 @@ namespace EVSARA.Forms
                 {
                     if (MessageBox.Show(Resources.IDS_BENUTZER_LOESCHEN, Resources.IDS_BENUTZER, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes && benutzer.Delete(Program.s_dbObjectFactory))
                     {
-                        // Only the user hierarchy is reloaded here, so the group tree and group
-                        // list keep the deleted user until the next LoadAll.
-                        LoadUserHierarchy();
+                        LoadAll();
 
                         if (!rbBenutzer.Checked)
                         {

@@ -130,6 +130,43 @@ namespace EVSARA.Tests
             }
         }
 
+        // Benutzer löschen (answered with yes) on one user of the group Benutzer: the Gruppen view shows the group with
+        // the users that remain
+        [Fact]
+        public void DeletedUserIsGoneFromTheGroupView()
+        {
+            try
+            {
+                Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez) VALUES (9901, 'test.a'), (9902, 'test.b')");
+                Db.Execute("INSERT INTO benutzer_benutzergruppe (benutzer_nr, gruppen_nr) VALUES (9901, 2), (9902, 2)");
+
+                using (UserAdministrationDlg dlg = new UserAdministrationDlg())
+                using (Timer timer = new Timer { Interval = 100 })
+                {
+                    dlg.Show();
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                        {
+                            form.DialogResult = DialogResult.Yes;
+                        }
+                    };
+                    timer.Start();
+                    TreeView tree = (TreeView)dlg.Controls.Find("treeViewGroupsAndUsers", true).Single();
+                    tree.SelectedNode = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "test.a");
+                    ((Button)dlg.Controls.Find("buttonBenutzerLoeschen", true).Single()).PerformClick();
+                    ((RadioButton)dlg.Controls.Find("rbGruppen", true).Single()).Checked = true;
+                    TreeNode gruppe = tree.Nodes.Cast<TreeNode>().Single(n => ((Benutzergruppe)n.Tag).GruppenNr == 2);
+                    Assert.Equal(new[] { "test.b" }, gruppe.Nodes.Cast<TreeNode>().Select(n => n.Text).Where(s => s.StartsWith("test.")));
+                }
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM benutzer_benutzergruppe WHERE benutzer_nr IN (9901, 9902)");
+                Db.Execute("DELETE FROM benutzer WHERE benutzer_nr IN (9901, 9902)");
+            }
+        }
+
         // Neu in Gemeinde-Institution einrichten: an institution with assignments active in the year takes those over
         // from the master data (not the ones that ended or start later), once; one without active assignments has none
         [Fact]

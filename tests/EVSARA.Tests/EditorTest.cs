@@ -153,6 +153,33 @@ namespace EVSARA.Tests
             }
         }
 
+        // Tab on the last field of the first household member (Geburtsland) goes to the second member's first field,
+        // Name; Shift+Tab there goes back to the first member
+        [Fact]
+        public void TabMovesAcrossHouseholdMembers()
+        {
+            ShDossierEx dossier = NewDossier();
+            dossier.AddHhPerson().Nachname = "Erster";
+            dossier.AddHhPerson().Nachname = "Zweiter";
+            Save(dossier, true);
+            using (DossierDetailDlg dlg = Open(dossier))
+            {
+                Assert.True((bool)Invoke(dlg, "InitDialogData"));
+                dlg.Show();
+                UCSectionManager sectionManager = (UCSectionManager)dlg.Controls.Find("ucSectionManager", true).Single();
+                UCSectionPanelBase section = sectionManager.GetSection(SectionID.SCHEME_WEITERE_MITGLIEDER_HH);
+                CDbListView list = (CDbListView)section.Controls.Find("listViewMitgliederHh", true).Single();
+                list.SelectItem(0, true);
+                Assert.True(sectionManager.GoToSectionControl(SectionID.SCHEME_WEITERE_MITGLIEDER_HH, "V05.i.12"));
+                MethodInfo processCmdKey = section.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.True((bool)processCmdKey.Invoke(section, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.Tab }));
+                Assert.Equal(1, list.SelectedIndices[0]);
+                Assert.Equal("V05.i.5", section.GetActiveControl().Tag);
+                Assert.True((bool)processCmdKey.Invoke(section, new object[] { new System.Windows.Forms.Message(), System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.Tab }));
+                Assert.Equal(0, list.SelectedIndices[0]);
+            }
+        }
+
         // Speichern writes the changed name and shows the dossier again without locking it anew, so that after OK the
         // dossier has no record lock
         [Fact]

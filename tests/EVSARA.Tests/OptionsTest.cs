@@ -88,7 +88,7 @@ namespace EVSARA.Tests
         }
 
         // a forms folder that does not exist is listed in OptionFehlerhaftePfadeDlg (Manuell: back to the options),
-        // existing files and folders are not
+        // existing files and folders are not; Initialwerte puts that folder back to its default and keeps the others
         [Fact]
         public void CheckPathValuesReportsBadPath()
         {
@@ -128,6 +128,11 @@ namespace EVSARA.Tests
                     string sListed = Assert.Single(saListed);
                     Assert.Contains(sMissing, sListed);
                     Assert.Contains(Control<TabPage>(dlg, "tabPageDrucken").Text, sListed);
+
+                    Call(dlg, "RestoreWrongPathsAndFiles");
+                    Assert.EndsWith(@"\Formular\deutsch", Control<TextBox>(dlg, "textBoxFormularPfad").Text);
+                    Assert.Equal(sKey, Control<TextBox>(dlg, "textBoxPublicKeyExport").Text);
+                    Assert.Equal(Path.Combine(sFolder, "export.exp"), Control<TextBox>(dlg, "textBoxSpeichernUnterExport").Text);
                 }
             }
             finally
