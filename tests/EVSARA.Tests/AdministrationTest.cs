@@ -92,49 +92,16 @@ namespace EVSARA.Tests
             Assert.Equal(sPwd, BoBenutzer.GetBenutzerPwd("admin", Program.s_dbObjectFactory));
         }
 
-        // the administrator, his group and right are protected; UserAdministrationDlg's "delete all users" (answered with
-        // yes) removes every other user: only the administrator is left, with his membership
+        // the administrator, his group and right are protected; in UserAdministrationDlg (questions answered with yes)
+        // Benutzer löschen on one user of the group Benutzer leaves the Gruppen view with the users that remain, and
+        // "delete all users" removes every other user: only the administrator is left, with his membership
         [Fact]
-        public void DeleteAllRemovesEveryUserButTheAdministrator()
+        public void UserDeletesRemoveEveryUserButTheAdministrator()
         {
             IAdministration administration = new AdministrationService(Program.s_dbObjectFactory);
             Assert.True(administration.IsAdminName("admin") && administration.IsAdminGroupName("Administratoren") && administration.IsReservedGroupName("Benutzer"));
             Assert.False(administration.IsAdminName("test.a") || administration.IsReservedGroupName("Test-Gruppe"));
             Assert.True(administration.IsAdminRightName("Administration") && !administration.IsAdminRightName("Drucken"));
-            try
-            {
-                Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez) VALUES (9901, 'test.a'), (9902, 'test.b')");
-                Db.Execute("INSERT INTO benutzer_benutzergruppe (benutzer_nr, gruppen_nr) VALUES (9901, 2), (9902, 2)");
-
-                using (UserAdministrationDlg dlg = new UserAdministrationDlg())
-                using (Timer timer = new Timer { Interval = 100 })
-                {
-                    dlg.Show();
-                    timer.Tick += (sender, e) =>
-                    {
-                        foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                        {
-                            form.DialogResult = DialogResult.Yes;
-                        }
-                    };
-                    timer.Start();
-                    ((Button)dlg.Controls.Find("buttonAlleBenutzerLoeschen", true).Single()).PerformClick();
-                }
-                Assert.Equal(new[] { "admin" }, BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Cast<Benutzer>().Select(b => b.BenutzerBez));
-                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM benutzer_benutzergruppe"));
-            }
-            finally
-            {
-                Db.Execute("DELETE FROM benutzer_benutzergruppe WHERE benutzer_nr IN (9901, 9902)");
-                Db.Execute("DELETE FROM benutzer WHERE benutzer_nr IN (9901, 9902)");
-            }
-        }
-
-        // Benutzer löschen (answered with yes) on one user of the group Benutzer: the Gruppen view shows the group with
-        // the users that remain
-        [Fact]
-        public void DeletedUserIsGoneFromTheGroupView()
-        {
             try
             {
                 Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez) VALUES (9901, 'test.a'), (9902, 'test.b')");
@@ -158,7 +125,11 @@ namespace EVSARA.Tests
                     ((RadioButton)dlg.Controls.Find("rbGruppen", true).Single()).Checked = true;
                     TreeNode gruppe = tree.Nodes.Cast<TreeNode>().Single(n => ((Benutzergruppe)n.Tag).GruppenNr == 2);
                     Assert.Equal(new[] { "test.b" }, gruppe.Nodes.Cast<TreeNode>().Select(n => n.Text).Where(s => s.StartsWith("test.")));
+
+                    ((Button)dlg.Controls.Find("buttonAlleBenutzerLoeschen", true).Single()).PerformClick();
                 }
+                Assert.Equal(new[] { "admin" }, BoAdmin.GetBenutzer(Program.s_dbObjectFactory).Cast<Benutzer>().Select(b => b.BenutzerBez));
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM benutzer_benutzergruppe"));
             }
             finally
             {
