@@ -14,7 +14,7 @@ namespace EVSARA.DbControls
 	public class CDbEvsaraComboBox : CDbComboBox
 	{
 		/// <summary>
-		/// The field defaults to false, although the DefaultValue attribute says true.
+		/// The field defaults to false, matching the DefaultValue attribute.
 		/// </summary>
 		private bool m_bAllowMouseWheelScrolling = false;
 		private bool m_bForceUpdatableWithNoUserInputSet = false;
@@ -24,7 +24,7 @@ namespace EVSARA.DbControls
 		#region public properties
 		[System.ComponentModel.Category("Appearance")]
 		[System.ComponentModel.Description("Determines whether mouse wheel scrolling is allowed")]
-		[System.ComponentModel.DefaultValue(true)]
+		[System.ComponentModel.DefaultValue(false)]
 		public bool AllowMouseWheelScrolling
 		{
 			get { return m_bAllowMouseWheelScrolling;} 
@@ -33,7 +33,7 @@ namespace EVSARA.DbControls
 
 		[System.ComponentModel.Category("Behavior")]
 		[System.ComponentModel.Description("Forces to be updatable when no user input set")]
-		[System.ComponentModel.DefaultValue(true)]
+		[System.ComponentModel.DefaultValue(false)]
 		public bool ForceUpdatableWithNoUserInputSet
 		{
 			get { return m_bForceUpdatableWithNoUserInputSet;} 
