@@ -96,9 +96,10 @@ namespace EVSARA.DbControls
 				if (tbDate.Text == String.Empty)
 				{
 					// An empty date opens the picker in the current Year, with the day clamped to
-					// the month's length. Year is 0 until a date has been parsed, which DateTime
-					// rejects.
-					DateTime date = new DateTime(Year, DateTime.Now.Month, Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(Year, DateTime.Now.Month)));
+					// the month's length. Year is 0 until a date has been parsed, so the present
+					// year is used then.
+					int nYear = Year > 0 ? Year : DateTime.Now.Year;
+					DateTime date = new DateTime(nYear, DateTime.Now.Month, Math.Min(DateTime.Now.Day, DateTime.DaysInMonth(nYear, DateTime.Now.Month)));
 					return date.ToShortDateString();
 				}
 				else
