@@ -62,7 +62,7 @@ namespace EVSARA.DbControls
 
         [Category("Behavior")]
         [Description("Forces to be updatable when no user input set")]
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool ForceUpdatableWithNoUserInputSet
         {
             get { return m_bForceUpdatableWithNoUserInputSet; }
