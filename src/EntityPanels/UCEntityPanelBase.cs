@@ -299,9 +299,9 @@ namespace EVSARA.EntityPanels
                 if (!result &&
                    FirstVarNoValidationError == String.Empty)
                 {
-                    // Tag holds the variable number; a failing control without a Tag makes
-                    // ToString throw here.
-                    FirstVarNoValidationError = ((Control)m_ControlArray[i]).Tag.ToString();
+                    // Tag holds the variable number; a failing control without a Tag yields an
+                    // empty string here.
+                    FirstVarNoValidationError = Convert.ToString(((Control)m_ControlArray[i]).Tag);
                 }
             }
 
