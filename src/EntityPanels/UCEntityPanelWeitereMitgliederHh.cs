@@ -93,7 +93,7 @@ namespace EVSARA.EntityPanels
             hhPerson.PropertyChanged -= hhPerson_PropertyChanged;
             hhPerson.PropertyChanged += hhPerson_PropertyChanged;
 
-            this.Controls.OfType<DbControls.CDbEvsaraComboBox>().Union(this.GetPanelControls<DbControls.CDbEvsaraComboBox>()).Select(c => { c.MouseWheel -= comboBox_MouseWheel; c.MouseWheel -= comboBox_MouseWheel; return c; }).ToList();
+            this.Controls.OfType<DbControls.CDbEvsaraComboBox>().Union(this.GetPanelControls<DbControls.CDbEvsaraComboBox>()).Select(c => { c.MouseWheel -= comboBox_MouseWheel; c.MouseWheel += comboBox_MouseWheel; return c; }).ToList();
 
             // Cleared only after all controls hold the entity's values. From here on, user edits
             // reach OnHhPersonUpdated.
