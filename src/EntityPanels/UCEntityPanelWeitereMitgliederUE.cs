@@ -701,9 +701,8 @@ namespace EVSARA.EntityPanels {
 			DateTime tagmonat;
 			if (DateTime.TryParse(dateControlUePersonTagmonat.CurrentValueAsString, out tagmonat)) {
 				// The year comes from the birth-year box, or the current year when it is not
-				// numeric. Re-validating day and month against that year throws for 29 February in
-				// a non-leap year.
-				DateTime newTagmonat = new DateTime(year, tagmonat.Month, tagmonat.Day);
+				// numeric. A 29 February combined with a non-leap year becomes 28 February.
+				DateTime newTagmonat = new DateTime(year, tagmonat.Month, Math.Min(tagmonat.Day, DateTime.DaysInMonth(year, tagmonat.Month)));
 				dateControlUePersonTagmonat.Text = newTagmonat.ToShortDateString();
 				dateControlUePersonTagmonat.ShowFormattedDate();
 			}
