@@ -175,6 +175,8 @@ namespace EVSARA.Forms
 
         private void DossierDeleteProgressDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Cancel only asks the worker to stop; the dialog closes when it has rolled back.
+            e.Cancel = this.backgroundWorkerDossierLoeschen.IsBusy;
         }
         #endregion
         #region Fields
