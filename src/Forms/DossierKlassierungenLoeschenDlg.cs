@@ -95,7 +95,7 @@ namespace EVSARA.Forms
                 // (2024 + 1) * 100 = 202500, so it is listed for year 2024 and every earlier year.
                 this.dbListViewKlassierungen.DbWhereClause +=
                     String.Format(
-                    "AND (sh_dossier.version - (sh_dossier.version / 10000) * 10000) * 100 + (sh_dossier.version / 10000) < {0} * 100", nJahr+1);
+                    "AND (sh_dossier.version - (sh_dossier.version / 10000) * 10000) * 100 + (sh_dossier.version / 10000) < {0} * 100 ", nJahr+1);
 
 
                 // This opens the period group, which is closed at the final append after the
@@ -251,15 +251,15 @@ namespace EVSARA.Forms
         }
 
         /// <summary>
-        /// The buttons are reset immediately, while the worker stops only at its next cancellation
-        /// check. The rollback then happens in RunWorkerCompleted.
+        /// The worker stops only at its next cancellation check. The rollback then happens in
+        /// RunWorkerCompleted, which enables Close and Start again.
         /// </summary>
         private void buttonWorkCancel_Click(object sender, EventArgs e)
         {
             backgroundWorkerKlassierungenLoeschen.CancelAsync();
 
-            buttonClose.Enabled = true;
-            buttonWorkStart.Enabled = true;
+            buttonClose.Enabled = false;
+            buttonWorkStart.Enabled = false;
             buttonWorkCancel.Enabled = false;
             InitProgressBar();
         }
@@ -292,6 +292,8 @@ namespace EVSARA.Forms
             buttonWorkStart.Enabled = false;
             buttonWorkCancel.Enabled = true;
 
+            FillData();
+
             // Alle Einträge markieren
             this.dbListViewKlassierungen.SelectAllItems();
 
@@ -310,6 +312,7 @@ namespace EVSARA.Forms
             // follow the language, with id 2 for French and everything else German.
             System.Threading.Thread.CurrentThread.CurrentUICulture = new CultureInfo((int)((CDbValueBase)Program.s_SpracheId).Value == 2 ? "fr" : "de");
 
+            this.m_dbTransaction = null;
             this.m_dbConnection = Program.s_dbObjectFactory.CreateConnection();
             this.m_dbConnection.Open();
 
@@ -328,10 +331,16 @@ namespace EVSARA.Forms
         {
             // A cancelled run, whether from the button or a failure, rolls back. Only a result of
             // true commits. Either way the connection is closed.
-            if (e.Cancelled)
+            if (e.Error != null || e.Cancelled)
             {
-                this.m_dbTransaction.Rollback();
-                this.m_dbConnection.Close();
+                if (this.m_dbTransaction != null)
+                {
+                    this.m_dbTransaction.Rollback();
+                }
+                if (this.m_dbConnection != null)
+                {
+                    this.m_dbConnection.Close();
+                }
             }
             else if ((bool)e.Result)
             {

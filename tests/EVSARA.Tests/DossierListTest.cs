@@ -228,6 +228,35 @@ namespace EVSARA.Tests
             Assert.Equal(2L, Db.Scalar(string.Format("SELECT COUNT(*) FROM sh_klientel WHERE jahr = 2003 AND sh_dossier_id IN ({0}, {1})", naDossiers[0], naDossiers[1])));
         }
 
+        // Alte Klassierungen löschen, Stichtage: after a search for 2001, Start for 2000 deletes the classification of
+        // 2000 only, not that of 2001 which the search listed
+        [Fact]
+        public void DeletingOldClassificationsDeletesThoseOfTheStartedYearOnly()
+        {
+            int nDossier = InsertDossier(2001, new DateTime(1970, 1, 1));
+            DossierClassifyService service = new DossierClassifyService(m_Factory);
+            Assert.True(service.Classify(Dossier(nDossier, 0), 132000, true));
+            Assert.True(service.Classify(Dossier(nDossier, 0), 132001, true));
+
+            using (DossierKlassierungenLoeschenDlg dlg = new DossierKlassierungenLoeschenDlg())
+            {
+                dlg.Show();
+                ((CheckBox)dlg.Controls.Find("checkBoxStichtage", true).Single()).Checked = true;
+                Control textBoxJahr = dlg.Controls.Find("textBoxJahr", true).Single();
+                textBoxJahr.Text = "2001";
+                ((Button)dlg.Controls.Find("buttonSuchen", true).Single()).PerformClick();
+                textBoxJahr.Text = "2000";
+                Button buttonClose = (Button)dlg.Controls.Find("buttonClose", true).Single();
+                ((Button)dlg.Controls.Find("buttonWorkStart", true).Single()).PerformClick();
+                DateTime dtEnd = DateTime.Now.AddSeconds(60);
+                while (!buttonClose.Enabled && DateTime.Now < dtEnd)
+                {
+                    Application.DoEvents();
+                }
+            }
+            Assert.Equal(new[] { 0, 132001 }, BoDossier.GetDossierVersions(nDossier, m_Factory));
+        }
+
         // a current dossier (version 0) of user 1 with its address and applicant
         private int InsertDossier(int nJahr, DateTime? dtGeburt)
         {
