@@ -111,7 +111,7 @@ namespace EVSARA.Forms
             nNewLeistungsart = m_shDossierEx.ShLeistungsartId;
 
             CDbComboBox.CDbComboBoxItem item = comboBoxLeistungsart.SelectedItem as CDbComboBox.CDbComboBoxItem;
-            if (item != null)
+            if (item != null && comboBoxLeistungsart.Enabled)
             {
                 nNewLeistungsart = (int)item.DbValue.Value;
 
@@ -124,9 +124,8 @@ namespace EVSARA.Forms
                         bWarningWbsl = true;
                     }
 
-                    // Assumes the original dossier has a benefit type; .Value throws on null and
-                    // the exception is not caught here.
-                    if (!BoShLeistungsart.IsLeistungsklasseEqual(nNewLeistungsart.Value, m_shDossierEx.ShLeistungsartId.Value, Program.s_dbObjectFactory))
+                    // An original dossier without a benefit type is treated as a change of class.
+                    if (!m_shDossierEx.ShLeistungsartId.HasValue || !BoShLeistungsart.IsLeistungsklasseEqual(nNewLeistungsart.Value, m_shDossierEx.ShLeistungsartId.Value, Program.s_dbObjectFactory))
                     {
                         if (rbAlleVersionen.Checked || rbAlleVersionGleicheEP.Checked)
                         {
@@ -148,8 +147,11 @@ namespace EVSARA.Forms
                 List<ShDossierEx> listCopyDossier = GetDossiers(nNewLeistungsart);
 
                 // An empty list means a version failed to load; nothing is saved then.
-                if (listCopyDossier.Count > 0)
-                    SaveNewDossiers(bWarningWbsl, bDeleteEinkommenPerson, nOldLeistungsart, listCopyDossier);
+                if (listCopyDossier.Count == 0 || !SaveNewDossiers(bWarningWbsl, bDeleteEinkommenPerson, nOldLeistungsart, listCopyDossier))
+                {
+                    m_dbCopyKey = null;
+                    this.DialogResult = DialogResult.Cancel;
+                }
             }
             catch (Exception ex)
             {
