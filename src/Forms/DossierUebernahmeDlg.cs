@@ -165,6 +165,7 @@ namespace EVSARA.Forms
       // otherwise use the default language. Language id 2 selects French.
       Thread.CurrentThread.CurrentUICulture = new CultureInfo(((int)Program.s_SpracheId.Value == 2) ? "fr" : "de");
 
+      m_dbTransaction = null;
       m_dbConnection = Program.s_dbObjectFactory.CreateConnection();
       m_dbConnection.Open();
       m_dbTransaction = m_dbConnection.BeginTransaction();
@@ -189,6 +190,13 @@ namespace EVSARA.Forms
       {
         m_dbTransaction.Rollback();
         m_dbConnection.Close();
+      }
+      else if (e.Error != null)
+      {
+        if (m_dbTransaction != null)
+          m_dbTransaction.Rollback();
+        if (m_dbConnection != null)
+          m_dbConnection.Close();
       }
       else if (!(bool)e.Result)
       {
@@ -221,7 +229,7 @@ namespace EVSARA.Forms
     private void buttonWorkCancel_Click(object sender, EventArgs e)
     {
       backgroundWorkerUebernahme.CancelAsync();
-      buttonClose.Enabled = true;
+      buttonClose.Enabled = false;
       buttonWorkCancel.Enabled = false;
 
       // Resets the bar right away, although the worker may still report progress until it reaches
