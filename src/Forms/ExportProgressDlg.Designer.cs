@@ -76,6 +76,7 @@ namespace EVSARA.Forms
             this.Name = "ExportProgressDlg";
             this.ShowIcon = false;
             this.Load += new System.EventHandler(this.ExportProgressDlg_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ExportProgressDlg_FormClosing);
             this.ResumeLayout(false);
 
         }

@@ -82,6 +82,9 @@ namespace EVSARA.Forms
 				backgroundWorkerExport.CancelAsync();
 				DialogResult = DialogResult.Cancel;
 
+				m_dbTransaction.Rollback();
+				m_dbConnection.Close();
+
 				Close();
 			}
         }
@@ -209,7 +212,7 @@ namespace EVSARA.Forms
 				
 			}
 
-			DialogResult = DialogResult.OK;
+			DialogResult = (!e.Cancelled && (bool)e.Result) ? DialogResult.OK : DialogResult.Cancel;
 
 			Close();
 		}
@@ -225,6 +228,12 @@ namespace EVSARA.Forms
 			DialogResult = DialogResult.Cancel;
 
 			Close();
+		}
+
+		private void ExportProgressDlg_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			// Cancel only asks the worker to stop; the dialog closes when it has rolled back.
+			e.Cancel = backgroundWorkerExport.IsBusy;
 		}
 	}
 }
