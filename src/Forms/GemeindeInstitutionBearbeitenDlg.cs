@@ -80,7 +80,7 @@ namespace EVSARA.Forms
 				// current year of 2024 gives 2019, and DatBis in 2030 gives 2024.
 				this.numericErhebungsjahr.Value = sozialleistungstraeger.DatBis == null || sozialleistungstraeger.DatBis.Value.Year >= aktuellesErhebungsjahr
 					? aktuellesErhebungsjahr
-					: sozialleistungstraeger.DatBis.Value.Year;
+					: Math.Max(sozialleistungstraeger.DatBis.Value.Year, Convert.ToInt32(this.numericErhebungsjahr.Minimum));
 				this.textBoxDienstname.Text = sozialleistungstraeger.Name1;
 			}
 
@@ -217,6 +217,10 @@ namespace EVSARA.Forms
 				{
 					bo.Save(Program.s_dbObjectFactory, null, false);
 				}
+			}
+			else
+			{
+				this.DialogResult = DialogResult.None;
 			}
 		}
 
