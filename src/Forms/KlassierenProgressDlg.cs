@@ -214,6 +214,8 @@ namespace EVSARA.Forms
 
 		private void KlassierenProgressDlg_FormClosing(object sender, FormClosingEventArgs e)
 		{
+			// Cancel only asks the worker to stop; the dialog closes when the worker has stopped.
+			e.Cancel = backgroundWorkerKlassieren.IsBusy;
 		}
 	}
 }
