@@ -138,7 +138,7 @@ namespace EVSARA.Forms
                 CTrace.TraceException(e.Error, this);
                 StartTimer();
             }
-            else
+            else if (!e.Cancelled)
             {
                 buttonCancel.Text = Resources.IDS_CLOSE;
                 RegistryHelper.UpdateStammdatenLastUpdate(System.DateTime.Now);
