@@ -178,11 +178,18 @@ namespace EVSARA.Print{
                             int nHResult = ex.HResult;
                             CTrace.TraceError(String.Format("ListLabel Error {0}: {1}", ex.HResult, ex.Message));                            
                         }
+                        catch (Exception ex)
+                        {
+                            nResult = ex.HResult;
+                            CTrace.TraceException(ex.StackTrace, ex.Message, f);
+                        }
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                nResult = ex.HResult;
+                CTrace.TraceException(ex.StackTrace, ex.Message, "");
             }
             return nResult;
         }
@@ -248,7 +255,8 @@ namespace EVSARA.Print{
                     sql = sql.Replace("*sprache_id*", "'"+language.Replace("'", "''")+"'");
                     // Tables are added with an empty name, so the collection names them Table1,
                     // Table2 and so on, in query order.
-                    ds.Tables.Add(CreateDataTable(sql,string.Empty));
+                    DataTable dataTable = CreateDataTable(sql,string.Empty);
+                    if (dataTable != null) ds.Tables.Add(dataTable);
                 }
             }
 

@@ -74,7 +74,7 @@ namespace EVSARA.Tests
         }
 
         // a statement that fails is traced with its SQL; Print returns to its caller (the next dossier prints), and
-        // this form prints nothing for the dossier
+        // this form still prints for the dossier, without that statement's data
         [Fact]
         public void FailingStatementIsTracedAndPrintReturns()
         {
@@ -96,7 +96,7 @@ namespace EVSARA.Tests
             }
 
             Assert.Contains("no_such_column", trace.ToString());
-            Assert.False(Directory.Exists(Path.Combine(m_sFolder, "Druck")));
+            Assert.Single(Directory.GetFiles(Path.Combine(m_sFolder, "Druck")));
         }
 
         // a report file's SQL runs in the user's language and gives its rows
