@@ -440,9 +440,9 @@ namespace EVSARA.Sections
             integrationsbemuehungenDlg.GotoVarNo = sVarno;
             if (integrationsbemuehungenDlg.ShowDialog() == DialogResult.OK)
             {
-                // Set only when the dialog closes with OK, and it replaces the earlier value
-                // instead of combining with it.
-                m_bIsModified = integrationsbemuehungenDlg.Modified;
+                // Set only when the dialog closes with OK, and it combines with the earlier value
+                // instead of replacing it.
+                m_bIsModified |= integrationsbemuehungenDlg.Modified;
             }
             return integrationsbemuehungenDlg.FoundVarno;
         }
@@ -454,9 +454,9 @@ namespace EVSARA.Sections
             integrationszulagenDlg.GotoVarNo = sVarno;
             if (integrationszulagenDlg.ShowDialog() == DialogResult.OK)
             {
-                // Set only when the dialog closes with OK, and it replaces the earlier value
-                // instead of combining with it.
-                m_bIsModified = integrationszulagenDlg.Modified;
+                // Set only when the dialog closes with OK, and it combines with the earlier value
+                // instead of replacing it.
+                m_bIsModified |= integrationszulagenDlg.Modified;
                 // Aktualisiere die Textboxen Total mit entsprechenden Werten
                 textBoxSkosShBedarf15.UpdateControl();
                 textBoxSkosShBedarf16.UpdateControl();
