@@ -244,7 +244,9 @@ namespace EVSARA.Sections
             {
                 listView.Items[0].Selected = true;
             }
+            m_bIsUpdateControls = true;
             UIMassnahmenHelper.SetKommentar(listView, textBoxKommentar);
+            m_bIsUpdateControls = false;
             ShowHelp(listView);
         }
 
