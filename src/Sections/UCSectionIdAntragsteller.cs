@@ -1190,9 +1190,13 @@ namespace EVSARA.Sections
                             }
                             else
                             {
-                                // A change within the same class is only remembered as the new
-                                // reference. The data is not updated and the event is not raised.
+                                // A change within the same class is remembered as the new
+                                // reference and committed to the dossier.
                                 this.m_prevSelectedLeistungsart = (Concevis.Windows.Controls.Db.CDbComboBox.CDbComboBoxItem)this.comboBoxLeistungsart.SelectedItem;
+                                this.comboBoxLeistungsart.UpdateData();
+                                this.m_bIsModified = true;
+
+                                bUpdateShDossier = true;
                             }
                         }
                         else
@@ -1425,8 +1429,8 @@ namespace EVSARA.Sections
             if (DateTime.TryParse(dateControlAntragstellerDatInGemeindeSeitTagMonat.CurrentValueAsString, out dat))
             {
                 // Moves the day and month into the entered year, for example 15.03 with year 2010
-                // gives 15.03.2010. A 29.02 combined with a non-leap year throws.
-                DateTime datum = new DateTime(iYear, dat.Month, dat.Day);
+                // gives 15.03.2010. A 29.02 combined with a non-leap year becomes 28.02.
+                DateTime datum = new DateTime(iYear, dat.Month, Math.Min(dat.Day, DateTime.DaysInMonth(iYear, dat.Month)));
 
                 this.dateControlAntragstellerDatInGemeindeSeitTagMonat.Text = datum.ToShortDateString();
                 this.dateControlAntragstellerDatInGemeindeSeitTagMonat.ShowFormattedDate();
@@ -1462,8 +1466,8 @@ namespace EVSARA.Sections
             DateTime dat;
             if (DateTime.TryParse(dateControlAntragstellerDatImKantonSeitTagMonat.CurrentValueAsString, out dat))
             {
-                // A 29.02 taken into a non-leap year throws here too.
-                DateTime datum = new DateTime(iYear, dat.Month, dat.Day);
+                // A 29.02 taken into a non-leap year becomes 28.02 here too.
+                DateTime datum = new DateTime(iYear, dat.Month, Math.Min(dat.Day, DateTime.DaysInMonth(iYear, dat.Month)));
 
                 this.dateControlAntragstellerDatImKantonSeitTagMonat.Text = datum.ToShortDateString();
                 this.dateControlAntragstellerDatImKantonSeitTagMonat.ShowFormattedDate();
