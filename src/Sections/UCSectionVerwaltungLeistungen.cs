@@ -706,6 +706,7 @@ namespace EVSARA.Sections
                 // heading for.
                 Form currentForm = Form.ActiveForm;
                 Control currentControl = ActiveControl != null ? ActiveControl : currentForm?.ActiveControl;
+                bool bMouseClick = Control.MouseButtons == System.Windows.Forms.MouseButtons.Left;
 
                 if (MessageBox.Show(string.Format(Resources.IDS_JAHRESWECHSEL_VORNEHMEN, dtDatErsteAuszahlung.Year), SectionName, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
@@ -720,7 +721,7 @@ namespace EVSARA.Sections
                 {
                     // If the user left the field by clicking a button, that click was consumed by
                     // the dialog, so it is replayed with PerformClick.
-                    if (currentControl is Button)
+                    if (currentControl is Button && bMouseClick)
                         ((Button)currentControl).PerformClick();
                     else
                         currentControl.Focus();
@@ -741,6 +742,7 @@ namespace EVSARA.Sections
 
                 Form currentForm = Form.ActiveForm;
                 Control currentControl = currentForm?.ActiveControl;
+                bool bMouseClick = Control.MouseButtons == System.Windows.Forms.MouseButtons.Left;
 
                 if (MessageBox.Show(string.Format(Resources.IDS_JAHRESWECHSEL_VORNEHMEN, nErhebungsjahr), SectionName, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
@@ -751,7 +753,7 @@ namespace EVSARA.Sections
                 }
                 if (currentControl != null)
                 {
-                    if (currentControl is Button)
+                    if (currentControl is Button && bMouseClick)
                         ((Button)currentControl).PerformClick();
                     else
                         currentControl.Focus();
