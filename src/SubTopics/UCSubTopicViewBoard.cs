@@ -145,9 +145,9 @@ namespace EVSARA.SubTopics {
 
                     //Wenn wir im Dossier sind, die Daten direkt filtern.
                     if (MainTopic.TopicName == Properties.Resources.IDS_TOPIC_NAME_DOSSIERS) {
-                        // The id and version are filtered separately, so a pair can match whose id
-                        // and version come from different selected dossiers.
-                        listViewSubTopic.DbWhereClause = " board_sh_dossier.sh_dossier_id IN (SELECT selektion.id0 FROM selektion WHERE selektion.selektion_id = #selektion_id#) \r\n\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tAND board_sh_dossier.version IN (SELECT selektion.id1 FROM selektion WHERE selektion.selektion_id = #selektion_id#) ";
+                        // The id and version are filtered together, so only pairs of a selected
+                        // dossier match.
+                        listViewSubTopic.DbWhereClause = " EXISTS (SELECT 1 FROM selektion WHERE selektion.selektion_id = #selektion_id# \r\n\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t\tAND selektion.id0 = board_sh_dossier.sh_dossier_id AND selektion.id1 = board_sh_dossier.version) ";
                     }
 
                     // Only with a filter set is FillData run. Otherwise bSelectionExists stays
