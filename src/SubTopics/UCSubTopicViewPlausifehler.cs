@@ -300,18 +300,18 @@ namespace EVSARA.SubTopics
         // visible after focus leaves the list.
         if(((ListView)sender).Focused)
         {
-          brush = new SolidBrush(SystemColors.Highlight);
+          brush = SystemBrushes.Highlight;
           forecolor = SystemColors.HighlightText;
         }
         else
         {
-          brush = new SolidBrush(SystemColors.ControlDark);
+          brush = SystemBrushes.ControlDark;
           forecolor = SystemColors.HighlightText;
         }
       }
       else
       {
-        brush = new SolidBrush(SystemColors.Window);
+        brush = SystemBrushes.Window;
         forecolor = SystemColors.WindowText;
       }
 
