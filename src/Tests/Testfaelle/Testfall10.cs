@@ -362,8 +362,8 @@ namespace EVSARA.Tests.Testfaelle
                 else
                 {
                     // A row without an xPath is treated as a section header when its XPATH XML
-                    // cell has the headerColor background (0;255;0 by default). The row still
-                    // returns Fehler either way, so it only decides which message is logged.
+                    // cell has the headerColor background (0;255;0 by default). A recognised
+                    // header row returns OK; any other row without an xPath returns Fehler.
                     bool bHeaderFound = false;
 
                     if (settings.FilterFarbCodes.Where(x => x.Attribute == "headerColor").Select(x => x.Value.ToString()).Count() == 1)
@@ -381,6 +381,10 @@ namespace EVSARA.Tests.Testfaelle
                     if(!bHeaderFound)
                     { 
                         WriteToLog(String.Format("In Zeile {0} konnte in der Spalte XPATH XML kein Wert ermittelt werden", nRowIndex)); 
+                    }
+                    else
+                    {
+                        oReturn = EnumTestResult.OK;
                     }
                 }
             }
