@@ -51,8 +51,18 @@ namespace EVSARA.Tests.Testfaelle
 
                             nResult = EnumTestResult.OK;
 
-                            // Only files that exist on both sides are compared. A file missing
-                            // from either side is not reported and does not affect the result.
+                            // A reference file without a counterpart in the export fails the test.
+                            foreach (string sBasisFilePath in listBasisFiles)
+                            {
+                                if (!listTargetFiles.Any(x => Path.GetFileName(x).Equals(Path.GetFileName(sBasisFilePath), StringComparison.InvariantCultureIgnoreCase)))
+                                {
+                                    WriteToLog(String.Format("Die Referenzdatei '{0}' fehlt in den extrahierten Dateien NOK.", sBasisFilePath));
+                                    nResult = EnumTestResult.Fehler;
+                                }
+                            }
+
+                            // Only files that exist on both sides are compared. An extra file
+                            // in the export is not reported and does not affect the result.
                             foreach (string sTestFilePath in listTargetFiles)
                             {
                                 string sRefFilePath = listBasisFiles.Where(x => Path.GetFileName(x).Equals(Path.GetFileName(sTestFilePath), StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
