@@ -150,7 +150,7 @@ namespace EVSARA.Tests.Utils
                             decimal numberTemp;
                             // Unparsable numbers become 0.
                             Decimal.TryParse(dataRow[column].ToString(), out numberTemp);
-                            objectArray[nCounter, i] = numberTemp;
+                            objectArray[nCounter, i] = (dataType == typeof(double) || dataType == typeof(float)) ? (object)Convert.ToDouble(dataRow[column].ToString(), CultureInfo.CurrentCulture) : numberTemp;
                         }
                         else
                         {
