@@ -384,7 +384,8 @@ namespace EVSARA.Tests.Utils
 	v_plausimeldung_bez.sprache_id
 FROM
 	v_plausimeldung
-	JOIN v_plausimeldung_bez ON v_plausimeldung_bez.plausimeldung_id = v_plausimeldung.plausimeldung_id";
+	JOIN v_plausimeldung_bez ON v_plausimeldung_bez.plausimeldung_id = v_plausimeldung.plausimeldung_id
+ORDER BY v_plausimeldung.plausimeldung_id, v_plausimeldung_bez.sprache_id";
 
 			using (var connection = Program.s_dbObjectFactory.CreateConnection())
 			{
@@ -418,6 +419,7 @@ FROM
 									oDataValues.Add(dr2.GetInt32(0), new Tuple<string, string, string>(sVarNo, sFehlerMeldung, dr2.GetString(2)));
 								}							
 								sVarNo = string.Empty;
+								sFehlerMeldung = string.Empty;
 							}
 						}
 					}
