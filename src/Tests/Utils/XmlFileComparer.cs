@@ -67,11 +67,11 @@ namespace EVSARA.Tests.Utils
 				{
 					// Fallback for documents without attributes: exceptions name elements to leave
 					// out.
-					xNodes = xDoc.Descendants().ToList();
 					foreach (TestValues sException in sExceptionList)
 					{
-						xNodes.RemoveAll(x => x.Name == sException.Attribute);
+						xDoc.Descendants().Where(x => x.Name == sException.Attribute).Remove();
 					}					
+					xNodes = xDoc.Descendants().ToList();
 				}
 
 				//verbleibende Elemente in den Hash aufnehmen					
