@@ -39,6 +39,10 @@ namespace EVSARA.WorkPanels
             new CColumnDescriptorEx(Resources.IDS_GRUPPE, typeof(System.String), HorizontalAlignment.Left, false, "v_adressgruppe_bez.bezeichnung", false) // Gruppe
         };
 
+        // Where clauses as set in the constructor, before any user restriction is added.
+        private string m_sBaseDefaultWhereClause;
+        private string m_sBaseTransferWhereClause;
+
         #endregion Members
 
         #region Constructors
@@ -61,6 +65,8 @@ namespace EVSARA.WorkPanels
             // The transfer query reuses the language condition and additionally limits rows to ids
             // stored under the given selection in the selektion table.
             m_sTransferWhereClause = m_sDefaultWhereClause + " AND adresse.adresse_id IN (SELECT id0 FROM selektion WHERE selektion_id = #selektion_id#)";
+            m_sBaseDefaultWhereClause = m_sDefaultWhereClause;
+            m_sBaseTransferWhereClause = m_sTransferWhereClause;
 
             CheckAdminPermissions();
 
@@ -104,6 +110,7 @@ namespace EVSARA.WorkPanels
             InsertToolStripButton(toolStripCommands.Items.Count, Resources.IDS_COMMAND_NAME_SUCHEN, Resources.IDS_COMMAND_TITLE_SUCHEN, Resources.IMG_SEARCH16);
 
             InitNavigationPanelCommands();
+            InitToolbarCommands();
 
             // m_FilterStack is only created by OnFilterSearch, so the default filter is built here
             // only while no user filter exists; an active filter is left as it stands.
@@ -238,10 +245,12 @@ namespace EVSARA.WorkPanels
 
         protected override void OnLoginChanged()
         {
+            m_sDefaultWhereClause = m_sBaseDefaultWhereClause;
+            m_sTransferWhereClause = m_sBaseTransferWhereClause;
             if (!Program.s_UserPermissions.HasPermission(Services.Administration.Permission.Auswertung))
             {
-                // Appended to the default and transfer clauses themselves, so each later call of
-                // this method adds the restriction again.
+                // Appended to the default and transfer clauses, which are first reset to their
+                // constructor values so only the current user's restriction applies.
                 string sAdditionalWhere = string.Format("AND adresse.mut_usr = {0} ", (int)Program.s_dbConnectedBenutzerNr.Value);
                 m_sDefaultWhereClause += sAdditionalWhere;
                 m_sTransferWhereClause += sAdditionalWhere;
