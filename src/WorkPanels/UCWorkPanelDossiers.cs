@@ -84,6 +84,7 @@ namespace EVSARA.WorkPanels
         private string m_sFehlendeAnfangszustaendeWhereClause = string.Empty;
         private string m_sFehlenderAbschlussTables = string.Empty;
         private string m_sFehlenderAbschlussWhereClause = string.Empty;
+        private string m_sUserWhereExtension = string.Empty;
 
         /// <summary>
         /// Tracks which Plausi-error tab variant is currently shown, so that OnSelectionChanged
@@ -677,6 +678,17 @@ WHERE sh_dossier.version = 0
             bool bHasUserWhereExtension = false;
             string sUserWhereExtension = string.Empty;
 
+            // The restriction of the previous login is taken out again before the new one is set.
+            if (this.m_sUserWhereExtension.Length > 0)
+            {
+                this.m_sDefaultWhereClause = this.m_sDefaultWhereClause.Replace(this.m_sUserWhereExtension, string.Empty);
+                this.m_sTransferWhereClause = this.m_sTransferWhereClause.Replace(this.m_sUserWhereExtension, string.Empty);
+                this.m_sFehlendeAnfangszustaendeWhereClause = this.m_sFehlendeAnfangszustaendeWhereClause.Replace(this.m_sUserWhereExtension, string.Empty);
+                this.m_sFehlenderAbschlussTables = this.m_sFehlenderAbschlussTables.Replace(this.m_sUserWhereExtension, string.Empty);
+                this.m_sFehlenderAbschlussWhereClause = this.m_sFehlenderAbschlussWhereClause.Replace(this.m_sUserWhereExtension, string.Empty);
+                this.m_sUserWhereExtension = string.Empty;
+            }
+
             // The Dalrivik column can appear after login. OnInitialize then rebuilds the columns and
             // the missing-closure clause with the new select list.
             if (this.HandleDalrivikColumns())
@@ -695,7 +707,10 @@ WHERE sh_dossier.version = 0
                 this.m_sFehlendeAnfangszustaendeWhereClause = this.m_sFehlendeAnfangszustaendeWhereClause + sUserWhereExtension;
                 // The restriction is appended to the missing-closure tables string and not to its
                 // where clause. That string is embedded in the UNION parts as the FROM text.
+                string sOldFehlenderAbschlussTables = this.m_sFehlenderAbschlussTables;
                 this.m_sFehlenderAbschlussTables = this.m_sFehlenderAbschlussTables + sUserWhereExtension;
+                this.m_sFehlenderAbschlussWhereClause = this.m_sFehlenderAbschlussWhereClause.Replace(sOldFehlenderAbschlussTables, this.m_sFehlenderAbschlussTables);
+                this.m_sUserWhereExtension = sUserWhereExtension;
 
                 bHasUserWhereExtension = true;
             }

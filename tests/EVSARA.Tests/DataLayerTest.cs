@@ -136,10 +136,23 @@ namespace EVSARA.Tests
                     splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
                     splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_DOSSIER_ANFANGSZUSTAENDE);
                     Assert.Equal(new[] { 9901 }, Listed(listView));
+
+                    // a login change to a user without the right AB lists his own dossiers only, and back to user 1 all
+                    Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez, b_aktiv) VALUES (9901, 'test9901', 1)");
+                    foreach (int nBenutzerNr in new[] { 9901, 1 })
+                    {
+                        Program.s_dbConnectedBenutzerNr.Value = nBenutzerNr;
+                        Program.s_UserPermissions = new UserPermissionService(nBenutzerNr, false, factory);
+                        splitContainer.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
+                        Assert.Equal(nBenutzerNr == 1 ? new[] { 9901, 9902 } : new int[0], Listed(listView));
+                    }
                 }
             }
             finally
             {
+                Program.s_dbConnectedBenutzerNr.Value = 1;
+                Program.s_UserPermissions = new UserPermissionService(1, false, factory);
+                Db.Execute("DELETE FROM benutzer WHERE benutzer_nr = 9901");
                 foreach (string sTable in new[] { "sh_dossier_adresse", "antragsteller", "sh_dossier" })
                 {
                     Db.Execute("DELETE FROM " + sTable + " WHERE sh_dossier_id IN (9901, 9902)");
