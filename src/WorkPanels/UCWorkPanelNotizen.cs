@@ -12,6 +12,7 @@ using EVSARA.Services.Administration;
 using Concevis.Windows.Controls.Db;
 using System.Data.Common;
 using EVSARA.Properties;
+using System.Text.RegularExpressions;
 
 namespace EVSARA.WorkPanels
 {
@@ -251,13 +252,15 @@ namespace EVSARA.WorkPanels
 		/// </summary>
     protected override void OnLoginChanged()
     {
+			this.m_sDefaultWhereClause = Regex.Replace(this.m_sDefaultWhereClause, @"AND notiz\.mut_usr = -?\d+ ", string.Empty);
+			this.m_sTransferWhereClause = Regex.Replace(this.m_sTransferWhereClause, @"AND notiz\.mut_usr = -?\d+ ", string.Empty);
 			if(Program.s_UserPermissions.HasPermission(Permission.tudo)==false )
 			{
 				string sWhere = string.Empty;
 				sWhere = string.Format("AND notiz.mut_usr = {0} ", (int)Program.s_dbConnectedBenutzerNr.Value);
 				// This appends to the default and transfer clauses themselves rather than to a
-				// copy, so each login change without tudo adds another "AND notiz.mut_usr = ..."
-				// term to the stored clauses.
+				// copy; any earlier "AND notiz.mut_usr = ..." term is removed first, so only the
+				// current user's term stays in the stored clauses.
 				this.m_sDefaultWhereClause += sWhere;
 				this.m_sTransferWhereClause += sWhere;
 			}
