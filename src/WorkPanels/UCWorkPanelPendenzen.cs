@@ -20,6 +20,8 @@ namespace EVSARA.WorkPanels
     {
         private System.ComponentModel.IContainer components;
 
+        private string m_sUserConnector = string.Empty;
+
         /// <summary>
         /// Column order matters: OnSetTitle reads SubItems[5] by position, so inserting or
         /// reordering columns changes the title text. The first entry is flagged true and
@@ -243,12 +245,18 @@ namespace EVSARA.WorkPanels
         }
 
         /// <summary>
-        /// The own-rows condition is appended on every login change and never removed. Repeated
-        /// changes accumulate AND clauses, and a later ViewAll user keeps an earlier user's
-        /// restriction.
+        /// The own-rows condition of the previous login is removed on every login change, and the
+        /// condition for the new user is appended when that user lacks ViewAll.
         /// </summary>
         protected override void OnLoginChanged()
         {
+            if (m_sUserConnector.Length > 0)
+            {
+                m_sDefaultWhereClause = m_sDefaultWhereClause.Replace(m_sUserConnector, string.Empty);
+                m_sTransferWhereClause = m_sTransferWhereClause.Replace(m_sUserConnector, string.Empty);
+                m_sUserConnector = string.Empty;
+            }
+
             if (!Program.s_UserPermissions.HasPermission(Permission.ViewAll))
             {
                 string sSqlConnector = string.Empty;
@@ -257,6 +265,7 @@ namespace EVSARA.WorkPanels
 
                 m_sDefaultWhereClause += sSqlConnector;
                 m_sTransferWhereClause += sSqlConnector;
+                m_sUserConnector = sSqlConnector;
             }
             
             // The base handler runs after the default clause is extended, so it sees the

@@ -184,15 +184,16 @@ namespace EVSARA.Tests
                 }
                 Assert.Equal(1, Db.Scalar("SELECT ins_usr FROM termin WHERE mut_usr = " + nRecipient));
 
-                LogIn(nRecipient);
-                using (UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen())
-                {
-                    Assert.Contains(Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN).Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
-                }
                 LogIn(nThird);
                 using (UCWorkPanelPendenzen workPanel = new UCWorkPanelPendenzen())
                 {
-                    Assert.DoesNotContain(Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN).Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
+                    CDbListView listView = Open(workPanel, Resources.IDS_TOPIC_TITLE_PENDENZEN);
+                    Assert.DoesNotContain(listView.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
+
+                    // a login change in the open topic lists the new user's tasks, not the previous user's
+                    LogIn(nRecipient);
+                    workPanel.OnWorkPanelCommand(workPanel.TopicName, Resources.IDS_COMMAND_NAME_LOGIN_CHANGED);
+                    Assert.Contains(listView.Items.Cast<ListViewItem>(), i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Any(s => s.Text == "Rückruf an test" + nRecipient));
                 }
             }
             finally
