@@ -71,7 +71,7 @@ namespace EVSARA.WorkPanels
 			// Only settings marked Aktiv contribute numbers, so the list shows just the tests that
 			// are active both in the database and in the settings. Example: active numbers 3 and 7
 			// give "testfall.nummer IN (3,7)".
-			string tmpTestNummern = string.Empty;
+			string tmpTestNummern = "NULL";
 			if (m_TestSettings != null && m_TestSettings.TestfallSettings != null)
 			{
 				List<int> tmpNummern = m_TestSettings.TestfallSettings.Where(s => s.Aktiv).Select(s => s.Nummer).ToList();
