@@ -147,6 +147,20 @@ namespace EVSARA.Tests
                     Assert.Equal(nId, ((CDbKey)note.Tag).GetDbValue(0).Value);
                     Assert.Equal(new[] { "Erstgespräch", "Telefonat", "admin" }, note.SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(3).Take(4).Where((s, i) => i != 2).Select(s => s.Text));
                 }
+
+                // the note, selected in the Notizen topic, lists its dossier in its Dossiers tab
+                int nNote = (int)Db.Scalar("SELECT notiz_id FROM notiz WHERE sh_dossier_id = @p0", nId);
+                using (UCWorkPanelNotizen workPanel = new UCWorkPanelNotizen())
+                {
+                    CDbListView notes = Open(workPanel, Resources.IDS_TOPIC_TITLE_NOTIZEN);
+                    Assert.NotEqual(IntPtr.Zero, notes.Handle);
+                    notes.Items.Cast<ListViewItem>().Single(i => (int)((CDbKey)i.Tag).GetDbValue(2).Value == nNote).Selected = true;
+                    workPanel.OnSelectionChanged();
+
+                    UCSubTopicViewDossiers dossiers = workPanel.Controls.Find("tab" + Resources.IDS_SUBTOPIC_NAME_DOSSIERS, true).Single().Controls.OfType<UCSubTopicViewDossiers>().Single();
+                    dossiers.OnRefresh();
+                    Assert.Equal(nId, ((CDbKey)Find<CDbListView>(dossiers, "listViewSubTopic").Items.Cast<ListViewItem>().Single().Tag).GetDbValue(0).Value);
+                }
             }
             finally
             {
