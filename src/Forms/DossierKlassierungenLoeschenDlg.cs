@@ -205,7 +205,7 @@ namespace EVSARA.Forms
                     }
 
                     // Dossier löschen
-                    if (!BoDossier.DeleteDossier(id1, id2, Program.s_dbObjectFactory))
+                    if (!BoDossier.DeleteDossier(id1, id2, Program.s_dbObjectFactory, dbTransaction))
                     {
                         e.Cancel = true;
                         return false;

@@ -10,11 +10,16 @@ namespace EVSARA.Services.Repository
     public static class BoDossier
     {
         /// <summary>
-        /// Deletes one version of a dossier with its dependent rows (SqlStatementsDossier.DeleteShDossier) in a
-        /// transaction of its own; false if that failed (nothing deleted).
+        /// Deletes one version of a dossier with its dependent rows (SqlStatementsDossier.DeleteShDossier) in the
+        /// given transaction, or without one in a transaction of its own; false if that failed (nothing deleted).
         /// </summary>
-        public static bool DeleteDossier(int nShDossierId, int nVersion, CDbObjectFactory dbObjectFactory)
+        public static bool DeleteDossier(int nShDossierId, int nVersion, CDbObjectFactory dbObjectFactory, DbTransaction dbTransaction = null)
         {
+            if (dbTransaction != null)
+            {
+                int nRows = 0;
+                return CDbHelper.ExecuteNonQuery(dbTransaction, SqlStatementsDossier.DeleteShDossier(nShDossierId, nVersion), ref nRows);
+            }
             using (DbConnection connection = dbObjectFactory.CreateConnection())
             {
                 connection.Open();
