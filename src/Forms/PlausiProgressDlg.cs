@@ -181,7 +181,8 @@ namespace EVSARA.Forms
 
         private void PlausiProgressDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            // Cancel only asks the worker to stop; the dialog closes when it has rolled back.
+            e.Cancel = backgroundWorkerPlausi.IsBusy;
         }
     }
 }
