@@ -577,16 +577,16 @@ namespace EVSARA.Sections.Dalrivik
 
         /// <summary>
         /// Permission rules are applied after the base enable state, so they can only restrict it
-        /// further. The one exception is the runtime block in EnableSSRControls, which can re-show
-        /// or unlock the cantonal number.
+        /// further. The one exception is the runtime block in EnableSSRControls, which comes last so
+        /// that it can re-show or unlock the cantonal number for the view shown.
         /// </summary>
         public override void EnableControls()
         {
             base.EnableControls();
 
             EnableGED();
-            EnableSSRControls();
             EnableSASControls();
+            EnableSSRControls();
         }
 
         /// <summary>
