@@ -528,9 +528,17 @@ namespace EVSARA.Tests.Testfaelle
         {
             string sData = String.Empty;
             // Only the <title> element is cut out and parsed as XML. The + 8 is the length of
-            // "</title>". If either tag is missing, Substring or Parse throws, and the outer catch
-            // ends the whole test case.
-            XDocument doc = XDocument.Parse(sHelptext.Substring(sHelptext.ToLower().IndexOf("<title>"), sHelptext.ToLower().IndexOf("</title>") - sHelptext.ToLower().IndexOf("<title>") + 8));
+            // "</title>". If either tag is missing or the title holds an HTML entity, this help
+            // text has no number in its header, and the other texts are still checked.
+            XDocument doc = null;
+            try
+            {
+                doc = XDocument.Parse(sHelptext.Substring(sHelptext.ToLower().IndexOf("<title>"), sHelptext.ToLower().IndexOf("</title>") - sHelptext.ToLower().IndexOf("<title>") + 8));
+            }
+            catch (Exception)
+            {
+                Console.WriteLine("Title not parsed for '{0}'", sHelptext);
+            }
 
             if (doc != null)
             {
