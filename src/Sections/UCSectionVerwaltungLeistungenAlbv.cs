@@ -628,9 +628,8 @@ namespace EVSARA.Sections
         /// </summary>
         private void CheckJahreswechsel(DateTime dtDatErsteAuszahlung)
         {
-            // A null stored year differs from any year, so the cast below throws
-            // InvalidOperationException in that case.
-            if (m_nErhebungsjahr != dtDatErsteAuszahlung.Year)
+            // Without a stored year there is no year to change, as in the overload below.
+            if (m_nErhebungsjahr.HasValue && m_nErhebungsjahr != dtDatErsteAuszahlung.Year)
             {
                 var nPrevErhebungsjahr = (int)m_nErhebungsjahr;
                 var activeForm = Form.ActiveForm;
