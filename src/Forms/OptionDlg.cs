@@ -1343,9 +1343,10 @@ namespace EVSARA.Forms
                                         labelBackupPrivateKey.Text.Trim(':')));
             }
 
-            // The backup target is accepted when its folder exists. The file does not need to
-            // exist yet.
+            // The backup target is accepted when it is a valid file path, checked first as for the
+            // export, and its folder exists. The file does not need to exist yet.
             if (textBoxSpeichernUnterBackup.Text == String.Empty ||
+                      !FileHelper.IsFilePathValid(textBoxSpeichernUnterBackup.Text) ||
                       !IsDir(Path.GetDirectoryName(textBoxSpeichernUnterBackup.Text)))
             {
                 objWrongFileList.Add(String.Format(
