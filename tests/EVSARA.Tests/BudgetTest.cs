@@ -279,6 +279,38 @@ namespace EVSARA.Tests
             });
         }
 
+        // Dalrivik Info Dossier in the proposal view, for a user with the SSR proposal and instruction rights and the SAS
+        // decision right without its instruction right: the cantonal number is open to input
+        [Fact]
+        public void DalrivikCantonalNumberIsOpenToTheProposalInstruction()
+        {
+            Db.Execute("INSERT INTO benutzergruppe (gruppen_nr, gruppen_bez) VALUES (9911, 'test9911')");
+            Db.Execute("INSERT INTO recht_benutzergruppe (recht_id, gruppen_nr) SELECT recht_id, 9911 FROM recht_benutzergruppe WHERE gruppen_nr = 2 AND recht_id <> @p0",
+                (int)Permission.GESETZLICHERUNTERHALTGUIENTSCHEIDSSRENTSCHEIDINSTRUKTIONEN_V0_1);
+            Db.Execute("INSERT INTO benutzer (benutzer_nr, benutzer_bez, b_aktiv) VALUES (9911, 'test9911', 1)");
+            Db.Execute("INSERT INTO benutzer_benutzergruppe (benutzer_nr, gruppen_nr) VALUES (9911, 9911)");
+            try
+            {
+                Program.s_UserPermissions = new UserPermissionService(9911, false, Program.s_dbObjectFactory);
+                InDalrivik(() =>
+                {
+                    using (DossierDetailDlg dlg = Open(NewDossier(d => d.MutUsr = 1)))
+                    {
+                        UCSectionPanelBase section = SectionManager(dlg).GetSection(SectionID.GESETZLICHER_UNTERHALT_INFO_DOSSIER);
+                        Assert.False(Find<TextBox>(section, "textBoxDalrivikNoCantonal").ReadOnly);
+                    }
+                });
+            }
+            finally
+            {
+                Program.s_UserPermissions = new UserPermissionService(1, false, Program.s_dbObjectFactory);
+                Db.Execute("DELETE FROM benutzer_benutzergruppe WHERE benutzer_nr = 9911");
+                Db.Execute("DELETE FROM benutzer WHERE benutzer_nr = 9911");
+                Db.Execute("DELETE FROM recht_benutzergruppe WHERE gruppen_nr = 9911");
+                Db.Execute("DELETE FROM benutzergruppe WHERE gruppen_nr = 9911");
+            }
+        }
+
         // a first survey year typed alone into a dossier without one is saved (leaving the box marks it modified) and
         // shown; after Speichern the dossier is unmodified
         [Fact]

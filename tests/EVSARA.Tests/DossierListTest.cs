@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.Common;
 using System.Linq;
 using System.Windows.Forms;
 using Concevis.Data.Common;
@@ -157,6 +158,42 @@ namespace EVSARA.Tests
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_plausi WHERE sh_dossier_id = " + nMitGeburt));
         }
 
+        // Abbrechen while the check waits for the dossiers (locked by the test): the dialog stays open until the run has
+        // stopped and rolled back
+        [Fact]
+        public void CancelledPlausiRunClosesWhenItHasStopped()
+        {
+            int nOhneGeburt = InsertDossier(2026, null);
+            int nMitGeburt = InsertDossier(2026, new DateTime(1970, 1, 1));
+            bool bReleased = false;
+            using (DbConnection connection = m_Factory.CreateConnection())
+            using (PlausiProgressDlg dlg = new PlausiProgressDlg(new List<CDbKey> { Key(nOhneGeburt, 0), Key(nMitGeburt, 0) }))
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                connection.Open();
+                DbTransaction transaction = connection.BeginTransaction();
+                int nRows = 0;
+                Assert.True(CDbHelper.ExecuteNonQuery(transaction, "LOCK TABLE sh_dossier IN ACCESS EXCLUSIVE MODE", ref nRows));
+                int nTicks = 0;
+                timer.Tick += (sender, e) =>
+                {
+                    if (++nTicks == 1)
+                    {
+                        ((Button)dlg.Controls.Find("buttonCancel", true).Single()).PerformClick();
+                    }
+                    else if (nTicks == 2)
+                    {
+                        transaction.Rollback();
+                        bReleased = true;
+                    }
+                };
+                timer.Start();
+                Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
+                Assert.True(bReleased);
+            }
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM sh_dossier_plausi WHERE sh_dossier_id = " + nOhneGeburt));
+        }
+
         // a dossier whose last check was central has the central Plausifehler tab; its message has the local tab's status image
         [Fact]
         public void CentralPlausifehlerTabShowsStatusImage()
@@ -255,6 +292,49 @@ namespace EVSARA.Tests
                 }
             }
             Assert.Equal(new[] { 0, 132001 }, BoDossier.GetDossierVersions(nDossier, m_Factory));
+        }
+
+        // Alte Klassierungen löschen, cancelled while the second of three classifications is deleted (held by a lock
+        // until then): all three are there again
+        [Fact]
+        public void CancelledDeletionOfOldClassificationsKeepsThemAll()
+        {
+            DossierClassifyService service = new DossierClassifyService(m_Factory);
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.True(service.Classify(Dossier(InsertDossier(2000, new DateTime(1970, 1, 1)), 0), 132000, true));
+            }
+
+            using (DossierKlassierungenLoeschenDlg dlg = new DossierKlassierungenLoeschenDlg())
+            using (DbConnection connection = m_Factory.CreateConnection())
+            {
+                dlg.Show();
+                ((CheckBox)dlg.Controls.Find("checkBoxStichtage", true).Single()).Checked = true;
+                dlg.Controls.Find("textBoxJahr", true).Single().Text = "2000";
+                ((Button)dlg.Controls.Find("buttonSuchen", true).Single()).PerformClick();
+                CDbListView listView = (CDbListView)dlg.Controls.Find("dbListViewKlassierungen", true).Single();
+                Assert.Equal(m_Dossiers, Listed(listView).OrderBy(n => n));
+                connection.Open();
+                DbTransaction transaction = connection.BeginTransaction();
+                int nRows = 0;
+                Assert.True(CDbHelper.ExecuteNonQuery(transaction, "SELECT 1 FROM sh_dossier WHERE version = 132000 AND sh_dossier_id = " + Id(listView.Items[1]) + " FOR UPDATE", ref nRows));
+
+                Control labelProgress = dlg.Controls.Find("labelProgress", true).Single();
+                Button buttonClose = (Button)dlg.Controls.Find("buttonClose", true).Single();
+                ((Button)dlg.Controls.Find("buttonWorkStart", true).Single()).PerformClick();
+                DateTime dtEnd = DateTime.Now.AddSeconds(60);
+                while (labelProgress.Text != string.Format(Resources.IDS_DOSSIER_OPERATION_PROGRESS, 1, 3) && DateTime.Now < dtEnd)
+                {
+                    Application.DoEvents();
+                }
+                ((Button)dlg.Controls.Find("buttonWorkCancel", true).Single()).PerformClick();
+                transaction.Rollback();
+                while (!buttonClose.Enabled && DateTime.Now < dtEnd)
+                {
+                    Application.DoEvents();
+                }
+            }
+            Assert.All(m_Dossiers, n => Assert.Equal(new[] { 0, 132000 }, BoDossier.GetDossierVersions(n, m_Factory)));
         }
 
         // a current dossier (version 0) of user 1 with its address and applicant

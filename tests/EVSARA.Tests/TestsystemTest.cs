@@ -82,6 +82,24 @@ namespace EVSARA.Tests
             Assert.DoesNotContain("NOK", File.ReadAllText(m_Testfall.GetLogPath()));
         }
 
+        // case 3: a help text without a title is checked like the others (its two languages name different variables)
+        // and the case isn't broken off
+        [Fact]
+        public void HelpTextWithoutTitleIsChecked()
+        {
+            Db.Execute("INSERT INTO str_help_text (help_id, sprache_id, help_text) VALUES (9901, 1, '<html><body>Var 1.1</body></html>'), (9901, 2, '<html><body>Var 1.2</body></html>')");
+            try
+            {
+                Testfall3 testfall = new Testfall3();
+                TestFactory.PerformTest(testfall.GetTestfallSettings());
+                Assert.Contains("die Hilfe mit der ID 9901 wurden zwei unterschiedliche Variablennummer im 'Body' gefunden", File.ReadAllText(testfall.GetLogPath()));
+            }
+            finally
+            {
+                Db.Execute("DELETE FROM str_help_text WHERE help_id = 9901");
+            }
+        }
+
         // the plausi export: the overview's rows through ExcelExporter's Excel calls into a workbook, captions in bold
         [Fact]
         public void PlausiOverviewIsWrittenToExcel()
